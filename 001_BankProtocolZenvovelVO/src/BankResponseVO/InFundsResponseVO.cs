@@ -1,0 +1,36 @@
+namespace BankProtocol.Zenvovel.VO.BankResponseVO
+{
+    using BankProtocol.Zenvovel.VO.BankResultVO;
+    using CommunicateInterface.Zenvovel.VO.XmlVO;
+    using System.Text;
+
+    public class InFundsResponseVO : ResponseVO
+    {
+        private InFundsResultVO RESULT;
+
+        public override string ToString()
+        {
+            StringBuilder builder = new StringBuilder();
+            builder.Append("##########" + this.protocolName + "##########\r\n");
+            if (this.RESULT != null)
+            {
+                builder.Append(this.RESULT.ToString());
+                return builder.ToString();
+            }
+            return builder.Append("RESULT为null").ToString();
+        }
+
+        protected override void SetProtocolName()
+        {
+            base.protocolName = EProtocolName.in_funds.ToString();
+        }
+
+        public InFundsResultVO Result
+        {
+            get
+            {
+                return this.RESULT;
+            }
+        }
+    }
+}

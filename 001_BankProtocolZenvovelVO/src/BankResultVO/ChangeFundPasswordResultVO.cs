@@ -1,0 +1,22 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using BankProtocol.Zenvovel.VO.BankInfoVO;
+using Crypt.Util;
+using System.Xml.Serialization;
+
+namespace BankProtocol.Zenvovel.VO.BankResultVO
+{
+    [XmlRoot("root")]
+    public class ChangeFundPasswordResultVO : ResultVO
+    {
+        #region 类方法
+        public override string ToString()
+        {
+            StringBuilder str = new StringBuilder();
+            str.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+            str.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+            return str.ToString();
+        } 
+        #endregion
+    }
+}

@@ -1,0 +1,24 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using System.Xml.Serialization;
+
+namespace BankProtocol.Zenvovel.VO.BankResultVO
+{
+    /// <summary>
+    /// 用户资料修改返回
+    /// </summary>
+    [XmlRoot("root")]
+    public class ChangeUserInfoResultVO : ResultVO
+    {
+        #region 类方法
+
+        public override string ToString()
+        {
+            StringBuilder str = new StringBuilder();
+            str.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+            str.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+            return str.ToString();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,34 @@
+namespace BankProtocol.Zenvovel.VO
+{
+    public enum EProtocolName
+    {
+        user_type_query,
+        change_funds_password,
+        regest_bank,
+        delete_regest_bank,
+        in_funds,
+        out_funds,
+        funds_transfer,
+        funds_allot,
+        banks_info_query,
+        fundspool_info_query,
+        fundspool_fundinfo_query,
+        regest_info_query,
+        account_info_query,
+        inout_fundsflow_query,
+        transfer_fundsflow_query,
+        balance_query,
+        card_type_query,
+        change_regest_info,
+        totalfunds_query,
+        marketinfo_query,
+        belonger_query,
+        deleteregest_bankflow_query,
+        change_userinfo,
+        fundsflow_query,
+        fee_query,
+        set_primary_bankid,
+        systime_query,
+        special_bank_url_query
+    }
+}

@@ -1,0 +1,10 @@
+namespace BankService.VO
+{
+    /// <summary>
+    /// Selects the bank by its ID.
+    /// </summary>
+    public class SetPrimaryBankConditionVO
+    {
+        public string BankID;
+    }
+}

@@ -1,0 +1,90 @@
+using System.Linq;
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
+
+namespace IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO
+{
+    /// <summary>
+    /// 买入委托列表查询请求协议类。
+    /// </summary>
+    public class IssueTrustplanQueryRequestVO : RequestVO
+    {
+        #region 变量
+        /// <summary>
+        /// Fields start as empty strings, so an unset required value reads back as "" and is dumped
+        /// as an empty tag.
+        /// </summary>
+        private string U = string.Empty;
+        private string SI = string.Empty;
+        #endregion
+
+        #region 属性
+        /// <summary>
+        /// 会员ID
+        /// 【必须】
+        /// </summary>
+        public string UserID
+        {
+            get { return U; }
+            set { U = value; }
+        }
+
+        /// <summary>
+        /// 会话ID
+        /// 【必须】
+        /// 前置会话（登录）中获得
+        /// </summary>
+        public string SessionID
+        {
+            get { return SI; }
+            set { SI = value; }
+        }
+
+        #endregion
+
+        #region 重写父类函数
+        /// <summary>
+        /// 根据请求协议获取服务器响应协议
+        /// </summary>
+        /// <returns>服务器响应协议</returns>
+        public override ResponseVO GetResponseVO()
+        {
+            // Returns a new response object on each call, so responses are never shared between
+            // sends.
+            return new IssueTrustplanQueryResponseVO();
+        }
+        /// <summary>
+        /// 是否是安全的
+        /// </summary>
+        /// <returns></returns>
+        public override bool IsSafeCommunicateUrl()
+        {
+            // Always returns true; the answer does not depend on any field value.
+            return true;
+        }
+
+        /// <summary>
+        ///  设置协议名。
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.issue_trustplan_query.ToString();
+        }
+
+        /// <summary>
+        /// 请求协议ToString函数。
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.Append("##########" + protocolName + "##########\r\n");
+            // The dump order is U then SI, the same order as the field declarations.
+            sb.Append("<U>" + U + "</U>");
+            sb.Append("<SI>" + SI + "</SI>");
+            return sb.ToString();
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+using CommunicateHttpXML.Communicate;
+
+using CommunicateInterface.Zenvovel.Interface;
+
+using IssueService;
+
+using IssueTradeView.Library;
+
+using UtilLog.Enum;
+
+using SYSCommon.VO.ProtocolVO.CommonRequestVO;
+
+
+
+namespace IssueTradeView
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            string upperCommunicateUrl = "http://172.16.0.144:16876/";
+            string upperPublishCommunicateUrl = "http://172.16.0.144:16876/";
+
+            // The communicator is stored in the shared instance before the main window is created,
+            // so it is already set when IssueTrade is constructed and run.
+            IssueMemoryData.GetInstance().IssueCommunicate = new HTTPCommunicate(upperCommunicateUrl, upperPublishCommunicateUrl, ELogIdentify.Issue);
+
+            LogonRequestVO logonRequestVO = new LogonRequestVO();
+
+            Application.Run(new IssueTrade());
+        }
+    }
+}

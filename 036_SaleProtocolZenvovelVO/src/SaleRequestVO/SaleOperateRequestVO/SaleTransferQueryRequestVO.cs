@@ -1,0 +1,97 @@
+using System.Text;
+
+using CommunicateInterface.Zenvovel.VO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;
+
+
+
+namespace SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO
+{
+    /// <summary>
+    /// 商品转让查询请求实体
+    /// </summary>
+    public class SaleTransferQueryRequestVO : RequestVO
+    {
+        #region 密封变量
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        private string U = string.Empty;
+
+        /// <summary>
+        /// 会话编号
+        /// </summary>
+        private string SI = string.Empty;
+        #endregion
+
+        #region 属性设置器
+        /// <summary>
+        /// 用户ID
+        /// </summary>
+        public string UserID
+        {
+            get { return U; }
+            // The value is stored unchecked, and a null prints as an empty <U></U> tag.
+            set { U = value; }
+        }
+
+        /// <summary>
+        /// 会话编号
+        /// </summary>
+        public string SessionID
+        {
+            get { return SI; }
+            set { SI = value; }
+        }
+        #endregion
+
+        /// <summary>
+        /// 获取对应响应VO
+        /// </summary>
+        /// <returns></returns>
+        public override ResponseVO GetResponseVO()
+        {
+            // A new response object is created for each call.
+            return new SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO.SaleTransferQueryResponseVO();
+        }
+
+        /// <summary>
+        /// 是否是需要确保安全的交互.
+        /// 需要确保安全的交互采用Https方式访问url(如果配置为Https方式).
+        /// 不需要确保安全的交互采用Http方式访问url(如果配置为Http方式).
+        /// </summary>
+        /// <returns>是否是需要确保安全的交互</returns>
+        public override bool IsSafeCommunicateUrl()
+        {
+            // This always returns true, so the transfer query uses Https when Https is configured.
+            return true;
+        }
+
+        /// <summary>
+        /// 设置协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            // The protocol name is the enum member text issue_transfer_query.
+            protocolName = EProtocolName.issue_transfer_query.ToString();
+        }
+
+        /// <summary>
+        /// 打印协议内容
+        /// </summary>
+        /// <returns></returns>
+        public override string ToString()
+        {
+            StringBuilder b = new StringBuilder();
+
+            b.Append("##########" + protocolName + "##########" + "\r\n");
+
+            // Only the user and session tags are printed, in the order U then SI.
+            b.Append("<U>" + U + "</U>");
+            b.Append("<SI>" + SI + "</SI>");
+
+            return b.ToString();
+        }
+    }
+}

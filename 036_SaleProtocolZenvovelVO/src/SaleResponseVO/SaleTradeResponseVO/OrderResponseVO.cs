@@ -1,0 +1,46 @@
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO
+{
+ /// <summary>
+ /// Reply to the order action. It carries a single result and no list.
+ /// </summary>
+ public class OrderResponseVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO
+ {
+	 //VO字段
+	 private SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO.OrderResultVO RESULT;
+
+	 //VO字段获取方法
+	 public SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO.OrderResultVO Result
+	 {
+		 get
+		 {
+			 return this.RESULT;
+		 }
+	 }
+
+	 //VO字段输出
+	 public override string ToString()
+	 {
+		 System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
+		 // The header frames the protocol name with ten '#' on each side and ends with CRLF.
+		 strBuilder.Append("##########" + this.protocolName + "##########" + "\r\n");
+		 if (this.RESULT != null)
+		 {
+			 strBuilder.Append(this.RESULT.ToString());
+		 }
+		 else
+		 {
+			 // A missing result is logged as this marker with no newline after it.
+			 strBuilder.Append("RESULT为null");
+		 }
+		 return strBuilder.ToString();
+	 }
+
+	 //协议名称
+	 protected override void SetProtocolName()
+	 {
+         // The header text is the enum member name order.
+         protocolName = EProtocolName.order.ToString();
+        }
+
+   }
+}

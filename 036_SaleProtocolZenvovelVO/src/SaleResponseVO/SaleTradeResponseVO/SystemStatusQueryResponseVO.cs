@@ -1,0 +1,47 @@
+namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO
+{
+ /// <summary>
+ /// Reply to sysstatus_query. It carries one result and no list, so its log output is the header
+ /// plus that result.
+ /// </summary>
+ public class SystemStatusQueryResponseVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResponseVO
+ {
+	 //VO字段
+	 private SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO.SystemStatusQueryResultVO RESULT;
+
+	 //VO字段获取方法
+	 public SaleProtocol.Zenvovel.VO.SaleResultVO.SaleTradeResultVO.SystemStatusQueryResultVO Result
+	 {
+		 get
+		 {
+			 return this.RESULT;
+		 }
+	 }
+
+	 //VO字段输出
+	 public override string ToString()
+	 {
+		 System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
+		 // Header: ten '#', the protocol name, ten '#', then CRLF.
+		 strBuilder.Append("##########" + this.protocolName + "##########" + "\r\n");
+		 if (this.RESULT != null)
+		 {
+			 strBuilder.Append(this.RESULT.ToString());
+		 }
+		 else
+		 {
+			 // A missing result is logged as this marker with no newline after it.
+			 strBuilder.Append("RESULT为null");
+		 }
+		 return strBuilder.ToString();
+	 }
+
+	 //协议名称
+	 protected override void SetProtocolName()
+	 {
+         // The header text is the enum member name sysstatus_query.
+         protocolName = EProtocolName.sysstatus_query.ToString();
+	 }
+
+   }
+}

@@ -1,0 +1,13 @@
+namespace UserInfoProtocol.Zenvovel.VO
+{
+    /// <summary>
+    /// 协议名称
+    /// </summary>
+    public enum EProtocolName
+    {
+        /// <summary>
+        /// 获取登录用户信息(系统中个人)
+        /// </summary>
+        userinfo_query
+    }
+}
