@@ -8,6 +8,14 @@ namespace UserInfoProtocol.Zenvovel.VO
         /// <summary>
         /// 获取登录用户信息(系统中个人)
         /// </summary>
-        userinfo_query
+        userinfo_query,
+        /// <summary>
+        /// 查询用户绑定的设备
+        /// </summary>
+        userdevice_query,
+        /// <summary>
+        /// 删除用户绑定的设备
+        /// </summary>
+        userdevice_delete
     }
 }

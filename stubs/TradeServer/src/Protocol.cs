@@ -1,0 +1,254 @@
+// Stand-in for the exchange's trade server: the generic protocol row (see data/README.md).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace TradeServer
+{
+    /// <summary>
+    /// One protocol: a row whose attributes are its first step, plus any Step children.
+    /// Steps run in order against the module's tables; the first failing step's code is the reply's.
+    /// </summary>
+    internal class Protocol
+    {
+        private readonly List<XElement> steps = new List<XElement>();
+        private readonly ModuleData owner;
+
+        public Protocol(XElement row, ModuleData owner)
+        {
+            this.owner = owner;
+            steps.Add(row);
+            steps.AddRange(row.Elements("Step"));
+        }
+
+        public string Op
+        {
+            get { return (string)steps[0].Attribute("op"); }
+        }
+
+        /// <summary>Runs every step; returns the reply's return code.</summary>
+        public long Run(TradeServer server, Dictionary<string, string> request, XElement reply)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>(request);
+            foreach (XElement step in steps)
+            {
+                foreach (string name in Split(Attr(step, "decrypt"), ','))
+                {
+                    if (fields.ContainsKey(name))
+                    {
+                        fields[name] = Crypt.Util.DESCrypt.Decrypt(fields[name]);
+                    }
+                }
+                long code = RunStep(server, Attr(step, "module") == null ? owner : server.Module(Attr(step, "module")), step, fields, reply);
+                if (code < 0)
+                {
+                    return code;
+                }
+            }
+            return 0;
+        }
+
+        private static long RunStep(TradeServer server, ModuleData module, XElement step, Dictionary<string, string> fields, XElement reply)
+        {
+            string op = Attr(step, "op");
+            List<XElement> table = Attr(step, "table") == null ? new List<XElement>() : module.Table(Attr(step, "table"));
+            if (op == "insert")
+            {
+                XElement record = new XElement("R");
+                string id = Attr(step, "id");
+                if (id != null)
+                {
+                    record.SetAttributeValue(id, server.NextSequence());
+                }
+                Assign(server, record, Attr(step, "set"), fields);
+                table.Add(record);
+                WriteResult(server, step, record, fields, reply);
+                return 0;
+            }
+            if (op == "echo")
+            {
+                WriteResult(server, step, null, fields, reply);
+                return 0;
+            }
+            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields)).ToList();
+            if (matched.Count == 0 && (op != "query" || Attr(step, "result") != null))
+            {
+                return TradeServer.NoRecord;
+            }
+            foreach (XElement record in matched)
+            {
+                if (!Matches(server, record, Attr(step, "check"), fields))
+                {
+                    return TradeServer.BadPassword;
+                }
+                if (!Matches(server, record, Attr(step, "require"), fields))
+                {
+                    return TradeServer.NotEnough;
+                }
+            }
+            if (op == "delete")
+            {
+                table.RemoveAll(matched.Contains);
+            }
+            else if (op == "update")
+            {
+                foreach (XElement record in matched)
+                {
+                    Assign(server, record, Attr(step, "set"), fields);
+                }
+            }
+            else if (op != "query")
+            {
+                return TradeServer.UnknownProtocol;
+            }
+            WriteResult(server, step, matched.FirstOrDefault(), fields, reply);
+            if (op == "query" && (Attr(step, "list") != null || Attr(step, "result") == null))
+            {
+                WriteList(step, matched, reply);
+            }
+            return 0;
+        }
+
+        /// <summary>result="TAG=field,..." copies record fields (or $vars, 'literals') into RESULT; total="TAG" adds the count.</summary>
+        private static void WriteResult(TradeServer server, XElement step, XElement record, Dictionary<string, string> fields, XElement reply)
+        {
+            XElement result = TradeServer.Result(reply);
+            foreach (string[] term in Terms(Attr(step, "result")))
+            {
+                string source = term[2];
+                string value = record != null && record.Attribute(source) != null ? (string)record.Attribute(source) : Value(server, source, fields);
+                result.Add(new XElement(term[0], value));
+            }
+        }
+
+        /// <summary>list="RESULTLIST/REC" (the default) writes each record as one element at that path.</summary>
+        private static void WriteList(XElement step, List<XElement> records, XElement reply)
+        {
+            string[] path = (Attr(step, "list") ?? "RESULTLIST/REC").Split('/');
+            XElement parent = reply;
+            for (int i = 0; i < path.Length - 1; i++)
+            {
+                parent = TradeServer.Child(parent, path[i]);
+            }
+            string total = Attr(step, "total");
+            if (total != null)
+            {
+                TradeServer.Result(reply).Add(new XElement(total, records.Count));
+            }
+            foreach (XElement record in records)
+            {
+                XElement item = new XElement(path[path.Length - 1]);
+                foreach (XAttribute field in record.Attributes())
+                {
+                    item.Add(new XElement(field.Name.LocalName, field.Value));
+                }
+                foreach (XElement child in record.Elements())
+                {
+                    item.Add(new XElement(child));
+                }
+                parent.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// match/check/require="field OP source,...": OP is =, !=, &gt;= or &lt;=; source is a request
+        /// field, a 'literal' or a $var. A term whose request field is absent or empty is no filter.
+        /// </summary>
+        internal static bool Matches(TradeServer server, XElement record, string terms, Dictionary<string, string> fields)
+        {
+            foreach (string[] term in Terms(terms))
+            {
+                string expected = Value(server, term[2], fields);
+                if (string.IsNullOrEmpty(expected) && !term[2].StartsWith("'"))
+                {
+                    continue;
+                }
+                int order = Compare((string)record.Attribute(term[0]) ?? string.Empty, expected);
+                bool ok = term[1] == "=" ? order == 0 : term[1] == "!=" ? order != 0 : term[1] == ">=" ? order >= 0 : order <= 0;
+                if (!ok)
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>set="field=source,field+=source,field-=source,...".</summary>
+        private static void Assign(TradeServer server, XElement record, string terms, Dictionary<string, string> fields)
+        {
+            foreach (string[] term in Terms(terms))
+            {
+                string value = Value(server, term[2], fields);
+                if (term[1] == "+=" || term[1] == "-=")
+                {
+                    double current = Number((string)record.Attribute(term[0]));
+                    double change = Number(value);
+                    value = (term[1] == "+=" ? current + change : current - change).ToString(CultureInfo.InvariantCulture);
+                }
+                record.SetAttributeValue(term[0], value ?? string.Empty);
+            }
+        }
+
+        internal static string Value(TradeServer server, string source, Dictionary<string, string> fields)
+        {
+            if (source.StartsWith("'"))
+            {
+                return source.Trim('\'');
+            }
+            DateTime now = DateTime.Now;
+            switch (source)
+            {
+                case "$date": return now.ToString("yyyy-MM-dd");
+                case "$time": return now.ToString("HH:mm:ss");
+                case "$datetime": return now.ToString("yyyy-MM-dd HH:mm:ss");
+                case "$seq": return server.NextSequence().ToString();
+            }
+            return TradeServer.Get(fields, source);
+        }
+
+        private static int Compare(string actual, string expected)
+        {
+            double a, b;
+            if (double.TryParse(actual, NumberStyles.Float, CultureInfo.InvariantCulture, out a)
+                && double.TryParse(expected, NumberStyles.Float, CultureInfo.InvariantCulture, out b))
+            {
+                return a.CompareTo(b);
+            }
+            return string.CompareOrdinal(actual, expected);
+        }
+
+        private static double Number(string text)
+        {
+            double value;
+            return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        internal static IEnumerable<string[]> Terms(string terms)
+        {
+            foreach (string term in Split(terms, ','))
+            {
+                foreach (string op in new[] { "!=", ">=", "<=", "+=", "-=", "=" })
+                {
+                    int at = term.IndexOf(op, StringComparison.Ordinal);
+                    if (at > 0)
+                    {
+                        yield return new[] { term.Substring(0, at).Trim(), op, term.Substring(at + op.Length).Trim() };
+                        break;
+                    }
+                }
+            }
+        }
+
+        internal static IEnumerable<string> Split(string text, char separator)
+        {
+            return (text ?? string.Empty).Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim());
+        }
+
+        private static string Attr(XElement step, string name)
+        {
+            return (string)step.Attribute(name);
+        }
+    }
+}
