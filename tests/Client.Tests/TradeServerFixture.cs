@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using CommunicateHttpXML.Communicate;
+using CommunicateInterface.Zenvovel.Interface;
+using UtilLog.Enum;
+using Xunit;
+
+namespace Client.Tests
+{
+    /// <summary>
+    /// One trade server stand-in for all tests, on the port the plug-in configs name; tests that
+    /// use it share the "TradeServer" collection and so run one after another.
+    /// </summary>
+    public class TradeServerFixture : IDisposable
+    {
+        public const int Port = 16876;
+
+        public TradeServerFixture()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Server = new TradeServer.TradeServer(Port, TradeServer.TradeServer.DefaultDataPath());
+            Server.Start();
+        }
+
+        public TradeServer.TradeServer Server { get; private set; }
+
+        /// <summary>A communicator for one module's URL, as a plug-in config would build it.</summary>
+        public ICommunicate Communicate(string module)
+        {
+            string url = "http://127.0.0.1:" + Port + "/" + module + "/";
+            return new HTTPCommunicate(url, url, ELogIdentify.SysFrame);
+        }
+
+        /// <summary>Reloads the seed data and logs the user on through the Launcher's logon.</summary>
+        public void LogOn(string module, string user = "1001", string password = "111111")
+        {
+            Server.Reset();
+            Assert.Null(Launcher.Program.Logon(Communicate(module), user, password));
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+
+    [CollectionDefinition("TradeServer")]
+    public class TradeServerCollection : ICollectionFixture<TradeServerFixture>
+    {
+    }
+}
