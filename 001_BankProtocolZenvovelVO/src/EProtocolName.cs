@@ -29,6 +29,7 @@ namespace BankProtocol.Zenvovel.VO
         fee_query,
         set_primary_bankid,
         systime_query,
-        special_bank_url_query
+        special_bank_url_query,
+        transfer_fundsdetail_query
     }
 }

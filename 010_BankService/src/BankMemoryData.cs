@@ -89,7 +89,7 @@ namespace BankService
 
         private BankMemoryData()
         {
-            this.BankLogger = new Logger(ELogIdentify.Bank);
+            this.BankLogger = new Logger(ELogIdentify.BankInterface);
         }
 
         /// <summary>

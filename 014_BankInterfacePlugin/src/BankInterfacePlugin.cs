@@ -71,7 +71,7 @@ namespace BankInterfacePlugin
             this.ConfigFileName = myConfigFileName;
             this.ConfigFilePath = myConfigFilePath;
             this.PluginDescription = myDescription;
-            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.BankModule;
+            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.BankInterface;
             base.Initialize();
         }
 

@@ -33,7 +33,7 @@ namespace ReportPlugin
             this.PluginDescription = this.myDescription;
 
             //以下代码为插件定义自身的功能属性
-            this.CurLogIdentify = ELogIdentify.LogReport;
+            this.CurLogIdentify = ELogIdentify.Report;
             // Called last so the base sees the name, config location, description and log category
             // set above.
             base.Initialize();

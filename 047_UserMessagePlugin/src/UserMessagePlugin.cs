@@ -50,7 +50,7 @@ namespace UserMessagePlugin
             this.ConfigFileName = myConfigFileName;
             this.ConfigFilePath = myConfigFilePath;
             this.PluginDescription = myDescription;
-            this.CurLogIdentify = ELogIdentify.eUserMessageProcess;
+            this.CurLogIdentify = ELogIdentify.Message;
             base.Initialize();
         }
 

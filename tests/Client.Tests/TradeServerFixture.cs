@@ -19,7 +19,19 @@ namespace Client.Tests
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Server = new TradeServer.TradeServer(Port, TradeServer.TradeServer.DefaultDataPath());
-            Server.Start();
+            // Another run on this machine may hold the port for a while: wait for it.
+            for (int attempt = 0; ; attempt++)
+            {
+                try
+                {
+                    Server.Start();
+                    break;
+                }
+                catch (Exception) when (attempt < 600)
+                {
+                    System.Threading.Thread.Sleep(1000);
+                }
+            }
         }
 
         public TradeServer.TradeServer Server { get; private set; }

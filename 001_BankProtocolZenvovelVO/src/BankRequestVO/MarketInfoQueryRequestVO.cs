@@ -25,7 +25,7 @@ namespace BankProtocol.Zenvovel.VO.BankRequestVO
 
         protected override void SetProtocolName()
         {
-            this.protocolName = EProtocolName.account_info_query.ToString();
+            this.protocolName = EProtocolName.marketinfo_query.ToString();
         }
 
         public override bool IsSafeCommunicateUrl()

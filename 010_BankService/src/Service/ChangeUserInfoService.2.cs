@@ -1,13 +1,10 @@
 using System;
 
 using BankProtocol.Zenvovel.VO.BankResponseVO;
-using BankProtocol.ErrorCode;
 using SYSCommon.Library;
 using System.Threading;
 using SYSCommon.VO.CommonVO;
 using BankProtocol.Zenvovel.VO.BankRequestVO;
-using BankProtocol.Zenvovel.VO.BankCommunicateVO;
-using BankProtocol.NetMessage;
 using BankService.VO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 

@@ -4,8 +4,6 @@ using SYSCommon.Library;
 using System.Threading;
 using SYSCommon.VO.CommonVO;
 using BankProtocol.Zenvovel.VO.BankRequestVO;
-using BankProtocol.Zenvovel.VO.BankCommunicateVO;
-using BankProtocol.NetMessage;
 using BankService.VO;
 
 namespace BankService.Service

@@ -4,16 +4,9 @@ using CommunicateInterface.Zenvovel.VO.XmlVO;
 using CommunicateInterface.Zenvovel.Library;
 using BankProtocol.Zenvovel.VO.BankResponseVO;
 using BankProtocol.Zenvovel.VO.BankRequestVO;
-using BankProtocol.Zenvovel.VO.BankQueryResVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.VO.QueryCondition;
-using SYSCommon.VO.UserVO;
-using SYSCommon.VO.ResponseVO;
-using SYSCommon.Library.SysTableProcess;
-using SYSCommon.VO.CommonVO.DataCheckVO;
 using CommunicateInterface;
-using UtilLog.Zenvovel.Library;
 using System.Threading;
 
 namespace BankService.Service

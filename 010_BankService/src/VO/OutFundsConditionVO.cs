@@ -1,4 +1,3 @@
-using BankProtocol.Zenvovel.VO.BankQueryResVO;
 
 namespace BankService.VO
 {

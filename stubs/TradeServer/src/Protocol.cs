@@ -34,6 +34,10 @@ namespace TradeServer
             Dictionary<string, string> fields = new Dictionary<string, string>(request);
             foreach (XElement step in steps)
             {
+                if (!Matches(server, AsRecord(fields), Attr(step, "when"), fields))
+                {
+                    continue;
+                }
                 foreach (string name in Split(Attr(step, "decrypt"), ','))
                 {
                     if (fields.ContainsKey(name))
@@ -244,6 +248,17 @@ namespace TradeServer
         internal static IEnumerable<string> Split(string text, char separator)
         {
             return (text ?? string.Empty).Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries).Select(s => s.Trim());
+        }
+
+        /// <summary>The request's fields as a record, so when="OP='C'" can test them like match tests records.</summary>
+        private static XElement AsRecord(Dictionary<string, string> fields)
+        {
+            XElement record = new XElement("R");
+            foreach (KeyValuePair<string, string> field in fields)
+            {
+                record.SetAttributeValue(field.Key, field.Value);
+            }
+            return record;
         }
 
         private static string Attr(XElement step, string name)
