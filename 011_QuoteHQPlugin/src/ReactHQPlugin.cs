@@ -28,7 +28,7 @@ namespace QuoteHQPlugin
             base.ConfigFileName = myConfigFileName;
             base.ConfigFilePath = myConfigFilePath;
             base.PluginDescription = myDescription;
-            base.CurLogIdentify = UtilLog.Enum.ELogIdentify.ReactHQPlugin;
+            base.CurLogIdentify = UtilLog.Enum.ELogIdentify.ReactHQ;
 
             //初始化数据接收系统模块
             base.Initialize();

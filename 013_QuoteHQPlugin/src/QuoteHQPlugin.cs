@@ -24,7 +24,7 @@ namespace QuoteHQPlugin
             ConfigFileName = myConfigFileName;
             ConfigFilePath = myConfigFilePath;
             PluginDescription = myDescription;
-            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.WKQuote;
+            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.QuoteHQ;
             // Fields are assigned before base.Initialize so the base sees the name, config file
             // and log identity.
             base.Initialize();

@@ -24,7 +24,7 @@ namespace ISSUEHQPlugin
             base.ConfigFileName = myConfigFileName;
             base.ConfigFilePath = myConfigFilePath;
             base.PluginDescription = myDescription;
-            base.CurLogIdentify = UtilLog.Enum.ELogIdentify.ELI_Caller;
+            base.CurLogIdentify = UtilLog.Enum.ELogIdentify.IssueHQ;
             base.Initialize();
         }
 

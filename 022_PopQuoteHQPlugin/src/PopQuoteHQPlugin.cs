@@ -26,7 +26,7 @@ namespace PopQuoteHQPlugin
             base.ConfigFileName = myConfigFileName;
             base.ConfigFilePath = myConfigFilePath;
             base.PluginDescription = myDescription;
-            base.CurLogIdentify= UtilLog.Enum.ELogIdentify.HQClient;
+            base.CurLogIdentify= UtilLog.Enum.ELogIdentify.HQ;
             base.Initialize();
         }
 

@@ -30,7 +30,7 @@ namespace PopQuoteHQPlugin
             base.ConfigFileName = myConfigFileName;
             base.ConfigFilePath = myConfigFilePath;
             base.PluginDescription = myDescription;
-            base.CurLogIdentify = ELogIdentify.REACT;
+            base.CurLogIdentify = ELogIdentify.ReactHQ;
             // Base fields are assigned before base.Initialize runs, so its work sees this
             // plug-in's name and config location.
             base.Initialize();

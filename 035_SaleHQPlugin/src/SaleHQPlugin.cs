@@ -2,7 +2,6 @@ using System;
 using PluginInterface;
 using System.Windows.Forms;
 using SYSCommon;
-using UtilCommon.Enum;
 using PluginInterface.Service;
 using PluginInterface.VO;
 using UtilCommon;
@@ -36,7 +35,7 @@ namespace SaleHQPlugin
             this.ConfigFileName = this.myConfigFileName;
             this.ConfigFilePath = this.myConfigFilePath;
             this.PluginDescription = this.myDescription;
-            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.SaleModule;
+            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.SaleHQ;
             base.Initialize();
         }
 

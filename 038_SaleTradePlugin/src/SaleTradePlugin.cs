@@ -25,7 +25,7 @@ namespace SaleTradePlugin
             this.ConfigFileName = myConfigFileName;
             this.ConfigFilePath = myConfigFilePath;
             this.PluginDescription = myDescription;
-            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.Sale;
+            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.SaleTrade;
             base.Initialize();
         }
         /// <summary>

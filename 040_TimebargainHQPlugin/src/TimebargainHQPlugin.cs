@@ -21,7 +21,7 @@ namespace TimebargainHQPlugin
             base.ConfigFileName = this.myConfigFileName;
             base.ConfigFilePath = this.myConfigFilePath;
             base.PluginDescription = this.myDescription;
-            base.CurLogIdentify = ELogIdentify.H;
+            base.CurLogIdentify = ELogIdentify.TimebarginHQ;
             // The base call runs after the fields above are set, so it sees this plug-in's name,
             // config paths and log identity.
             base.Initialize();

@@ -7,7 +7,6 @@ using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleTradeResponseVO;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 using SaleService.VO;
-using SaleService.Library;
 
 using SYSCommon;
 using SYSCommon.VO.CommonVO;

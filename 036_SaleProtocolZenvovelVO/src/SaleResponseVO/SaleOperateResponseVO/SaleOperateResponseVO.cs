@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using CommunicateInterface.Communication;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 
 namespace SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO

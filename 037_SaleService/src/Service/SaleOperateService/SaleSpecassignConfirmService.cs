@@ -6,7 +6,6 @@ using SaleService.VO.SaleOperateVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
-using CommunicateInterface.Zenvovel.VO.XmlVO.ReturnResult;
 
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
-using CommunicateInterface.Zenvovel.VO.XmlVO.ReturnResult;
 
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleOperateRequestVO;
 using SaleProtocol.Zenvovel.VO.SaleResponseVO.SaleOperateResponseVO;

@@ -8,7 +8,6 @@ using SaleService.VO.SaleTradeVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
 
-using CommunicateInterface.Zenvovel.VO.XmlVO.ReturnResult;
 
 using System.Threading;
 

@@ -1,0 +1,23 @@
+using System.Text;
+
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+namespace SaleProtocol.Zenvovel.VO.SaleResultVO.SaleOperateResultVO
+{
+    /// <summary>
+    /// 承兑商品查询返回结果
+    /// </summary>
+    public class SaleTrustBillQueryResultVO : ResultVO
+    {
+        public override string ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+
+            // This result carries only the base RETCODE and MESSAGE fields.
+            sb.Append("<RETCODE>" + this.RETCODE + "</RETCODE>");
+            sb.Append("<MESSAGE>" + this.MESSAGE + "</MESSAGE>");
+
+            return sb.ToString();
+        }
+    }
+}

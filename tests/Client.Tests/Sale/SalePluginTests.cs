@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using OwnDrawControl.Zenvovel.Control.QuoteCard;
+using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
+using SaleService;
+using Xunit;
+
+namespace Client.Tests.Sale
+{
+    [Collection("TradeServer")]
+    public class SalePluginTests
+    {
+        private readonly TradeServerFixture fixture;
+
+        public SalePluginTests(TradeServerFixture fixture)
+        {
+            this.fixture = fixture;
+            fixture.LogOn("Sale");
+        }
+
+        [Fact]
+        public void TradeWindowListsTheCommodities()
+        {
+            SaleTradePlugin.SaleTradePlugin plugin = new SaleTradePlugin.SaleTradePlugin();
+            plugin.Initialize();
+            using (Form form = plugin.GetForm(true))
+            {
+                Assert.IsType<SaleTradeView.SaleTrade>(form);
+                Assert.Same(plugin.HttpCommunicates, SaleMemoryData.GetInstance().SaleCommunicates);
+                form.Show();
+                DataGridView grid = (DataGridView)form.Controls["dgvCommodity"];
+                Assert.Equal(new[] { "五常大米", "新疆红枣", "东北木耳" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CommodityResultCollectionVO)r.DataBoundItem).CommodityName));
+            }
+        }
+
+        [Fact]
+        public void BoardHoldsTheQuoteWindowAndOneCardPerCommodity()
+        {
+            SaleHQPlugin.SaleHQPlugin plugin = new SaleHQPlugin.SaleHQPlugin();
+            plugin.Initialize();
+            using (Form form = plugin.GetForm(true))
+            {
+                Assert.IsType<SaleHQ.MainForm>(form);
+                form.Show();
+                Assert.Single(All<HQClient.zenvovel.View.MainWindow>(form));
+                List<QuoteCardHQ> cards = All<QuoteCardHQ>(form);
+                Assert.Equal(new[] { "S001", "S002", "S003" }, cards.Select(c => c.CommodityID));
+                Assert.Equal("88.20", cards[1].SellLowPrice);
+                Assert.Equal("60", cards[1].BuyHighPriceCount);
+            }
+        }
+
+        private static List<T> All<T>(Control parent) where T : Control
+        {
+            List<T> found = new List<T>();
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                {
+                    found.Add((T)child);
+                }
+                found.AddRange(All<T>(child));
+            }
+            return found;
+        }
+    }
+}
