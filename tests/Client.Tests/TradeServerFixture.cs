@@ -5,6 +5,9 @@ using CommunicateInterface.Zenvovel.Interface;
 using UtilLog.Enum;
 using Xunit;
 
+// Windows Forms under Mono (and fontconfig under it) must not be driven from several test threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Client.Tests
 {
     /// <summary>
