@@ -43,7 +43,7 @@ namespace QuoteService
 
         private QuoteMemoryData()
         {
-            this.QuoteLogger = new Logger(ELogIdentify.QUOTEENGINE);
+            this.QuoteLogger = new Logger(ELogIdentify.QuoteTrade);
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Text;
 using UtilLog.Enum;
 using UtilLog.Log;
-using CommunicateInterface.Zenvovel.Dispatcher;
 using System.Resources;
 using System.Data;
 
@@ -70,7 +69,7 @@ namespace ReactService
         {
             // The logger is created in the constructor, so ReactLogger is not null on the instance
             // that GetInstance returns.
-            ReactLogger = new Logger(ELogIdentify.ReactSystem);
+            ReactLogger = new Logger(ELogIdentify.ReactTrade);
         }
         #endregion
 

@@ -14,7 +14,7 @@ namespace PluginService
             ConfigFileName = this.myConfigFileName;
             ConfigFilePath = this.myConfigFilePath;
             PluginDescription = this.myDescription;
-            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.PluginLogIdentify;
+            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.ReactTrade;
             base.Initialize();
         }
 

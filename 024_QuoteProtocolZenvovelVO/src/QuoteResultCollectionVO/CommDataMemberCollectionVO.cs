@@ -1,3 +1,4 @@
+using System;
 using UtilCommon;
 
 namespace QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO

@@ -2,8 +2,6 @@ using System;
 using QuoteService.Enum;
 using SYSCommon;
 using QuoteService.VO;
-using QuoteProtocol.VO;
-using QuoteService.DataProcess;
 using QuoteProtocol;
 namespace QuoteService.Handle
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using SYSCommon.Library;
 using QuoteProtocol.Zenvovel.VO.QuoteRequestVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResponseVO;
-using QuoteProtocol.Zenvovel.Library.VO;
 using SYSCommon;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using System.Threading;

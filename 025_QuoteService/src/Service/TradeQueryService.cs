@@ -7,7 +7,6 @@ using SYSCommon;
 using QuoteProtocol.Zenvovel.VO.QuoteRequestVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResponseVO;
 using SYSCommon.Library;
-using QuoteProtocol.Zenvovel.Library.VO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using SYSCommon.VO.CommonVO;
 using System.Threading;

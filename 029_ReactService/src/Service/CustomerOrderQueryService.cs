@@ -38,7 +38,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
                 return new List<CustomerOrderCollectionVO>();
             }
         }
@@ -102,7 +102,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
             }
         }
         #endregion

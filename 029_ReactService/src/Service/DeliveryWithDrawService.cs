@@ -6,7 +6,6 @@ using SYSCommon.VO.CommonVO;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using System.Threading;
-using SYSCommon.VO.CommonConstVO;
 using SYSCommon.Library;
 
 namespace ReactService.Service

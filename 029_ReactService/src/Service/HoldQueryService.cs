@@ -9,7 +9,6 @@ using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
 using ReactService.VO;
-using ReactService.Util;
 using ReactService.Enum;
 using System.Threading;
 

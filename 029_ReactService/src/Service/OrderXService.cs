@@ -5,7 +5,6 @@ using CommunicateInterface;
 using CommunicateInterface.Zenvovel.VO.BinaryVO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 
-using ReactProtocol.Library;
 using ReactProtocol.Zenvovel.VO.ReactRequestVO;
 using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;

@@ -6,7 +6,6 @@ using System.Threading;
 using SYSCommon.VO.CommonVO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using SYSCommon.Library;
-using SYSCommon.VO.CommonConstVO;
 using SYSCommon;
 
 namespace ReactService.Service

@@ -32,7 +32,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
                 return new SysStatusQueryResultVO();
             }
         }
@@ -75,7 +75,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
             }
         }
         #endregion

@@ -35,7 +35,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
                 return new List<TradeInfoCollectionVO>();
             }
         }
@@ -80,7 +80,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
             }
         }
         #endregion
@@ -100,7 +100,7 @@ namespace ReactService.Service
                 throw new Exception("成交查询出错，用户信息为空");
             }
 
-            ReactService.VO.UserDataVO userData = ReactService.VO.ReactMemoryData.GetInstance().GetUserDataInfo();
+            ReactService.VO.UserDataVO userData = ReactMemoryData.GetInstance().GetUserDataInfo();
             if (userData == null)
             {
                 throw new Exception("成交查询出错，没有在内存中找到用户数据");
@@ -197,7 +197,7 @@ namespace ReactService.Service
             catch (Exception ex)
             {
                 //写错误日志
-                ReactService.VO.ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
             }
         }
         #endregion
@@ -214,7 +214,7 @@ namespace ReactService.Service
                 throw new Exception("成交查询出错，用户信息为空");
             }
 
-            ReactService.VO.UserDataVO userData = ReactService.VO.ReactMemoryData.GetInstance().GetUserDataInfo();
+            ReactService.VO.UserDataVO userData = ReactMemoryData.GetInstance().GetUserDataInfo();
             if (userData == null)
             {
                 throw new Exception("成交查询出错，没有在内存中找到用户数据");

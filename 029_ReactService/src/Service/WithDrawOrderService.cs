@@ -3,9 +3,9 @@ using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactService.VO;
 using System;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
+using SYSCommon;
 using SYSCommon.Library;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.VO.CommonConstVO;
 using System.Threading;
 
 namespace ReactService.Service

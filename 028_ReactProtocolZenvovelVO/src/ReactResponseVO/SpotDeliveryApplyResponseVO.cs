@@ -1,0 +1,54 @@
+#region
+
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using ReactProtocol.Zenvovel.VO.ReactResultVO;
+
+#endregion
+
+namespace ReactProtocol.Zenvovel.VO.ReactResponseVO
+{
+    /// <summary>
+    /// 现货即期交收申请（摘牌）应答
+    /// </summary>
+    public class SpotDeliveryApplyResponseVO : ResponseVO
+    {
+        #region 响应字段
+
+        private SpotDeliveryApplyResultVO RESULT;
+
+        #endregion
+
+        #region 实体
+
+        /// <summary>
+        /// response的实体
+        /// </summary>
+        public SpotDeliveryApplyResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        #endregion
+
+        protected override void SetProtocolName()
+        {
+            this.protocolName = EProtocolName.spot_delivery_apply.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder stb = new StringBuilder();
+            stb.Append("##########" + this.protocolName + "##########\r\n");
+            if (this.RESULT != null)
+            {
+                stb.Append(this.RESULT.ToString());
+            }
+            else
+            {
+                stb.Append("RESULT为null");
+            }
+            return stb.ToString();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using ReactProtocol.Zenvovel.VO.ReactResultCollectionVO;
+namespace ReactProtocol.Zenvovel.VO.ReactResultListVO
+{
+    /// <summary>
+    /// Wrapper for the holdings records; the list is read-only from outside and may be null when no
+    /// records were set.
+    /// </summary>
+    public class HoldInfoResultListVO
+    {
+        private List<HoldInfoCollectionVO> REC;
+
+        public List<HoldInfoCollectionVO> HoldingInfoList
+        {
+            get { return REC; }
+        }
+    }
+}

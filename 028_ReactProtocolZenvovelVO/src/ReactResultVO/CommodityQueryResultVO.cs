@@ -1,0 +1,21 @@
+using System.Text;
+using CommunicateInterface;
+using UtilCommon;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+namespace ReactProtocol.Zenvovel.VO.ReactResultVO
+{
+    /// <summary>
+    /// Commodity query result, which carries only the code and the message.
+    /// </summary>
+    public class CommodityQueryResultVO : ResultVO
+    {
+        public override string ToString()
+        {
+            StringBuilder strVar = new StringBuilder();
+            strVar.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+            strVar.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+            return strVar.ToString();
+        }
+    }
+}

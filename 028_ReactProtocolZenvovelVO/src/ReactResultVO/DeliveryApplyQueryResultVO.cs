@@ -1,0 +1,19 @@
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+namespace ReactProtocol.Zenvovel.VO.ReactResultVO
+{
+    /// <summary>
+    /// Reply body for a delivery application query, carrying only the return code and message.
+    /// </summary>
+    public class DeliveryApplyQueryResultVO : ResultVO
+    {
+        override public string ToString()
+        {
+            System.Text.StringBuilder builder = new System.Text.StringBuilder();
+
+            builder.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+            builder.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+
+            return builder.ToString();
+        }
+    }
+}

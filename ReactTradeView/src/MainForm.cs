@@ -1,0 +1,26 @@
+using System;
+using CydeMex;
+using ReactService.Service;
+using ReactService.VO;
+
+namespace ReactTradeView
+{
+    /// <summary>
+    /// 现货应价交易窗体：加载时查询商品，并把商品显示在表格中。
+    /// </summary>
+    public partial class MainForm : MyForm
+    {
+        public MainForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 查询全部商品（条件中商品代码为空）；查询失败时服务返回空表，表格为空。
+        /// </summary>
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            this.dgvCommodity.DataSource = new CommodityInfoQueryService().QueryCommodityBySync(new CommodityInfoQueryConditionVO());
+        }
+    }
+}
