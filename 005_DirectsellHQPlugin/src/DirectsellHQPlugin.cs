@@ -29,7 +29,7 @@ namespace DirectsellHQPlugin
             ConfigFileName = myConfigFileName;
             ConfigFilePath = myConfigFilePath;
             PluginDescription = myDescription;
-            CurLogIdentify = ELogIdentify.DirectsellHQPlugin;
+            CurLogIdentify = ELogIdentify.DirectsellHQ;
             base.Initialize();
         }
 

@@ -29,7 +29,7 @@ namespace PluginService
             base.ConfigFileName = myConfigFileName;
             base.ConfigFilePath = myConfigFilePath;
             base.PluginDescription = myDescription;
-            base.CurLogIdentify = ELogIdentify.Directsell;
+            base.CurLogIdentify = ELogIdentify.DirectsellTrade;
             // This runs after the name, configuration file and log category are set, so the base
             // class sees these values.
             base.Initialize();

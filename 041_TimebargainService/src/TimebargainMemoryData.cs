@@ -143,7 +143,7 @@ namespace TimebargainService
         private TimebargainMemoryData()
         {
             //初始化二元期权日志对象
-            mebsLogger = new Logger(ELogIdentify.Timebargain);
+            mebsLogger = new Logger(ELogIdentify.TimebarginTrade);
         }
 
         #endregion

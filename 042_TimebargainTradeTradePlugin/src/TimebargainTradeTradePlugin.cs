@@ -23,7 +23,7 @@ namespace TimebargainTradeTradePlugin
       base.ConfigFileName = this.myConfigFileName;
       base.ConfigFilePath = this.myConfigFilePath;
       base.PluginDescription = this.myDescription;
-      base.CurLogIdentify = ELogIdentify.eTimebargain;
+      base.CurLogIdentify = ELogIdentify.TimebarginTrade;
 
       base.Initialize();
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 
-using TimebargainService.Service.CommonService;
 
 using SYSCommon.VO.CommonVO;
 

@@ -1,0 +1,19 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+
+namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellTradeResultVO
+{
+    /// <summary>
+    /// 锁定持仓返回结果
+    /// </summary>
+    public class LockHoldRecordResultVO : ResultVO
+    {
+        public override string ToString()
+        {
+            StringBuilder s = new StringBuilder();
+            s.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+            s.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+            return s.ToString();
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResponseVO.TimebargainDeliveryResponseVO;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainRequestVO.TimebargainDeliveryRequestVO
+{
+    /// <summary>
+    /// Query of the delivery properties of one delivery order, identified by ON.
+    /// </summary>
+    public class OrderDeliveryPropQueryRequestVO : RequestVO
+    {
+        private string U;
+        private string ON;
+        private string SI;
+        public override ResponseVO GetResponseVO()
+        {
+            return new OrderDeliveryPropQueryResponseVO();
+        }
+        public override bool IsSafeCommunicateUrl()
+        {
+            return true;
+        }
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.order_dlvr_prop_query.ToString();
+        }
+        public string UserID
+        {
+            get { return U; }
+            set { U = value; }
+        }
+        public string OrderNO
+        {
+            get { return ON; }
+            set { ON = value; }
+        }
+        public long SessionID
+        {
+            get { return UtilCommon.ConvertType.StrToLong(SI); }
+            set { SI = value.ToString(); }
+        }
+
+        public override string ToString()
+        {
+            StringBuilder traceInfo = new StringBuilder();
+            traceInfo.Append("##########" + protocolName + "##########\r\n");
+
+            traceInfo.Append("<U>" + U + "</U>");
+            traceInfo.Append("<ON>" + ON + "</ON>");
+            traceInfo.Append("<SI>" + SI + "</SI>");
+            return traceInfo.ToString();
+        }
+    }
+}

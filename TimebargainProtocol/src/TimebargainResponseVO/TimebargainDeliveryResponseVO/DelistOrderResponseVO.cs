@@ -1,0 +1,42 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResultVO.TimebargainDeliveryResultVO;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainResponseVO.TimebargainDeliveryResponseVO
+{
+    /// <summary>
+    /// 摘牌委托响应VO
+    /// </summary>
+    public class DelistOrderResponseVO : ResponseVO
+    {
+        private DelistOrderResultVO RESULT;
+
+        public DelistOrderResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        /// <summary>
+        /// 设置协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.delist_order.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null)
+            {
+                stringBuilder.Append(RESULT.ToString());
+            }
+            else
+            {
+                stringBuilder.Append("RESULT为null");
+            }
+            return stringBuilder.ToString();
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResultVO.TimebargainDeliveryResultVO;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResultListVO.TimebargainDeliveryResultListVO;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainResponseVO.TimebargainDeliveryResponseVO
+{
+    /// <summary>
+    /// 交收行情查询响应VO
+    /// </summary>
+    public class DeliveryCommDataQueryResponseVO : ResponseVO
+    {
+        private DeliveryCommDataQueryResultVO RESULT;
+
+        public DeliveryCommDataQueryResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        private DeliveryCommDataQueryResultListVO RESULTLIST;
+
+        public DeliveryCommDataQueryResultListVO ResultList
+        {
+            get { return RESULTLIST; }
+        }
+
+        /// <summary>
+        /// 设置协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.dlvr_quotation.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null)
+            {
+                stringBuilder.Append(RESULT.ToString());
+            }
+            else
+            {
+                stringBuilder.Append("RESULT为null");
+            }
+            if (RESULTLIST != null)
+            {
+                if (RESULTLIST.ResultCollection != null)
+                {
+                    for (int i = 0; i < RESULTLIST.ResultCollection.Count; i++)
+                    {
+                        stringBuilder.Append(RESULTLIST.ResultCollection[i].ToString());
+                    }
+                }
+            }
+            else
+            {
+                stringBuilder.Append("RESULTLIST为null");
+            }
+            return stringBuilder.ToString();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Text;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResultVO.TimebargainTradeResultVO;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainResponseVO.TimebargainTradeResponseVO
+{
+    /// <summary>
+    /// 委托撤单响应VO
+    /// </summary>
+    public class OrderWithDrawResponseVO : ResponseVO
+    {
+        private OrderWithDrawResultVO RESULT;
+
+        public OrderWithDrawResultVO Result
+        {
+            get { return RESULT; }
+        }
+
+        /// <summary>
+        /// 设置协议名称
+        /// </summary>
+        protected override void SetProtocolName()
+        {
+            protocolName = EProtocolName.order_wd.ToString();
+        }
+
+        public override string ToString()
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("##########" + protocolName + "##########\r\n");
+            if (RESULT != null)
+            {
+                stringBuilder.Append(RESULT.ToString());
+            }
+            else
+            {
+                stringBuilder.Append("RESULT为null");
+            }
+            return stringBuilder.ToString();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainDeliveryResultCollectionVO;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainResultListVO.TimebargainDeliveryResultListVO
+{
+#region 交割时间查询返回结果集列表
+    /// <summary>
+    /// 交割时间查询返回结果
+    /// </summary>
+    public class DeliveryNodeTimeQueryResultListVO
+    {
+        /// <summary>
+        /// 返回结果集列表
+        /// </summary>
+        private List<DeliveryNodeTimeResultCollectionVO> REC;
+        /// <summary>
+        ///获取返回结果集列表
+        /// </summary>
+        public List<DeliveryNodeTimeResultCollectionVO> ResultCollection
+        {
+            // REC has no initializer, so this returns null until the field is set. It returns the
+            // stored list, not a copy.
+            get
+            {
+                return REC;
+            }
+        }
+    }
+#endregion 交割时间查询返回结果集列表
+
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainDeliveryResultCollectionVO;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainResultListVO.TimebargainDeliveryResultListVO
+{
+#region 委托查询返回结果集列表
+    /// <summary>
+    /// 委托查询返回结果
+    /// </summary>
+    public class DeliveryOrderQueryResultListVO
+    {
+        /// <summary>
+        /// 返回结果集列表
+        /// </summary>
+        private List<DeliveryOrderQueryResultCollectionVO> REC;
+        /// <summary>
+        ///获取返回结果集列表
+        /// </summary>
+        public List<DeliveryOrderQueryResultCollectionVO> ResultCollection
+        {
+            // REC has no initializer, so this returns null until the field is set. It returns the
+            // stored list, not a copy.
+            get
+            {
+                return REC;
+            }
+        }
+    }
+#endregion 委托查询返回结果集列表
+
+}

@@ -1,0 +1,32 @@
+using System.Text;
+using UtilCommon;
+
+namespace TimebargainProtocol.Zenvovel.VO.TimebargainResultVO.TimebargainDeliveryResultVO
+{
+#region 委托查询返回结果集----在回掉类中定义----在返回结果集中----返回结果
+    /// <summary>
+	/// 委托查询返回结果集
+	/// </summary>
+   	public class DeliveryOrderQueryResultVO : CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO
+	{
+		#region 重写Tostring
+		/// <summary>
+		/// 重写Tostring
+		/// </summary>
+		/// <returns></returns>
+		public override string ToString()
+		{
+			// Only the base result fields are written. The order rows are held by the matching
+			// list object.
+			StringBuilder xml = new StringBuilder();
+			xml.Append("<RETCODE>" + RETCODE + "</RETCODE>");
+			xml.Append("<MESSAGE>" + MESSAGE + "</MESSAGE>");
+
+			return xml.ToString();
+		}
+		#endregion 重写Tostring
+	}
+
+#endregion 委托查询返回结果集----在回掉类中定义----在返回结果集中----返回结果
+
+}
