@@ -195,7 +195,7 @@ namespace IssueService
         {
             // The logger is created here, so IssueLogger is non-null from the first GetInstance
             // unless a null is assigned later.
-            this.issueLogger = new Logger(UtilLog.Enum.ELogIdentify.Issue);
+            this.issueLogger = new Logger(UtilLog.Enum.ELogIdentify.IssueTrade);
         }
         public static IssueMemoryData GetInstance()
         {

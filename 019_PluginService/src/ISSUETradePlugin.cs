@@ -30,7 +30,7 @@ namespace PluginService
             base.ConfigFileName = this.myConfigFileName;
             base.ConfigFilePath = this.myConfigFilePath;
             base.PluginDescription = this.myDescription;
-            base.CurLogIdentify = ELogIdentify.ISSUE;
+            base.CurLogIdentify = ELogIdentify.IssueTrade;
             base.Initialize();
         }
 

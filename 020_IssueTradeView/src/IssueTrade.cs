@@ -1417,9 +1417,9 @@ namespace IssueTradeView
                 return;
             }
             List<OrderResultCollectionVO> orderList = new List<OrderResultCollectionVO>();
-            if (userDataVO.HtDataInfo.ContainsKey(IssueService.Enum.EUserDataName.OrderList.ToString()))
+            if (userDataVO.HtDataInfo.ContainsKey(IssueService.Enum.EUserDataName.OrderData.ToString()))
             {
-                orderList = userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderList.ToString()] as List<OrderResultCollectionVO>;
+                orderList = userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderData.ToString()] as List<OrderResultCollectionVO>;
 
                 foreach (OrderResultCollectionVO result in orderList)
                 {
@@ -1444,7 +1444,7 @@ namespace IssueTradeView
                         break;
                     }
                 }
-                userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderList.ToString()] = orderList;
+                userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderData.ToString()] = orderList;
             }
         }
 
@@ -1505,9 +1505,9 @@ namespace IssueTradeView
                 return;
             }
             List<OrderResultCollectionVO> orderList = new List<OrderResultCollectionVO>();
-            if (userDataVO.HtDataInfo.ContainsKey(IssueService.Enum.EUserDataName.OrderList.ToString()))
+            if (userDataVO.HtDataInfo.ContainsKey(IssueService.Enum.EUserDataName.OrderData.ToString()))
             {
-                orderList = userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderList.ToString()] as List<OrderResultCollectionVO>;
+                orderList = userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderData.ToString()] as List<OrderResultCollectionVO>;
 
                 // Only the first order with a matching number is changed. The list is then written
                 // back under the same key.
@@ -1529,7 +1529,7 @@ namespace IssueTradeView
                         break;
                     }
                 }
-                userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderList.ToString()] = orderList;
+                userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderData.ToString()] = orderList;
             }
         }
 

@@ -27,12 +27,12 @@ namespace IssueTradeView
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            string upperCommunicateUrl = "http://172.16.0.144:16876/";
-            string upperPublishCommunicateUrl = "http://172.16.0.144:16876/";
+            string upperCommunicateUrl = System.Configuration.ConfigurationManager.AppSettings["CommunicateUrl"];
+            string upperPublishCommunicateUrl = System.Configuration.ConfigurationManager.AppSettings["CommunicateUrl"];
 
             // The communicator is stored in the shared instance before the main window is created,
             // so it is already set when IssueTrade is constructed and run.
-            IssueMemoryData.GetInstance().IssueCommunicate = new HTTPCommunicate(upperCommunicateUrl, upperPublishCommunicateUrl, ELogIdentify.Issue);
+            IssueMemoryData.GetInstance().IssueCommunicate = new HTTPCommunicate(upperCommunicateUrl, upperPublishCommunicateUrl, ELogIdentify.IssueTrade);
 
             LogonRequestVO logonRequestVO = new LogonRequestVO();
 

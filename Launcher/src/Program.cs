@@ -44,6 +44,8 @@ namespace Launcher
             }
             Application.EnableVisualStyles();
             Application.Run(plugin.GetForm(true));
+            // Some services keep listening threads running: the shell ends the process with its window.
+            Environment.Exit(0);
             return 0;
         }
 

@@ -35,6 +35,16 @@ namespace IssueService.Enum
         /// <summary>
         /// 持仓明细信息
         /// </summary>
-        HoldDetailData
+        HoldDetailData,
+
+        /// <summary>
+        /// 预埋委托信息
+        /// </summary>
+        PreOrderList,
+
+        /// <summary>
+        /// 行情数据集合
+        /// </summary>
+        CommDataCollection
     }
 }

@@ -4,7 +4,6 @@ using System.Threading;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
-using IssueService.Utils;
 using IssueService.VO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using IssueTradeView.IssueTradeControl;
-using IssueTradeView.PublicWindow;
 using SYSCommon.Library;
 using IssueTradeView.Library;
 using CydeMex;

@@ -3,15 +3,9 @@ using System.Windows.Forms;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
-using IssueProtocol.Zenvovel.POC.IssueUtil;
-using IssueProtocol.Zenvovel.POC;
 
 
-using IssueTradeView.Util;
 using IssueTradeView.IssueTradeControl;
-using IssueProtocol.Zenvovel.VO.IssueParamVO.IssueTradeParamVO;
-using IssueProtocol.Zenvovel.POC.IssueConstDefine.IssueTradeConstDefine;
-using IssueProtocol.Zenvovel.POC.IssueConstDefine;
 using System.Net.Sockets;
 using IssueService.Service;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Zenvovel.Util;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 using IssueTradeView.Handle;
 using IssueTradeView.Library;

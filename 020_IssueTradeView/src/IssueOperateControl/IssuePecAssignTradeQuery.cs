@@ -10,7 +10,6 @@ using IssueService;
 using IssueTradeView.Library;
 using IssueTradeView.Handle;
 
-using IssueProtocol.Zenvovel.VO.IssueRequestCollectionVO.IssueQueryRequestCollectionVO;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
 using System.Drawing;
 using OwnDrawControl.Zenvovel.Control.MyButton;

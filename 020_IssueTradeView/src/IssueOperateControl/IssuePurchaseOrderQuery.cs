@@ -5,9 +5,6 @@ using IssueService.Service.IssueOperateService;
 using IssueService.VO.IssueOperateVO;
 using IssueTradeView.Handle;
 using IssueTradeView.Library;
-using IssueTradeView.Service;
-using IssueTradeView.Service.CallbackHandle;
-using IssueTradeView.Service.CallbackHandle.IssueOperateCallback;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using System;
 using System.Collections.Generic;
@@ -308,7 +305,7 @@ namespace IssueTradeView.IssueOperateControl
                     long OrderQuantity = 0;
                     for (int i = 0; i < dataView.Count; i++)
                     {
-                        OrderQuantity += (long)dataView[i].Row["OrderQuantity"];
+                        OrderQuantity += (long)dataView[i].Row["PurchaseQuantity"];
                     }
 
                     DataRowView insertRow = dataView.AddNew();

@@ -1,6 +1,5 @@
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollectionVO;
-using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueQueryResultCollectionVO;
 using IssueService;
 using IssueTradeView.Handle;
 using IssueTradeView.Library;

@@ -4,9 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 using IssueService;
 using IssueService.VO;
-using IssueProtocol.Zenvovel.VO.IssueVO;
 using System.Text.RegularExpressions;
-using IssueService.Service.IssueVOService;
 using System.Data;
 using System.Drawing;
 using SYSCommon;
@@ -92,7 +90,7 @@ namespace IssueTradeView.IssueOperateControl
             // The ini file and nodeName select which grid columns exist. GetIssueDeliveryData
             // fills only those columns.
             InitColumnInfo("IssueTransferQuery.ini", nodeName);
-            Handle.DataGridViewCommon.SetDgvStyle(dgvTransferQuery);
+            IssueTradeView.Handle.DataGridViewCommon.SetDgvStyle(dgvTransferQuery);
             SetControlStyle();
             // Runs last, so resource strings replace the designer texts.
             SetTextInfo();

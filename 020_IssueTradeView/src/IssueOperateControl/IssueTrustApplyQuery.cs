@@ -30,7 +30,7 @@ namespace IssueTradeView.IssueOperateControl
             //初始化列显示
             this.InitColumnInfo("IssueTrustapplyQuery.ini", "IssueTrustapplyQuery");
             //设置DataGridView样式
-            Handle.DataGridViewCommon.SetDgvStyle(this.dgvTrustApplyQuery);
+            IssueTradeView.Handle.DataGridViewCommon.SetDgvStyle(this.dgvTrustApplyQuery);
             this.SetControlStyle();
             SetTextInfo();
         }
@@ -38,8 +38,8 @@ namespace IssueTradeView.IssueOperateControl
         {
             this.BackColor = SYSCommon.Library.SysColors.IssueDgvBackColor;
             ForeColor = SYSCommon.Library.SysColors.ForeColor;
-            Handle.ControlColorSet.SetColor(tbCommodityID);//文本框
-            Handle.ControlColorSet.SetColor(tbCommodityName);//文本框
+            IssueTradeView.Handle.ControlColorSet.SetColor(tbCommodityID);//文本框
+            IssueTradeView.Handle.ControlColorSet.SetColor(tbCommodityName);//文本框
             this.btnSearch.BackColor = SYSCommon.Library.SysColors.SelectButtonBackColor;
             this.btnSearch.ForeColor = SYSCommon.Library.SysColors.FormTopForColor;
             this.btnSearch.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.SelectButtonMouseMoveBackColor;
@@ -118,8 +118,8 @@ namespace IssueTradeView.IssueOperateControl
                     {
                         // If the name can't be found the row shows "--", and the name filter then
                         // matches against that text.
-                        if (Handle.CommodityCollectionHandle.GetCommodityCollection() != null && Handle.CommodityCollectionHandle.GetCommodityCollection().ContainsKey(result.CommodityID))
-                            row["CommodityName"] = Handle.CommodityCollectionHandle.GetCommodityCollection()[result.CommodityID].CommodityName;
+                        if (IssueTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection() != null && IssueTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection().ContainsKey(result.CommodityID))
+                            row["CommodityName"] = IssueTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection()[result.CommodityID].CommodityName;
                         else
                             row["CommodityName"] = "--";
                     }

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using IssueTradeView.Library;
 using IssueService;
 using IssueTradeView.Handle;
-using IssueTradeView.Base;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
-using IssueTradeView.Methods;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 
 namespace IssueTradeView.IssueTradeControl
@@ -44,9 +42,9 @@ namespace IssueTradeView.IssueTradeControl
             this.BackColor = SYSCommon.Library.SysColors.IssueDgvBackColor;
             this.ForeColor = SYSCommon.Library.SysColors.ForeColor;
 
-            Handle.ControlColorSet.SetColor(this.cboBuySell);
-            Handle.ControlColorSet.SetColor(this.cboCommodityID);
-            Handle.ControlColorSet.SetColor(this.cboCommodityName);
+            IssueTradeView.Handle.ControlColorSet.SetColor(this.cboBuySell);
+            IssueTradeView.Handle.ControlColorSet.SetColor(this.cboCommodityID);
+            IssueTradeView.Handle.ControlColorSet.SetColor(this.cboCommodityName);
             this.btnRefresh.ForeColor = SYSCommon.Library.SysColors.ButtonForeColor;
             this.btnRefresh.BackColor = SYSCommon.Library.SysColors.SelectButtonBackColor;
             this.btnRefresh.FlatAppearance.MouseOverBackColor = SYSCommon.Library.SysColors.SelectButtonMouseMoveBackColor;

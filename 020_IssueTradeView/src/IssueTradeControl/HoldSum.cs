@@ -10,7 +10,6 @@ using UtilCommon;
 using IssueTradeView.Library;
 using SYSCommon.Library;
 using UtilLog;
-using UtiFile;
 using IssueService;
 
 namespace IssueTradeView.IssueTradeControl
@@ -409,7 +408,7 @@ namespace IssueTradeView.IssueTradeControl
 
                 if (dataSet != null)
                 {
-                    DataTable dtSort = Handle.DataGridViewCommon.DataTableSort(dataSet.Tables["HoldSumTable"], sqlString, "CommodityID", defaultSort);
+                    DataTable dtSort = IssueTradeView.Handle.DataGridViewCommon.DataTableSort(dataSet.Tables["HoldSumTable"], sqlString, "CommodityID", defaultSort);
                     DataView dvTransform = new DataView(dtSort);
 
                     // 增加合计项
@@ -628,7 +627,7 @@ namespace IssueTradeView.IssueTradeControl
             if (this.dataSet != null)
             {
                 //根据查询语句进行查询
-                DataTable dtSort = Handle.DataGridViewCommon.DataTableSort(this.dataSet.Tables["HoldSumTable"], sqlString, "CommodityID", "Desc");
+                DataTable dtSort = IssueTradeView.Handle.DataGridViewCommon.DataTableSort(this.dataSet.Tables["HoldSumTable"], sqlString, "CommodityID", "Desc");
                 DataView dvTransform = new DataView(dtSort);
 
                 // 增加合计项
@@ -674,7 +673,7 @@ namespace IssueTradeView.IssueTradeControl
             {
                 return;
             }
-            Dictionary<string, CommodityResultCollectionVO> commodityDic = Handle.CommodityCollectionHandle.GetCommodityCollection();
+            Dictionary<string, CommodityResultCollectionVO> commodityDic = IssueTradeView.Handle.CommodityCollectionHandle.GetCommodityCollection();
             String commodityID = dgvHold.Rows[e.RowIndex].Cells["CommodityID"].Value.ToString();
             // Only listed (status 0) commodities are passed on for ordering. Delisted or suspended
             // ones are ignored.

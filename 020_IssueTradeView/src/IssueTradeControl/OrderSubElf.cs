@@ -8,21 +8,14 @@ using IssueTradeView.Library;
 using IssueTradeView.Handle;
 using IssueService;
 using UtilCommon;
-using IssueService.Business;
 using System.Threading;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using IssueProtocol.Zenvovel.Library.IssueTradeParamName;
-using IssueProtocol.Zenvovel.Constant.IssueTradeConst;
-using IssueProtocol.Zenvovel.VO.IssueBindingType;
 using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
-using IssueProtocol.Zenvovel.VO.IssueRequestType.IssueTradeRequest;
 using SYSCommon.Library;
 using IssueService.VO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO;
-using Zenvovel.MEBS.VO.Library;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueTradeRequestVO;
-using IssueProtocol.Zenvovel.Constant.IssueResponseConst;
 
 namespace IssueTradeView.IssueTradeControl
 {

@@ -509,9 +509,9 @@ namespace IssueTradeView.IssueTradeControl
             List<TradeDetailResultCollectionVO> TradeDetailResultCollectionVO = new List<TradeDetailResultCollectionVO>();
             // If no trade details are stored yet, FillData is not called and the grid is left
             // unchanged.
-            if (tempUserDataVO.HtDataInfo.ContainsKey(EUserDataName.TradeDetailInfo.ToString()))
+            if (tempUserDataVO.HtDataInfo.ContainsKey(EUserDataName.TradeData.ToString()))
             {
-                TradeDetailResultCollectionVO = (List<TradeDetailResultCollectionVO>)(tempUserDataVO.HtDataInfo[EUserDataName.TradeDetailInfo.ToString()]);
+                TradeDetailResultCollectionVO = (List<TradeDetailResultCollectionVO>)(tempUserDataVO.HtDataInfo[EUserDataName.TradeData.ToString()]);
                 FillData(TradeDetailResultCollectionVO);
             }
         }

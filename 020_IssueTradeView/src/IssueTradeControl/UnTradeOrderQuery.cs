@@ -450,9 +450,9 @@ namespace IssueTradeView.IssueTradeControl
             }
             List<OrderResultCollectionVO> orderInfoList = new List<OrderResultCollectionVO>();
             // If the user data has no order list, the grid keeps its previous contents.
-            if (userDataVO.HtDataInfo.ContainsKey(IssueService.Enum.EUserDataName.OrderInfoList.ToString()))
+            if (userDataVO.HtDataInfo.ContainsKey(IssueService.Enum.EUserDataName.OrderData.ToString()))
             {
-                orderInfoList = (List<OrderResultCollectionVO>)userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderInfoList.ToString()];
+                orderInfoList = (List<OrderResultCollectionVO>)userDataVO.HtDataInfo[IssueService.Enum.EUserDataName.OrderData.ToString()];
                 FillData(orderInfoList);
             }
         }

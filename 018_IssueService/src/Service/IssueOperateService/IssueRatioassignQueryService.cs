@@ -5,7 +5,6 @@ using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollec
 using IssueProtocol.Zenvovel.VO.IssueResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO;
 using System.Threading;
-using OperateUtils;
 using SYSCommon.VO.CommonVO;
 using SYSCommon;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 
-using UtilCommon.Log;
 
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 
-using UtilCommon.Log;
 
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 

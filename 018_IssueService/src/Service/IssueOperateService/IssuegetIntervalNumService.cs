@@ -3,7 +3,6 @@ using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO;
 using IssueProtocol.Zenvovel.VO.IssueRequestVO.IssueOperateRequestVO;
 using System.Threading;
-using OperateUtils;
 using IssueService.VO.IssueOperateVO;
 using SYSCommon.VO.CommonVO;
 using SYSCommon;

@@ -7,6 +7,7 @@ using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueOperateResultCollec
 using IssueService.VO.IssueOperateVO;
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
+using IssueService.VO;
 
 namespace IssueService.Service.IssueOperateService
 {

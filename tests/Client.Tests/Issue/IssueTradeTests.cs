@@ -1,0 +1,243 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO;
+using IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO;
+using IssueService;
+using IssueService.VO;
+using IssueTradeView;
+using IssueTradeView.IssueTradeControl;
+using UtilCommon;
+using Xunit;
+
+namespace Client.Tests.Issue
+{
+    /// <summary>
+    /// The Issue trade window as the ISSUETradePlugin opens it, driven through its own handlers
+    /// (internal and private members are reached by reflection) against the stand-in.
+    /// </summary>
+    [Collection("TradeServer")]
+    public class IssueTradeTests : IDisposable
+    {
+        private readonly TradeServerFixture fixture;
+        private readonly IssueTrade form;
+
+        public IssueTradeTests(TradeServerFixture fixture)
+        {
+            this.fixture = fixture;
+            fixture.LogOn("Issue");
+            // The user's own settings file (the one UserSet writes): no confirmation dialogs.
+            File.WriteAllText(EnvironmentUtil.GetFullPath("ISSUEModule/Config/1001_ISSUETradeSet.ini"),
+                "[SpeedyStrategy]\r\nOrderShowDialog=1\r\nOrderSuccessShowDialog=1\r\nOrderFailureShowDialog=1\r\nRevokeShowDialog=1\r\n");
+            File.Delete(EnvironmentUtil.GetFullPath("ISSUEModule/Config/1001ISSUE_PreDelegate.xml"));
+            IssueMemoryData.GetInstance().HtUserDataInfo.Clear();
+
+            PluginService.ISSUETradePlugin plugin = new PluginService.ISSUETradePlugin();
+            plugin.Initialize();
+            form = (IssueTrade)plugin.GetForm(true);
+            Assert.Same(plugin.HttpCommunicates, IssueMemoryData.GetInstance().IssueCommunicates);
+            form.Show();
+            // Shown loads the windows and the commodities; the first tree node (买入) is then selected.
+            Pump(() => OrderPanel.Controls["cboCommodityID"] is ComboBox && ((ComboBox)OrderPanel.Controls["cboCommodityID"]).Items.Count == 3);
+        }
+
+        public void Dispose()
+        {
+            form.Close();
+            form.Dispose();
+        }
+
+        private OrderVertical OrderPanel
+        {
+            get { return All<OrderVertical>(form).Single(); }
+        }
+
+        private DataQueryAbstract Window(string name)
+        {
+            return ((Dictionary<string, DataQueryAbstract>)Field(form, "dataOrderQueryWindows"))[name];
+        }
+
+        [Fact]
+        public void PluginOpensTheTradeWindowWithItsTreesNamed()
+        {
+            Assert.Equal("限价买入", ((TreeView)form.Controls.Find("treeView", true).Single()).Nodes[0].Text);
+            Assert.Equal("托管发行", ((TreeView)form.Controls.Find("trvOperation", true).Single()).Nodes[0].Text);
+        }
+
+        [Fact]
+        public void BuyOrderIsListedUntradedAndCanBeWithdrawn()
+        {
+            OrderVertical panel = OrderPanel;
+            panel.Controls["cboCommodityID"].Text = "I001";
+            ((NumericUpDown)panel.Controls["numPrice"]).Value = 50.10m;
+            ((NumericUpDown)panel.Controls["numNum"]).Value = 10;
+            Call(panel, "btnOK_Click", null, EventArgs.Empty);
+
+            // The panel clears the quantity once the reply (RETCODE = the order number) is handled.
+            Pump(() => ((NumericUpDown)panel.Controls["numNum"]).Value == 0);
+            XElement order = fixture.Server.Records("Issue", "Orders").Single(r => (string)r.Attribute("OQ") == "10");
+            Assert.Equal("I001", (string)order.Attribute("COI"));
+            Assert.Equal("1", (string)order.Attribute("BS"));
+            Assert.Equal("1", (string)order.Attribute("OS"));
+            string orderNo = (string)order.Attribute("ON");
+
+            DataQueryAbstract untraded = Window("UnTradeOrderQuery");
+            Assert.Contains(orderNo, Refreshed(untraded, "dgvUntrade", "OrderNo"));
+
+            DataGridView grid = Grid(untraded, "dgvUntrade");
+            grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["OrderNo"].Value.ToString() == orderNo).Cells[0].Value = true;
+            Call(untraded, "BtnRevoke_Click", null, EventArgs.Empty);
+            Pump(() => (string)order.Attribute("OS") == "4");
+            Assert.DoesNotContain(orderNo, Refreshed(untraded, "dgvUntrade", "OrderNo"));
+            Assert.Contains(orderNo, Refreshed(Window("Revoked"), "dgvOrder", "OrderNo"));
+        }
+
+        [Fact]
+        public void EmptyQuantityIsRefusedBeforeAnythingIsSent()
+        {
+            OrderVertical panel = OrderPanel;
+            panel.Controls["cboCommodityID"].Text = "I001";
+            ((NumericUpDown)panel.Controls["numPrice"]).Value = 50.10m;
+            panel.Controls["numNum"].Text = string.Empty;
+            Call(panel, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal("数量不符合要求", panel.Controls["lbInfo"].Text);
+            Assert.Equal(3, fixture.Server.Records("Issue", "Orders").Count);
+        }
+
+        [Fact]
+        public void MaxQuantityIsTheSingleOrderLimitForABuyAndTheHoldingForASell()
+        {
+            OrderVertical panel = OrderPanel;
+            CommodityResultCollectionVO commodity = (CommodityResultCollectionVO)Call(panel, "GetCommodityInfoByID", "I001");
+            Assert.Equal(1000, panel.GetLargestTradeNum(commodity, new OrderConditionVO { CommodityID = "I001", BuySell = 1, Price = 50 }).Result.Quantity);
+            Assert.Equal(200, panel.GetLargestTradeNum(commodity, new OrderConditionVO { CommodityID = "I001", BuySell = 2, Price = 50 }).Result.Quantity);
+            // No holding of I003: the stand-in's -5 makes the query give nothing.
+            Assert.Null(panel.GetLargestTradeNum((CommodityResultCollectionVO)Call(panel, "GetCommodityInfoByID", "I003"), new OrderConditionVO { CommodityID = "I003", BuySell = 2, Price = 80 }));
+        }
+
+        [Fact]
+        public void EachTradePageFillsFromTheServer()
+        {
+            Dictionary<string, string[]> pages = new Dictionary<string, string[]>
+            {
+                { "UnTradeOrderQuery", new[] { "dgvUntrade", "OrderNo", "6003" } },
+                { "TradeOrderQuery", new[] { "dgvOrder", "OrderNo", "6001" } },
+                { "OrderQuery", new[] { "dgvOrder", "OrderNo", "6002" } },
+                { "HoldDetail", new[] { "dgvHoldDetail", "HoldNo", "8001" } },
+                { "TradeDetailQuery", new[] { "dgvTradeDetail", "TradeNo", "7002" } },
+                { "HoldSum", new[] { "dgvHold", "CommodityID", "I002" } },
+                { "TradeSum", new[] { "dgvTrade", "CommodityID", "I001" } },
+                { "FirmInfo", new[] { "myDgFirmInfo", "ProjectValL", "500000.00" } },
+            };
+            foreach (KeyValuePair<string, string[]> page in pages)
+            {
+                Assert.Contains(page.Value[2], Refreshed(Window(page.Key), page.Value[0], page.Value[1]));
+            }
+        }
+
+        [Fact]
+        public void EachBusinessPageFillsFromTheServer()
+        {
+            Dictionary<string, string[]> pages = new Dictionary<string, string[]>
+            {
+                { "IssueTrustplanQuery", new[] { "dgvTrustplan", "TrustPlanID", "301" } },
+                { "IssueTrustApplyQuery", new[] { "dgvTrustApplyQuery", "ApplyID", "3101" } },
+                { "IssueCommodityQuery", new[] { "dgvIssueCommodityQuery", "TrustPlanID", "302" } },
+                { "IssuePurchaseOrderQuery", new[] { "dgvPurchaseOrderQuery", "PurchaseID", "4101" } },
+                { "IssuePurchaseTradeQuery", new[] { "dgvPurchaseTradeQuery", "TradeNo", "4201" } },
+                { "IssueRatioAssignQuery", new[] { "dgvIssueRatioAssignQuery", "AssignID", "5101" } },
+                { "IssueRatioTradeQuery", new[] { "dgvRatioTradeQuery", "TradeNo", "5201" } },
+                { "IssuePecAssignQuery", new[] { "dgvIssueSpecAssignOrderQuery", "AssignID", "5301" } },
+                { "IssuePecTradeQuery", new[] { "dgvSpecAssignTradeQuery", "TradeNo", "5401" } },
+                { "ReissueCommodityQuery", new[] { "dgvReissueCommodityQuery", "IssuePlanID", "601" } },
+                { "ReissueApplyQuery", new[] { "dgvReissueApplyQuery", "PurchaseID", "6101" } },
+                { "ReissueTradeQuery", new[] { "dgvReissueTradeQuery", "TradeNo", "6201" } },
+                { "IssueDeliveryQuery", new[] { "dgvDeliveryQuery", "DeliveryApplyID", "7101" } },
+                { "IssueTransferQuery", new[] { "dgvTransferQuery", "TransferApplyID", "7201" } },
+            };
+            IDictionary windows = (IDictionary)Field(form, "dataOperatorQueryWindows");
+            foreach (KeyValuePair<string, string[]> page in pages)
+            {
+                Control window = (Control)windows[page.Key];
+                DataGridView view = Grid(window, page.Value[0]);
+                Call(window, "RefreshData", 0d);
+                Pump(() => view.Rows.Count > 0, page.Key);
+                Assert.Contains(page.Value[2], view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[page.Value[1]].Value)));
+            }
+        }
+
+        [Fact]
+        public void PreOrderIsSavedAndReadBack()
+        {
+            Call(form, "OrderVHandle", 4);
+            OrderVertical panel = OrderPanel;
+            panel.Controls["cboCommodityID"].Text = "I002";
+            ((NumericUpDown)panel.Controls["numPrice"]).Value = 120.50m;
+            ((NumericUpDown)panel.Controls["numNum"]).Value = 3;
+            Call(panel, "btnOK_Click", null, EventArgs.Empty);
+
+            DataRow saved = new UtilFile.XML.XmlDataSet("ISSUEModule/Config/1001ISSUE_PreDelegate.xml").GetDataSetByXml().Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("I002", saved["CommodityID"]);
+            Assert.Equal("3", saved["OrderQuantity"]);
+            Assert.Equal(new[] { "高山茶叶" }, Grid(Window("PreOrderBuy"), "dgvPreOrder").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CommodityName"].Value.ToString()));
+            Assert.Equal(3, fixture.Server.Records("Issue", "Orders").Count);
+        }
+
+        /// <summary>Refreshes a page from the server and gives one column of its grid.</summary>
+        private List<string> Refreshed(DataQueryAbstract page, string grid, string column)
+        {
+            DataGridView view = Grid(page, grid);
+            object before = view.DataSource;
+            Call(page, "RefreshData", 0d, true);
+            Pump(() => view.DataSource != before && view.Rows.Count > 0);
+            return view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        private static DataGridView Grid(Control page, string name)
+        {
+            return (DataGridView)page.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs the form's message loop until the condition holds (the replies come back through it).</summary>
+        private static void Pump(Func<bool> condition, string what = "")
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out " + what);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static List<T> All<T>(Control parent) where T : Control
+        {
+            List<T> found = new List<T>();
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T)
+                {
+                    found.Add((T)child);
+                }
+                found.AddRange(All<T>(child));
+            }
+            return found;
+        }
+    }
+}
