@@ -5,6 +5,8 @@ using UserInfoService;
 using PluginInterface;
 using CommunicateInterface;
 using UserInfoView;
+using SaleService;
+using System.Resources;
 
 
 namespace UserInfoPlugin
@@ -28,7 +30,7 @@ namespace UserInfoPlugin
             base.PluginDescription = this.myDescription;
             // Set before base.Initialize so base setup sees this module's name, config location
             // and log identity.
-            base.CurLogIdentify = UtilLog.Enum.ELogIdentify.UserInfoModule;
+            base.CurLogIdentify = UtilLog.Enum.ELogIdentify.UserInfo;
             base.Initialize();
         }
 
@@ -40,6 +42,11 @@ namespace UserInfoPlugin
                 // form is built, so the store follows the host's current connection rather than
                 // one captured once.
                 UserInfoService.UserInfoMemoryData.GetInstance().UserInfoCommunicate = base.HttpCommunicate;
+                // The address screens call SaleService, which sends through its named channels
+                // ("SaleDelivery" in this plug-in's config) and titles the address grids with its
+                // resource manager; the titles are in this module's resource file.
+                SaleMemoryData.GetInstance().SaleCommunicates = base.HttpCommunicates;
+                SaleMemoryData.GetInstance().SaleResourceManager = ResourceManager.CreateFileBasedResourceManager(UtilCommon.EnvironmentUtil.GetFullPath(@"UserInfoModule/Config/UserInfo.ch"), "", null);
 
                 // One form per plugin, created on first call and returned afterwards; isLogoned
                 // does not change which form is returned.

@@ -5,11 +5,13 @@ using System.Windows.Forms;
 using UtilFile.INI;
 using System.Threading;
 using UserInfoView.Library;
-using UserInfoProtocol.Zenvovel.EntitySet;
 using UserInfoService;
 using UserInfoService.Service;
 using CydeMex;
 using OwnDrawControl.Zenvovel.Control;
+using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
+using DataGridViewHandle = UserInfoView.Handle.DataGridViewCommon;
+using ColItemInfoVO = UserInfoView.VO.ColItemInfo;
 using System.Management;
 using System.Data;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using OwnDrawControl.Zenvovel.Control;
-using OwnDrawControl.Zenvovel.Control.ColorStyle;
 using SYSCommon.Library;
 using UserInfoService;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;

@@ -1,10 +1,10 @@
-namespace UserInfoView.Library
+namespace UserInfoView.VO
 {
     /// <summary>
     /// Layout settings for one grid column, filled from the settings file; defaults apply to keys
     /// the file leaves out.
     /// </summary>
-    public class ColItemInfoVO
+    public class ColItemInfo
     {
         private int width = 0;
         /// <summary>
@@ -13,11 +13,11 @@ namespace UserInfoView.Library
         private string format = "C2";
         private short sortID = 1;
         /// <summary>
-        /// Code passed to DataGridViewHandle.GetColumnType to choose the DataColumn type.
+        /// Code passed to DataGridViewCommon.GetColumnType to choose the DataColumn type.
         /// </summary>
         private short dataType = 0;
         private short displayType = 0;
-        private short alignment = 0;
+        private int align = 0;
 
         public int Width
         {
@@ -74,15 +74,15 @@ namespace UserInfoView.Library
                 displayType = value;
             }
         }
-        public short Alignment
+        public int Align
         {
             get
             {
-                return alignment;
+                return align;
             }
             set
             {
-                alignment = value;
+                align = value;
             }
         }
     }
