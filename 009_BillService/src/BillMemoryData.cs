@@ -61,7 +61,7 @@ namespace BillService
             // The constructor only creates the logger; the communication objects and resource
             // manager stay null until a caller assigns them, so the query services fail until that
             // setup has run.
-            BillLogger = new Logger(ELogIdentify.ebill);
+            BillLogger = new Logger(ELogIdentify.Bill);
         }
 
 

@@ -34,7 +34,7 @@ namespace BillPlugin
 			ConfigFileName = myConfigFileName;
 			ConfigFilePath = myConfigFilePath;
 			PluginDescription = myDescription;
-			CurLogIdentify = ELogIdentify.ePluginLogIdentify;
+			CurLogIdentify = ELogIdentify.Bill;
 			base.Initialize();
 		}
 
@@ -48,6 +48,11 @@ namespace BillPlugin
             {
                 //将通讯组件对象给仓单系统数据类
                 BillMemoryData.GetInstance().BillCommunicate = HttpCommunicate;
+                //仓单窗体的交收通讯对象取自销售系统；销售插件未设置时用本插件配置的
+                if (SaleService.SaleMemoryData.GetInstance().SaleCommunicates == null)
+                {
+                    SaleService.SaleMemoryData.GetInstance().SaleCommunicates = HttpCommunicates;
+                }
                 //创建界面对象
                 if (MyLogonedForm == null)
                 {

@@ -11,7 +11,6 @@ using BillService.Service;
 using BillService.VO;
 using BillView.Library;
 using BillView.VO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
 using OwnDrawControl;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
@@ -334,7 +333,7 @@ namespace BillView.MyControl
         /// <summary> 保存出库申请的DataGridView图纸 </summary>
         private void SaveOutBillApplyPlot_Click(object sender, EventArgs e)
         {
-            DataGridViewHandle.SaveDataGridViewPlot(outBillApplyQueryIniFile, "OutBillApply", dictOutBillApplyColumnInfo, dgvData);
+            DataGridViewHandle.SaveDataGridViewPlot(outBillApplyQueryIniFile, "IssueDeliveryQuery", dictOutBillApplyColumnInfo, dgvData);
         }
 
         /// <summary> 出库申请导出 </summary>

@@ -294,7 +294,7 @@ namespace BillView.MyControl
         {
 
             // With no signed-in user, no request is sent and no message is shown.
-            CommonVO.UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
+            SYSCommon.VO.CommonVO.UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfo == null)
                 return;
 

@@ -14,7 +14,6 @@ using BillView.Library;
 using BillView.VO;
 using BillService.Service;
 using BillService.VO;
-using CommunicateInterface.Gnnt.VO.XmlVO;
 using BillService;
 using BillProtocol.Zenvovel.VO.BillResponseVO;
 using UtilCommon;

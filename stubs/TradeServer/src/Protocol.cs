@@ -110,7 +110,7 @@ namespace TradeServer
             WriteResult(server, step, matched.FirstOrDefault(), fields, reply);
             if (op == "query" && (Attr(step, "list") != null || Attr(step, "result") == null))
             {
-                WriteList(step, matched, reply);
+                WriteList(step, matched, fields, reply);
             }
             return 0;
         }
@@ -127,8 +127,11 @@ namespace TradeServer
             }
         }
 
-        /// <summary>list="RESULTLIST/REC" (the default) writes each record as one element at that path.</summary>
-        private static void WriteList(XElement step, List<XElement> records, XElement reply)
+        /// <summary>
+        /// list="RESULTLIST/REC" (the default) writes each record as one element at that path;
+        /// page="PN,PS" lists only page PN (from 1) of PS records, named by those request fields.
+        /// </summary>
+        private static void WriteList(XElement step, List<XElement> records, Dictionary<string, string> fields, XElement reply)
         {
             string[] path = (Attr(step, "list") ?? "RESULTLIST/REC").Split('/');
             XElement parent = reply;
@@ -141,7 +144,10 @@ namespace TradeServer
             {
                 TradeServer.Result(reply).Add(new XElement(total, records.Count));
             }
-            foreach (XElement record in records)
+            string[] page = Split(Attr(step, "page"), ',').ToArray();
+            long pageNumber = page.Length == 2 ? (long)Number(TradeServer.Get(fields, page[0])) : 0;
+            long pageSize = page.Length == 2 ? (long)Number(TradeServer.Get(fields, page[1])) : 0;
+            foreach (XElement record in pageNumber > 0 && pageSize > 0 ? records.Skip((int)((pageNumber - 1) * pageSize)).Take((int)pageSize) : records)
             {
                 XElement item = new XElement(path[path.Length - 1]);
                 foreach (XAttribute field in record.Attributes())
