@@ -20,6 +20,13 @@ namespace Client.Tests
 
         public TradeServerFixture()
         {
+            // The program's base directory ends with a separator, and the views append relative paths
+            // to it; Mono's test host leaves it off.
+            if (!AppDomain.CurrentDomain.BaseDirectory.EndsWith("/"))
+            {
+                AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+                setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory + "/";
+            }
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Server = new TradeServer.TradeServer(Port, TradeServer.TradeServer.DefaultDataPath());
             // Another run on this machine may hold the port for a while: wait for it.

@@ -30,7 +30,6 @@ namespace Client.Tests.Bill
         {
             this.fixture = fixture;
             fixture.LogOn("Bill");
-            BaseDirectoryEndsWithSeparator();
         }
 
         [Theory]
@@ -203,19 +202,6 @@ namespace Client.Tests.Bill
             }, 60000);
         }
 
-        /// <summary>
-        /// The program's base directory ends with a separator, and the bill pages append their
-        /// column files' paths to it; Mono's test host leaves it off.
-        /// </summary>
-        private static void BaseDirectoryEndsWithSeparator()
-        {
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            if (!baseDirectory.EndsWith("/"))
-            {
-                AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-                setup.ApplicationBase = baseDirectory + "/";
-            }
-        }
 
         private void AnswerMessageBoxes()
         {

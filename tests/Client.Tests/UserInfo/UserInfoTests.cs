@@ -30,7 +30,6 @@ namespace Client.Tests.UserInfo
         public UserInfoTests(TradeServerFixture fixture)
         {
             this.fixture = fixture;
-            BaseDirectoryEndsWithSeparator();
             fixture.LogOn("UserInfo");
             UserInfoPlugin.UserInfoPlugin plugin = new UserInfoPlugin.UserInfoPlugin();
             plugin.Initialize();
@@ -185,19 +184,6 @@ namespace Client.Tests.UserInfo
             Assert.Equal(2, fixture.Server.Records("UserInfo", "Devices").Count);
         }
 
-        /// <summary>
-        /// The program's base directory ends with a separator, and UserInfoForm and
-        /// CommonEquipmentQueryFrm append relative paths to it; Mono's test host leaves it off.
-        /// </summary>
-        private static void BaseDirectoryEndsWithSeparator()
-        {
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            if (!baseDirectory.EndsWith("/"))
-            {
-                AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
-                setup.ApplicationBase = baseDirectory + "/";
-            }
-        }
 
         /// <summary>The address list as the user info window's button opens it, once the window has loaded.</summary>
         private PickupSelectAddress OpenAddresses()
