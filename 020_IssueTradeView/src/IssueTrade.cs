@@ -662,8 +662,8 @@ namespace IssueTradeView
         private void trvOperation_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             // A group node toggles. On expand its first child becomes the selection. On collapse
-            // the selection is left unchanged, and the window of that node is brought to the front
-            // and refreshed again.
+            // the clicked group stays selected (the tree selects a node when it is clicked), so no
+            // window matches it and the page in front is left as it is.
             if (e.Node.Nodes != null && e.Node.Nodes.Count > 0)
             {
                 e.Node.Toggle();
@@ -904,6 +904,12 @@ namespace IssueTradeView
 
         private void RefreshOperateData(string nodeName)
         {
+            // A group node that a click collapsed is itself selected and has no window, so the
+            // page in front stays as it is.
+            if (!this.dataOperatorQueryWindows.ContainsKey(nodeName))
+            {
+                return;
+            }
             this.dataOperatorQueryWindows[nodeName].RefreshData(0);
         }
 

@@ -429,8 +429,7 @@ namespace IssueTradeView.IssueOperateControl
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvPurchaseOrderQuery.Columns.Count - 1)
             {
-                DataTable dtTable = dgvPurchaseOrderQuery.DataSource as DataTable;
-                DataView dataview = new DataView(dtTable);
+                DataView dataview = dgvPurchaseOrderQuery.DataSource as DataView;
                 if (dataview[e.RowIndex].Row["Status"].ToString() == ResourceFields.PurchaseStatus[1])
                 {
                     Cursor = Cursors.Hand;

@@ -303,8 +303,7 @@ namespace IssueTradeView.IssueOperateControl
         {
             if ((e.ColumnIndex >= 0) && (e.RowIndex >= 0) && (e.ColumnIndex == dgvIssueRatioAssignQuery.Columns.Count - 1))
             {
-                DataTable dt = dgvIssueRatioAssignQuery.DataSource as DataTable;
-                DataView dv = new DataView(dt);
+                DataView dv = dgvIssueRatioAssignQuery.DataSource as DataView;
                 if (dv[e.RowIndex].Row["isAssign"].ToString() == ResourceFields.AssignStatus[0])
                 {
                     Cursor = Cursors.Hand;

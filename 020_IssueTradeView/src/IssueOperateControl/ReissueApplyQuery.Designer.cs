@@ -289,8 +289,7 @@ namespace IssueTradeView.IssueOperateControl
         {
             if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvReissueApplyQuery.Columns.Count - 1)
             {
-                DataTable tbl = dgvReissueApplyQuery.DataSource as DataTable;
-                DataView dv = new DataView(tbl);
+                DataView dv = dgvReissueApplyQuery.DataSource as DataView;
                 if (dv[e.RowIndex].Row["Status"].ToString() == ResourceFields.PurchaseStatus[1])
                 {
                     this.Cursor = Cursors.Hand;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using IssueService;
 using IssueService.Service.IssueOperateService;
 using IssueService.VO.IssueOperateVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;

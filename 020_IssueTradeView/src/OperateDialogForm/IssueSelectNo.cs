@@ -3,13 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using IssueService;
 using IssueService.Service.IssueOperateService;
 using IssueService.VO.IssueOperateVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 using IssueTradeView.Handle;
 using IssueTradeView.Library;
-using UtilCommon;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox;
 
 namespace IssueTradeView.OperateDialogForm
@@ -93,20 +91,6 @@ namespace IssueTradeView.OperateDialogForm
             MyMessageBox.Show(success, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information, ResourceFields.IconLabel);
             DialogResult = DialogResult.OK;
             this.Close();
-        }
-
-        /// <summary>
-        /// 数量必须为大于0的整数
-        /// </summary>
-        private bool IsIntegerPositive(string text, string name)
-        {
-            long value;
-            if (!long.TryParse(text, out value) || value < 1)
-            {
-                MyMessageBox.Show(name + "必须为大于0的整数", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
-                return false;
-            }
-            return true;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

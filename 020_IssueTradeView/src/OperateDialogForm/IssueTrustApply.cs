@@ -3,13 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using IssueService;
 using IssueService.Service.IssueOperateService;
 using IssueService.VO.IssueOperateVO;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueOperateResponseVO;
 using IssueTradeView.Handle;
 using IssueTradeView.Library;
-using UtilCommon;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox;
 
 namespace IssueTradeView.OperateDialogForm

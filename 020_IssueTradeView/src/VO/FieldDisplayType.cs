@@ -11,7 +11,7 @@ namespace IssueTradeView.VO
         public const short Visiable = 0;
 
         /// <summary>
-        /// 始终显示，不出现在列菜单中
+        /// 内部列：不显示，也不出现在列菜单中（InitDataGridViewColumn 只显示 Visiable 列）
         /// </summary>
         public const short Default = 2;
     }

@@ -77,7 +77,8 @@ namespace TradeServer
                 return 0;
             }
             List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields)).ToList();
-            if (matched.Count == 0 && (op != "query" || Attr(step, "result") != null))
+            bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
+            if (matched.Count == 0 && (op != "query" || keyed))
             {
                 return TradeServer.NoRecord;
             }
@@ -108,7 +109,12 @@ namespace TradeServer
                 return TradeServer.UnknownProtocol;
             }
             WriteResult(server, step, matched.FirstOrDefault(), fields, reply);
-            if (op == "query" && (Attr(step, "list") != null || Attr(step, "result") == null))
+            // carry="NAME=field,...": the first matched record's fields become request fields for the later steps.
+            foreach (string[] term in Terms(Attr(step, "carry")))
+            {
+                fields[term[0]] = (string)matched[0].Attribute(term[2]) ?? string.Empty;
+            }
+            if (op == "query" && (Attr(step, "list") != null || !keyed))
             {
                 WriteList(step, matched, fields, reply);
             }

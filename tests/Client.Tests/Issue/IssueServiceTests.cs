@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Xml.Linq;
 using CommunicateInterface.Zenvovel.Interface;
 using IssueService;
@@ -11,8 +10,8 @@ using Xunit;
 namespace Client.Tests.Issue
 {
     /// <summary>
-    /// The business services against the stand-in: the add / remove / change each action makes,
-    /// and the error path the services share.
+    /// The business services against the stand-in: the error path they share (the actions
+    /// themselves are driven through their pages and dialogs in IssueBusinessTests).
     /// </summary>
     [Collection("TradeServer")]
     public class IssueServiceTests
@@ -31,28 +30,6 @@ namespace Client.Tests.Issue
         private List<XElement> Held(string table)
         {
             return fixture.Server.Records("Issue", table);
-        }
-
-        [Fact]
-        public void PurchaseIsAddedAndDeletingRemovesIt()
-        {
-            Assert.True(new IssuePurchaseService().IssuePurchaseBySync(new IssuePurchaseConditionVO { TrustPlanID = "302", CommodityID = "I003", IssueQty = "20" }).Result.RetCode >= 0);
-            XElement purchase = Held("PurchaseOrders").Single(r => (string)r.Attribute("TPI") == "302");
-            Assert.Equal("20", (string)purchase.Attribute("OQ"));
-
-            Assert.True(new IssueDeletepurchaseService().IssueDeletepurchaseBySync(new IssueDeletepurchaseConditionVO { PurchaseID = (string)purchase.Attribute("PI") }).Result.RetCode >= 0);
-            Assert.DoesNotContain(purchase, Held("PurchaseOrders"));
-        }
-
-        [Fact]
-        public void DeliveryApplicationIsAddedThenConfirmed()
-        {
-            Assert.True(new IssueDeliveryApplyService().IssueDeliveryApplyBySync(new IssueDeliveryApplyConditionVO { CommodityID = "I002", WarehouseID = "W01", DeliveryQty = "30", DeliveryDate = "2026-12-20" }).Result.RetCode >= 0);
-            XElement delivery = Held("Deliveries").Single(r => (string)r.Attribute("COI") == "I002");
-            Assert.Equal("0", (string)delivery.Attribute("DS"));
-
-            Assert.True(new IssueDeliverySureService().IssueDeliverySureBySync(new IssueDeliverySureConditionVO { DeliveryApplyID = (string)delivery.Attribute("DAI") }).Result.RetCode >= 0);
-            Assert.Equal("1", (string)delivery.Attribute("DS"));
         }
 
         [Fact]

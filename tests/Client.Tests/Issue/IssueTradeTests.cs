@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -138,37 +137,6 @@ namespace Client.Tests.Issue
             foreach (KeyValuePair<string, string[]> page in pages)
             {
                 Assert.Contains(page.Value[2], Refreshed(Window(page.Key), page.Value[0], page.Value[1]));
-            }
-        }
-
-        [Fact]
-        public void EachBusinessPageFillsFromTheServer()
-        {
-            Dictionary<string, string[]> pages = new Dictionary<string, string[]>
-            {
-                { "IssueTrustplanQuery", new[] { "dgvTrustplan", "TrustPlanID", "301" } },
-                { "IssueTrustApplyQuery", new[] { "dgvTrustApplyQuery", "ApplyID", "3101" } },
-                { "IssueCommodityQuery", new[] { "dgvIssueCommodityQuery", "TrustPlanID", "302" } },
-                { "IssuePurchaseOrderQuery", new[] { "dgvPurchaseOrderQuery", "PurchaseID", "4101" } },
-                { "IssuePurchaseTradeQuery", new[] { "dgvPurchaseTradeQuery", "TradeNo", "4201" } },
-                { "IssueRatioAssignQuery", new[] { "dgvIssueRatioAssignQuery", "AssignID", "5101" } },
-                { "IssueRatioTradeQuery", new[] { "dgvRatioTradeQuery", "TradeNo", "5201" } },
-                { "IssuePecAssignQuery", new[] { "dgvIssueSpecAssignOrderQuery", "AssignID", "5301" } },
-                { "IssuePecTradeQuery", new[] { "dgvSpecAssignTradeQuery", "TradeNo", "5401" } },
-                { "ReissueCommodityQuery", new[] { "dgvReissueCommodityQuery", "IssuePlanID", "601" } },
-                { "ReissueApplyQuery", new[] { "dgvReissueApplyQuery", "PurchaseID", "6101" } },
-                { "ReissueTradeQuery", new[] { "dgvReissueTradeQuery", "TradeNo", "6201" } },
-                { "IssueDeliveryQuery", new[] { "dgvDeliveryQuery", "DeliveryApplyID", "7101" } },
-                { "IssueTransferQuery", new[] { "dgvTransferQuery", "TransferApplyID", "7201" } },
-            };
-            IDictionary windows = (IDictionary)Field(form, "dataOperatorQueryWindows");
-            foreach (KeyValuePair<string, string[]> page in pages)
-            {
-                Control window = (Control)windows[page.Key];
-                DataGridView view = Grid(window, page.Value[0]);
-                Call(window, "RefreshData", 0d);
-                Pump(() => view.Rows.Count > 0, page.Key);
-                Assert.Contains(page.Value[2], view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[page.Value[1]].Value)));
             }
         }
 
