@@ -16,7 +16,7 @@ namespace PluginService
             this.ConfigFileName = myConfigFileName;
             this.ConfigFilePath = myConfigFilePath;
             this.PluginDescription = myDescription;
-            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.行情;
+            this.CurLogIdentify = UtilLog.Enum.ELogIdentify.QuoteTrade;
             // Fields are set before base.Initialize so the base sees this plugin's name and
             // configuration location.
             base.Initialize();

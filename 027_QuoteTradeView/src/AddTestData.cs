@@ -3,33 +3,22 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using UtilCommon;
-using UtilCommon.UtilCommonHandle;
-using CommunicateInterface.InterfaceObjectVO;
-using CommunicateInterface.EnumData;
-using CommunicateInterface.InterfaceObject;
-using CommunicateInterface.Packet.CS;
-using CommunicateInterface.Packet.SC;
 
 using SYSCommon;
 using SYSCommon.VO.CommonVO;
-using SYSCommon.VO.EnumData;
 
 using QuoteService;
 using QuoteService.VO;
 using QuoteService.Handle;
-using QuoteService.Message;
 
-using CydeMex.CustomDataGrid;
 using QuoteProtocol.Zenvovel.VO.QuoteResultVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultListVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 
 using QuoteTradeView.QuoteEnum;
-using QuoteTradeView.Methord;
 
 using UtilSendMessage;
 using CommunicateInterface;
-using Newtonsoft.Json;
 
 namespace QuoteTradeView
 {

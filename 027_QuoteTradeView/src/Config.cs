@@ -6,9 +6,7 @@ using UtilFile.XML;
 
 using UtilCommon;
 using UtilLog;
-using UtilCommon.UtilCommonHandle;
 
-using CydeMex.CustomDataGrid;
 using QuoteService;
 using QuoteService.VO;
 

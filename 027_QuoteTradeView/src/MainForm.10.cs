@@ -35,7 +35,7 @@ namespace QuoteTradeView
             // The identity type is stored as a string and converted to EIdentity here; any value
             // that is neither trader nor member leaves every label unchanged.
             EIdentity _identitu = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-            if (_identitu == EIdentity.trader)
+            if (_identitu == EIdentity.Client)
             {
                 // Both branches read the cached firm info rather than querying again, so the
                 // labels only reflect whatever the last FillFirm or query callback stored.
@@ -91,7 +91,7 @@ namespace QuoteTradeView
                     labFundRiskValue.ForeColor = SysColors.DownColor;
                 }
             }
-            else if (_identitu == EIdentity.member)
+            else if (_identitu == EIdentity.Member)
             {
                 FirmInfoQueryResultVO _firmInfoQueryResultVO = (FirmInfoQueryResultVO)FirmInfoCollectionHandle.GetFirmInfoCollection();
 
@@ -358,7 +358,7 @@ namespace QuoteTradeView
         {
             // Quotes are only requested while the quote connection is up; otherwise this tick does
             // nothing and the timestamp is left unchanged.
-            if (QuoteMemoryData.GetInstance().ConnectStatus == EConnectStatus.OnConnect)
+            if (QuoteMemoryData.GetInstance().ConnectStatus == EConnectStatus.Connect)
             {
                 QuoteService.VO.CommDataQueryConditionVO _commDataQueryConditionVO = new QuoteService.VO.CommDataQueryConditionVO();
 
@@ -532,7 +532,7 @@ namespace QuoteTradeView
                 // logged by the catch below.
                 FirmInfoList = (FirmInfoQueryResultVO)o;
                 EIdentity _identitu = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (_identitu == EIdentity.trader)
+                if (_identitu == EIdentity.Client)
                 {
                     //初始资金
                     double _initFunds = BizController.CalculateInitFund(FirmInfoList.InitBalanceFunds, this.realMargin, 0, 0, this.floatingPT);
@@ -582,7 +582,7 @@ namespace QuoteTradeView
                     }                    
                     #endregion
                 }
-                else if (_identitu == EIdentity.member)
+                else if (_identitu == EIdentity.Member)
                 {
                     this.firmFundsList = (List<FirmFundsCollectionVO>)FirmFundsCollectionHandle.GetFirmFundsCollection();
                     if (null == firmFundsList)
@@ -590,7 +590,7 @@ namespace QuoteTradeView
                     #region 品种类型
                     // The member type defaults to S; only "B", checked without regard to case,
                     // selects M.
-                    QuoteMemoryData.GetInstance().MemberType = MemberType.S;
+                    QuoteMemoryData.GetInstance().MemberType = MemberType.C;
                     // firmFundsList[0] assumes a non-empty list; an empty list throws and the
                     // exception is logged by the catch below.
                     if (firmFundsList[0].MemberType != null)
@@ -598,13 +598,13 @@ namespace QuoteTradeView
                         switch (firmFundsList[0].MemberType.ToUpper())
                         {
                             case "C":
-                                QuoteMemoryData.GetInstance().MemberType = MemberType.S;
+                                QuoteMemoryData.GetInstance().MemberType = MemberType.C;
                                 break;
                             case "B":
-                                QuoteMemoryData.GetInstance().MemberType = MemberType.M;
+                                QuoteMemoryData.GetInstance().MemberType = MemberType.B;
                                 break;
                             default:
-                                QuoteMemoryData.GetInstance().MemberType = MemberType.S;
+                                QuoteMemoryData.GetInstance().MemberType = MemberType.C;
                                 break;
                         }
                     }
@@ -732,7 +732,7 @@ namespace QuoteTradeView
             // so the fund figures are current.
             if (_frmOpenOrder.IsButtonOKOrCancel)
             {
-                if (_identitu == EIdentity.member)
+                if (_identitu == EIdentity.Member)
                 {
                     QueryFirmFunds();
                 }
@@ -770,7 +770,7 @@ namespace QuoteTradeView
             }
 
             DialogForm.CloseOrder _frmCloseOrder = new DialogForm.CloseOrder(this);
-            _frmCloseOrder.CloseTradeType = QuoteService.Enum.ETradeType.CentralisedBid;
+            _frmCloseOrder.CloseTradeType = QuoteService.Enum.ETradeType.ShiJiaDan;
             foreach (KeyValuePair<String, CommodityCollectionVO> _kv in _commodityDic)
             {
                 QuoteTradeView.VO.CloseCommodityInfoVO _closeCommodityInfoVO = new QuoteTradeView.VO.CloseCommodityInfoVO();
@@ -807,7 +807,7 @@ namespace QuoteTradeView
 
             if (_frmCloseOrder.IsCloseButtonOKOrCancel)
             {
-                if (_identitu == EIdentity.member)
+                if (_identitu == EIdentity.Member)
                 {
                     QueryFirmFunds();
                 }
@@ -830,11 +830,11 @@ namespace QuoteTradeView
 
             // The alert tab has index 8 for traders and 7 for members, because the member layout
             // has no delivery-apply tab.
-            if (_identitu == EIdentity.trader)
+            if (_identitu == EIdentity.Client)
             {
                 this.tabControlEx1.SelectedIndex = 8;
             }
-            else if (_identitu == EIdentity.member)
+            else if (_identitu == EIdentity.Member)
             {
                 this.tabControlEx1.SelectedIndex = 7;
             }
@@ -897,7 +897,7 @@ namespace QuoteTradeView
                     _maxMinute = ConvertType.StrToDouble(o.ToString());
                 }
 
-                if (QuoteMemoryData.GetInstance().ConnectStatus != EConnectStatus.OnConnect)
+                if (QuoteMemoryData.GetInstance().ConnectStatus != EConnectStatus.Connect)
                 {
                     return;
                 }
@@ -915,13 +915,13 @@ namespace QuoteTradeView
                             // The hold-detail query runs before the role-specific queries on this
                             // tab for both identities.
                             QueryMuchHoldDetailF2();
-                            if (_identitu == EIdentity.trader)
+                            if (_identitu == EIdentity.Client)
                             {
 
                                 QueryMuchOrderF2();
                                 RefreshTime = DateTime.Now;
                             }
-                            else if (_identitu == EIdentity.member)
+                            else if (_identitu == EIdentity.Member)
                             {
                                 UpdateCustomerDataGrid();
                                 UpdateMemberFundsDataGrid();
@@ -970,7 +970,7 @@ namespace QuoteTradeView
                         if (this.refreshFlagF7 ||
                             (DateTime.Now - RefreshTime).TotalSeconds >= _maxMinute)
                         {
-                            if (_identitu == EIdentity.member)
+                            if (_identitu == EIdentity.Member)
                             {
                                 this.QueryFirmFunds();
                             }
@@ -992,11 +992,11 @@ namespace QuoteTradeView
                     case 7://交割申请栏
                         // Index 7 is the delivery-apply tab for traders and the alert tab for
                         // members.
-                        if (_identitu == EIdentity.trader)
+                        if (_identitu == EIdentity.Client)
                         {
                             this.QueryDeliveryApplyF9();
                         }
-                        else if (_identitu == EIdentity.member)
+                        else if (_identitu == EIdentity.Member)
                         {
                             this.QueryAlertInfo();
                         }

@@ -11,7 +11,6 @@ using OwnDrawControl.Zenvovel.Control.MyTabControl;
 using UtilCommon;
 using UtilFile;
 using UtilFile.INI;
-using QuoteService.Components;
 using QuoteService.Enum;
 using QuoteService.Handle;
 using QuoteService.Service;
@@ -67,7 +66,7 @@ namespace QuoteTradeView
                             QueryHoldDetailF2();
                             #endregion
                             //标识当前是经纪人
-                            if (identity == EIdentity.Firm)
+                            if (identity == EIdentity.Client)
                             {
                                 //查询委托
                                 QueryOrderF2();
@@ -149,7 +148,7 @@ namespace QuoteTradeView
                         // Tab 7 holds different content per identity: delivery applications for
                         // Firm and alerts for Member. This matches the F9 and F10 mapping in
                         // ProcessCmdKey.
-                        if (identity == EIdentity.Firm)
+                        if (identity == EIdentity.Client)
                         {
                             QueryDeliveryApplyF9();
                         }
@@ -295,7 +294,7 @@ namespace QuoteTradeView
                     {
                         UpMemberDateHQ();
                     }
-                    else if (identity == EIdentity.Firm)
+                    else if (identity == EIdentity.Client)
                     {
                         //刷新经纪人F8行情
                         UpDateHQ();
@@ -358,7 +357,7 @@ namespace QuoteTradeView
 
             // Firm and Member fill the quote card and list from different collection types, but
             // the remaining steps are the same for both.
-            if (identity == EIdentity.Firm)
+            if (identity == EIdentity.Client)
             {
                 Dictionary<string, CommDataCollectionVO> commDataCollectionDic = (Dictionary<string, CommDataCollectionVO>)(object)CommDataCollectionHandle.GetCommDataCollection();
                 if (commodityCollectionDic != null && commDataCollectionDic != null)
@@ -511,7 +510,7 @@ namespace QuoteTradeView
                     this.tabControlEx1.SelectedIndex = 6;
                     break;
                 case Keys.F9:
-                        if (identity == EIdentity.Firm)
+                        if (identity == EIdentity.Client)
                         {
                             this.tabControlEx1.SelectedIndex = 7;
                         }
@@ -575,7 +574,7 @@ namespace QuoteTradeView
             string[] arrayString = null;
             // Firm and Member read their column lists from different ini files and sections. For
             // any other identity arrayString stays null and the foreach throws.
-            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Firm)
+            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Client)
             {
                 commodityInfoIniFile = new IniFile(String.Format("{0}{1}", EnvironmentUtil.GetFullPath(@"QuoteModule/Config/QuoteItems/"), "QuoteCommodityInfo.ini"));
                 string str = commodityInfoIniFile.IniReadValue("CommodityInfo", "CommodityInfo");

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using OwnDrawControl.Zenvovel.Control.DataGridView;
-using OwnDrawControl.Zenvovel.Control.DataGridView.Constant;
-using OwnDrawControl.Zenvovel.Control.DataGridView.ViewModel;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
@@ -16,9 +13,7 @@ using QuoteService.Service;
 using QuoteService.VO;
 using QuoteTradeView.DialogForm;
 using QuoteTradeView.Library;
-using QuoteTradeView.Properties;
 using QuoteTradeView.QuoteEnum;
-using QuoteTradeView.QuoteUControl;
 using QuoteTradeView.VO;
 using UtilCommon;
 using UtilFile.INI;
@@ -275,7 +270,7 @@ namespace QuoteTradeView
                     info = (commodityInfo.MaxHoldQty == -1) ? ReaderResourceObject.GetResourceString("Unlimited") : commodityInfo.MaxHoldQty.ToString();
                     break;
                 case "MaxHolding":
-                    Dictionary<string, FirmHoldSumCollectionVO> hold = FirmHoldSumCollectionHandle.GetFirmHoldSumCollection();
+                    Dictionary<string, FirmHoldSumCollectionVO> hold = (Dictionary<string, FirmHoldSumCollectionVO>)FirmHoldSumCollectionHandle.GetFirmHoldSumCollection();
                     if (hold != null)
                     {
                         // A commodity with no entry in the holding summary shows an empty string.
@@ -373,7 +368,7 @@ namespace QuoteTradeView
 
                     // Members get the limit-open item enabled but hidden, so only the market open
                     // and close items appear for them.
-                    if (curIdentity == EIdentity.会员)
+                    if (curIdentity == EIdentity.Member)
                     {
                         this.tsmZJOpenWarehouseHQ.Enabled = true;
                         this.tsmZJOpenWarehouseHQ.Visible = false;
@@ -546,9 +541,9 @@ namespace QuoteTradeView
                         this.orderForm = new OpenOrder(this);
                         // The direction is passed to the order form as the numeric text of the
                         // EBuySell value, not as its name.
-                        this.orderForm.CurrentBuySell = buySell == true ? ((int)EBuySell.B).ToString("d") : ((int)EBuySell.S).ToString("d");
+                        this.orderForm.CurrentBuySell = buySell == true ? ((int)EBuySell.Buy).ToString("d") : ((int)EBuySell.Sell).ToString("d");
                         this.orderForm.CurrentCommodityID = commodityID;
-                        this.orderForm.TradeType = ETradeType.市价;
+                        this.orderForm.TradeType = ETradeType.ShiJiaDan;
                         this.orderForm.ShowDialog();
                         // Refreshes happen only when the dialog reports OK. A cancelled order
                         // leaves funds, trade info and holdings untouched.
@@ -557,7 +552,7 @@ namespace QuoteTradeView
                             EIdentity curIdentity = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
                             // Only members query funds here. Trade info, the refresh flag and the
                             // combined holdings are refreshed for every identity, in that order.
-                            if (curIdentity == EIdentity.会员)
+                            if (curIdentity == EIdentity.Member)
                             {
                                 this.QueryFirmFunds(); // 资金查询    
                             }
@@ -571,14 +566,14 @@ namespace QuoteTradeView
                         break;
                     case ETradeMenu.OpenPrice_L:
                         this.orderForm = new OpenOrder(this);
-                        this.orderForm.CurrentBuySell = buySell == true ? ((int)EBuySell.B).ToString("d") : ((int)EBuySell.S).ToString("d");
+                        this.orderForm.CurrentBuySell = buySell == true ? ((int)EBuySell.Buy).ToString("d") : ((int)EBuySell.Sell).ToString("d");
                         this.orderForm.CurrentCommodityID = commodityID;
-                        this.orderForm.TradeType = ETradeType.限价;
+                        this.orderForm.TradeType = ETradeType.XianJiaDan;
                         this.orderForm.ShowDialog();
                         if (this.orderForm.IsButtonOKOrCancel == true)
                         {
                             EIdentity curIdentity = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                            if (curIdentity == EIdentity.会员)
+                            if (curIdentity == EIdentity.Member)
                             {
                                 this.QueryFirmFunds(); // 资金查询    
                             }
@@ -592,13 +587,13 @@ namespace QuoteTradeView
                         break;
                     case ETradeMenu.ClosePrice_S:
                         this.closeForm = new CloseOrder(this);
-                        this.closeForm.CloseTradeType = ETradeType.市价;
+                        this.closeForm.CloseTradeType = ETradeType.ShiJiaDan;
                         this.closeForm.CurrentCommodityID = commodityID;
                         this.closeForm.IsCloseAppointHolding = false;
-                        this.closeForm.CurrentBuySell = buySell == true ? ((int)EBuySell.B).ToString("d") : ((int)EBuySell.S).ToString("d");
+                        this.closeForm.CurrentBuySell = buySell == true ? ((int)EBuySell.Buy).ToString("d") : ((int)EBuySell.Sell).ToString("d");
 
                         //初始化持仓入CloseCommodityInfoList
-                        Dictionary<string, CommodityCollectionVO> dictCommodityCollection = CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, CommodityCollectionVO> dictCommodityCollection = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                         // With no commodity collection the method returns before the close dialog
                         // is shown, so nothing happens on screen.
                         if (dictCommodityCollection == null)
@@ -620,11 +615,11 @@ namespace QuoteTradeView
                                 {
                                     // The buy/sell cell is compared against the numeric text of
                                     // EBuySell, the same format the order forms receive.
-                                    if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.S).ToString("d")))
+                                    if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.Sell).ToString("d")))
                                     {
                                         closeCommodityInfoVO.CloseMaxSellQty = ConvertType.StrToLong(rv.Cells["CurHoldQuantity"].Value.ToString());
                                     }
-                                    else if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.B).ToString("d")))
+                                    else if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.Buy).ToString("d")))
                                     {
                                         closeCommodityInfoVO.CloseMaxBuyQty = ConvertType.StrToLong(rv.Cells["CurHoldQuantity"].Value.ToString());
                                     }
@@ -640,7 +635,7 @@ namespace QuoteTradeView
                         if (this.closeForm.IsCloseButtonOKOrCancel == true)
                         {
                             EIdentity curIdentity = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                            if (curIdentity == EIdentity.会员)
+                            if (curIdentity == EIdentity.Member)
                             {
                                 this.QueryFirmFunds(); // 资金查询    
                             }
@@ -715,7 +710,7 @@ namespace QuoteTradeView
                 // The runtime type of o depends on the identity. Clients receive a List of
                 // CommDataCollectionVO and members a List of CommDataMemberCollectionVO, and a
                 // mismatch throws and is only logged.
-                if (curIdentity == EIdentity.客户)
+                if (curIdentity == EIdentity.Client)
                 {
                     List<CommDataCollectionVO> hqInfoList = (List<CommDataCollectionVO>)o;
                     this.hqDataSet = this.GetHQDataSet(hqInfoList);
@@ -728,7 +723,7 @@ namespace QuoteTradeView
                         this.dgvHQ.DataSource = dv;
                     }
                 }
-                else if (curIdentity == EIdentity.会员)
+                else if (curIdentity == EIdentity.Member)
                 {
                     List<CommDataMemberCollectionVO> hqMemberInfoList = (List<CommDataMemberCollectionVO>)o;
                     this.hqDataSet = this.GetMemberHQDataSet(hqMemberInfoList);
@@ -773,7 +768,7 @@ namespace QuoteTradeView
 
                 dataSet.Tables.Add(dt);
 
-                Dictionary<string, CommodityCollectionVO> dictCommodityInfo = CommodityCollectionHandle.GetCommodityCollection();
+                Dictionary<string, CommodityCollectionVO> dictCommodityInfo = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                 if (dictCommodityInfo == null)
                 {
                     // With no commodity collection, the table is returned with its columns but no

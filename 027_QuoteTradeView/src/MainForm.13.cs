@@ -7,11 +7,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using UtilFile.INI;
 using QuoteProtocol.Zenvovel.VO;
+using QuoteResultCollectionVO = QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using QuoteService.Service;
 using QuoteService.Enum;
 using QuoteService.Handle;
 using QuoteTradeView.Library;
-using OwnDrawControl.Zenvovel.Control.MyToolStrip;
 using QuoteService;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
 using QuoteTradeView.MyControl;
@@ -67,7 +67,7 @@ namespace QuoteTradeView
                 // If there is no commodity collection, the caller still gets a DataSet with the
                 // full column layout but no rows, which is different from the null returned for
                 // bad input.
-                Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                 if (dictCommodity == null)
                 {
                     return dsHQ;
@@ -186,9 +186,9 @@ namespace QuoteTradeView
                     // identity skips the price update but still gets the card colour and image
                     // below.
                     EIdentity eCurIdentity = (EIdentity) ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                    if (eCurIdentity == EIdentity.F1)
+                    if (eCurIdentity == EIdentity.Client)
                     {
-                        Dictionary<string, QuoteResultCollectionVO.CommDataCollectionVO> dictCommDataCollection = CommDataCollectionHandle.GetCommDataCollection();
+                        Dictionary<string, QuoteResultCollectionVO.CommDataCollectionVO> dictCommDataCollection = (Dictionary<string, QuoteResultCollectionVO.CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                         if (dictCommDataCollection == null)
                         {
                             // A missing collection ends the whole refresh, not just this row,
@@ -203,7 +203,7 @@ namespace QuoteTradeView
                         // example, with a count of 2, 1234.5 is shown as "1234.50", and with a
                         // count of 0 it is shown as "1235".
                         int spreadpricecount = 2;
-                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                         if (dictCommodity != null && dictCommodity.ContainsKey(strCommodityID))
                         {
                             spreadpricecount = BizController.GetMinSpreadPriceCount(dictCommodity[strCommodityID]);
@@ -214,9 +214,9 @@ namespace QuoteTradeView
                         dgvHQ.Rows[i].Cells["LowPrice"].Value = dictCommDataCollection[strCommodityID].LowPrice.ToString(string.Format("F{0}", spreadpricecount));
                         dgvHQ.Rows[i].Cells["PriceTime"].Value = dictCommDataCollection[strCommodityID].Time.ToString();
                     }
-                    else if (eCurIdentity == EIdentity.F3)
+                    else if (eCurIdentity == EIdentity.Member)
                     {
-                        Dictionary<string, QuoteResultCollectionVO.CommDataMemberCollectionVO> dictCommDataMemberCollection = MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                        Dictionary<string, QuoteResultCollectionVO.CommDataMemberCollectionVO> dictCommDataMemberCollection = (Dictionary<string, QuoteResultCollectionVO.CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                         if (dictCommDataMemberCollection == null)
                         {
                             return;
@@ -226,7 +226,7 @@ namespace QuoteTradeView
                             continue;
                         }
                         int spreadpricecount = 2;
-                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                         if (dictCommodity != null && dictCommodity.ContainsKey(strCommodityID))
                         {
                             spreadpricecount = BizController.GetMinSpreadPriceCount(dictCommodity[strCommodityID]);
@@ -275,7 +275,7 @@ namespace QuoteTradeView
         {
             // With no commodities, this returns before clearing anything, so any existing cards
             // stay in place.
-            Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+            Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
             if (dictCommodity == null || dictCommodity.Count == 0)
             {
                 return;
@@ -519,7 +519,7 @@ namespace QuoteTradeView
             // ends the update for all remaining cards.
             try
             {
-                Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> dictCommodity = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                 if (dictCommodity == null || dictCommodity.Count == 0)
                 {
                     return;
@@ -555,9 +555,9 @@ namespace QuoteTradeView
                         // The "f" format specifier here is equivalent to "F" in the grid refresh,
                         // so cards and grid show the same number of decimals.
                         eCurIdentity = (EIdentity) ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                        if (eCurIdentity == EIdentity.F1)
+                        if (eCurIdentity == EIdentity.Client)
                         {
-                            hqInfoDictF1 = CommDataCollectionHandle.GetCommDataCollection();
+                            hqInfoDictF1 = (Dictionary<string, QuoteResultCollectionVO.CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                             // A commodity with no quote keeps whatever prices it last showed.
                             if (hqInfoDictF1 != null && hqInfoDictF1.ContainsKey(kvPair.Value.CommodityID))
                             {
@@ -569,9 +569,9 @@ namespace QuoteTradeView
                                 m_MyTradeCtrl[kvPair.Value.CommodityID].Invalidate();
                             }
                         }
-                        else if (eCurIdentity == EIdentity.F3)
+                        else if (eCurIdentity == EIdentity.Member)
                         {
-                            hqInfoDictF3 = MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                            hqInfoDictF3 = (Dictionary<string, QuoteResultCollectionVO.CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                             if (hqInfoDictF3 != null && hqInfoDictF3.ContainsKey(kvPair.Value.CommodityID))
                             {
                                 m_MyTradeCtrl[kvPair.Value.CommodityID].SetCurrentPriceSell(hqInfoDictF3[kvPair.Value.CommodityID].SellPrice.ToString(string.Format("f{0}", spreadpricecount)));
@@ -735,7 +735,7 @@ namespace QuoteTradeView
                 }
                 // Cells are matched to holdings by the CommodityID cell. Rows with no holdings
                 // entry keep their old values.
-                Dictionary<string, QuoteResultCollectionVO.FirmHoldSumCollectionVO> dictFirmHoldSum = QuoteService.Handle.FirmHoldSumCollectionHandle.GetFirmHoldSumCollection();
+                Dictionary<string, QuoteResultCollectionVO.FirmHoldSumCollectionVO> dictFirmHoldSum = (Dictionary<string, QuoteResultCollectionVO.FirmHoldSumCollectionVO>)QuoteService.Handle.FirmHoldSumCollectionHandle.GetFirmHoldSumCollection();
                 if (dictFirmHoldSum == null)
                 {
                     return;

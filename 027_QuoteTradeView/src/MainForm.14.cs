@@ -11,16 +11,15 @@ using System.Media;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
+using QuoteService;
 using QuoteService.Enum;
 using QuoteService.VO;
 using QuoteService.Handle;
-using QuoteService.TCPSend;
 
 using SYSCommon;
 using SYSCommon.Library;
 using UtilLog;
 using UtilCommon;
-using UtilCommon.Library;
 using UtilFile;
 using UtilFile.XML;
 using UtilFile.INI;
@@ -28,10 +27,8 @@ using UtilFile.INI;
 using QuoteTradeView.VO;
 using QuoteTradeView.Library;
 using QuoteTradeView.DialogForm;
-using OwnDrawControl.Zenvovel.Control.MyFormPnl;
 using QuoteProtocol.Zenvovel.VO;
-using CommunicationService;
-using Newtonsoft.Json;
+using QuoteResultCollectionVO = QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using UtilSendMessage;
 
 namespace QuoteTradeView
@@ -111,11 +108,11 @@ namespace QuoteTradeView
                     double.TryParse(dgvMemberFund.Rows[k].Cells["DuiChongFloating"].Value.ToString(), out floatingDuiChong);
                     long.TryParse(dgvMemberFund.Rows[k].Cells["MemberJingTouCun"].Value.ToString(), out jingTouCunMember);
                     double.TryParse(dgvMemberFund.Rows[k].Cells["HoldingNetFloating"].Value.ToString(), out HoldingFloating);
-                    // The filters compare BuySell against the integer value of EBuySell.B and
-                    // EBuySell.S, written as a quoted literal. CommodityID is inserted as it
+                    // The filters compare BuySell against the integer value of EBuySell.Buy and
+                    // EBuySell.Sell, written as a quoted literal. CommodityID is inserted as it
                     // stands inside single quotes.
-                    string buyFilter = string.Format(" CommodityID='{0}' and BuySell='{1}' ", commodityID, (Int32)EBuySell.B);
-                    string sellFilter = string.Format(" CommodityID='{0}' and BuySell='{1}' ", commodityID, (Int32)EBuySell.S);
+                    string buyFilter = string.Format(" CommodityID='{0}' and BuySell='{1}' ", commodityID, (Int32)EBuySell.Buy);
+                    string sellFilter = string.Format(" CommodityID='{0}' and BuySell='{1}' ", commodityID, (Int32)EBuySell.Sell);
                     double buyFloating = 0;
                     double sellFloating = 0;
                     bool conGetBuyFloating = false;

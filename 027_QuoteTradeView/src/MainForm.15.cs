@@ -16,7 +16,6 @@ using QuoteService.Handle;
 using QuoteService.Service;
 using SYSCommon;
 using SYSCommon.Enum;
-using SYSCommon.Helper;
 using SYSCommon.Library;
 using UtilCommon;
 using QuoteTradeView.VO;
@@ -81,7 +80,7 @@ namespace QuoteTradeView
         {
             // Market users and member users read different ini files, but both use the section
             // QuoteHoldDetailF5.
-            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Market)
+            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Client)
             {
                 holdDetailIniFileF5 = new UtilFile.INI.IniFile(string.Format("{0}{1}{2}", 
                      System.AppDomain.CurrentDomain.BaseDirectory, @"QuoteModule/Config/QuoteItems/", "QuoteHoldDetailItemF5.ini"));
@@ -741,7 +740,7 @@ namespace QuoteTradeView
 
                         // An unknown commodity shows "--" and gets unit 0. With unit 0, every
                         // expression-based profit for that row is 0.
-                        Dictionary<string, CommodityCollectionVO> dictCommodity = CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, CommodityCollectionVO> dictCommodity = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
 
                         if (dictCommodity != null && dictCommodity.ContainsKey(holdDetail.CommodityID))
                         {
@@ -754,7 +753,7 @@ namespace QuoteTradeView
                     }
                     if (DataTableHoldDetail.Columns.Contains("Unit"))
                     {
-                        Dictionary<string, CommodityCollectionVO> dictCommodity = CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, CommodityCollectionVO> dictCommodity = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
 
                         if (dictCommodity != null && dictCommodity.ContainsKey(holdDetail.CommodityID))
                         {
@@ -775,12 +774,12 @@ namespace QuoteTradeView
                             )
                         {
                             // The close price is the opposite side of the quote: a buy closes at
-                            // SellPrice and a sell at BuyPrice. Market and member users read
+                            // SellPrice and a sell at BuyPrice. Client and member users read
                             // different quote sources.
                             EIdentity  identityType=(EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                            if (identityType == EIdentity.Market)
+                            if (identityType == EIdentity.Client)
                             {
-                                Dictionary<string, CommDataCollectionVO> dictCommData = CommDataCollectionHandle.GetCommDataCollection();
+                                Dictionary<string, CommDataCollectionVO> dictCommData = (Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                                 if (dictCommData != null && dictCommData.ContainsKey(holdDetail.CommodityID))
                                 {
                                     if (holdDetail.BuySell == 1)
@@ -799,7 +798,7 @@ namespace QuoteTradeView
                             }
                             else if (identityType == EIdentity.Member)
                             {
-                                Dictionary<string, CommDataMemberCollectionVO> dictCommDataMember = MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                                Dictionary<string, CommDataMemberCollectionVO> dictCommDataMember = (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                                 if (dictCommDataMember != null && dictCommDataMember.ContainsKey(holdDetail.CommodityID))
                                 {
                                     if (holdDetail.BuySell == 1)

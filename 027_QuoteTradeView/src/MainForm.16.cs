@@ -43,15 +43,15 @@ namespace QuoteTradeView
                             m_strBuySell = r["BuySell"].ToString();
                             m_strCommodityID = r["CommodityID"].ToString();
 
-                            // The role is read again for each row. Any role other than Operator or
+                            // The role is read again for each row. Any role other than Client or
                             // Member matches no case and leaves ClosePrice unchanged.
                             switch (UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType))
                             {
-                                case (int)QuoteService.Enum.EIdentity.Operator:
+                                case (int)QuoteService.Enum.EIdentity.Client:
                                 #region 交易员
 
                                     var commDataCollectionVO =
-                                        QuoteService.Handle.CommDataCollectionHandle
+                                        (System.Collections.Generic.Dictionary<string, QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO.CommDataCollectionVO>)QuoteService.Handle.CommDataCollectionHandle
                                             .GetCommDataCollection();
                                     // A sell position closes at the quote's SellPrice and a buy
                                     // position at its BuyPrice. The side is matched as the enum's
@@ -86,7 +86,7 @@ namespace QuoteTradeView
                                     // Members take prices from the member quote collection and
                                     // follow the same sell and buy rules as operators.
                                     var commDataMemberCollectionVO =
-                                        QuoteService.Handle.MemberCommDataColletionHandle
+                                        (System.Collections.Generic.Dictionary<string, QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO.CommDataMemberCollectionVO>)QuoteService.Handle.MemberCommDataColletionHandle
                                             .GetCommDataMemberCollection();
 
                                     if (m_strBuySell ==

@@ -3,14 +3,10 @@ using System.Windows.Forms;
 using UtilSendMessage;
 using SYSCommon;
 using CydeMex;
-using QuoteTradeView.Control;
-using QuoteTradeView.Control.QueryEntity;
 using QuoteProtocol;
 using System.Data;
 using QuoteTradeView.Library;
-using Newtonsoft.Json;
 using System.Net.Sockets;
-using QuoteTradeView.Control.BaseData;
 using OwnDrawControl.Zenvovel.Control;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 

@@ -7,14 +7,11 @@ using System.Drawing;
 using System.Threading;
 using CommunicateInterface;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using CommunicateInterface.Zenvovel.VO.DataSetMgrVO;
-using UtilFile.Configuration;
 using UtilFile.INI;
 using UtilSendMessage;
 using QuoteService;
 using QuoteService.VO;
 using QuoteService.Service;
-using QuoteService.Comparer;
 using QuoteService.Enum;
 using QuoteService.Handle;
 using QuoteProtocol.Zenvovel.VO.QuoteResultVO;
@@ -24,13 +21,9 @@ using SYSCommon;
 using SYSCommon.Enum;
 using SYSCommon.Library;
 using UtilCommon;
-using OwnDrawControl.Zenvovel.Control.FormControlStore;
 using OwnDrawControl.Zenvovel.Control.MyPanel;
-using OwnDrawControl.Zenvovel.Control.MyTradePanel;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using OwnDrawControl.Zenvovel.Control.MyDropDownMenu;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using OwnDrawControl.Zenvovel.Control.MyOwnDrawTabPage;
 using QuoteTradeView.VO;
 using QuoteTradeView.Library;
 
@@ -371,7 +364,7 @@ namespace QuoteTradeView
                         // Keeps only orders that are in trust, of stop commission type and on
                         // market settle basis. The enum values are compared as their numeric
                         // strings, produced by the "d" format.
-                        string sql = " OrderStateVal='" + EOrderInfoState.Trust.ToString("d") + "' and CommissionTypeVal='" + ETradeType.Stop.ToString("d") + "' and OrderTypeVal='" + ESettleBasis.Market.ToString("d") + "'";
+                        string sql = " OrderStateVal='" + EOrderInfoState.HasCommissioned.ToString("d") + "' and CommissionTypeVal='" + ETradeType.XianJiaDan.ToString("d") + "' and OrderTypeVal='" + ESettleBasis.Open.ToString("d") + "'";
                         DataTable dataTable = this.DataTableSort(this.orderDataSetF2.Tables["OrderTable"], sql, "OrderNO", "Desc");
                         // The totals row is added before the view is bound, so the grid never
                         // shows the orders without it.
@@ -538,13 +531,13 @@ namespace QuoteTradeView
 
             // Only Client and Member identities load an ini file. For any other identity firmItems
             // stays null and the foreach below throws.
-            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)IdentityType.Client)
+            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Client)
             {
                 firmInfoIniFile = new IniFile(string.Format("{0}{1}", EnvironmentUtil.GetFullPath("QuoteModule/Config/QuoteItems/"), "QuoteFirmInfo.ini"));
                 string firmInfo = firmInfoIniFile.IniReadValue("FirmInfo", "FirmInfo");
                 firmItems = firmInfo.Split(';');
             }
-            else if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)IdentityType.Member)
+            else if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Member)
             {
                 firmInfoIniFile = new IniFile(string.Format("{0}{1}", EnvironmentUtil.GetFullPath("QuoteModule/Config/QuoteItems/"), "QouteFirmInfoMember.ini"));
                 string firmInfo = firmInfoIniFile.IniReadValue("FirmInfoMember", "FirmInfoMember");
@@ -825,11 +818,11 @@ namespace QuoteTradeView
         /// <returns></returns>
         private string GetFirmFundInfo(string key, FirmInfoQueryResultVO firmInfo)
         {
-            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)IdentityType.Client)
+            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Client)
             {
                 return GetClientFirmFund(key, firmInfo);
             }
-            else if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)IdentityType.Member)
+            else if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Member)
             {
                 return GetMemberFirmFund(key, firmInfo);
             }

@@ -13,7 +13,6 @@ using QuoteTradeView.VO;
 using System.Threading;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using UtilFile.INI;
-using QuoteTradeView.Control;
 using QuoteTradeView.Library;
 using QuoteService.VO;
 using SYSCommon.Enum;
@@ -303,7 +302,7 @@ namespace QuoteTradeView
             try
             {
                 var identt = (EIdentity)UtilCommon.ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (identt == EIdentity.Customer)
+                if (identt == EIdentity.Client)
                 {
                     // Customer equity is computed once, before the label loop. It is computed from
                     // the initial balance, realMargin and floatingPT. The same value feeds the

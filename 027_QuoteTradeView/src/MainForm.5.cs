@@ -1,6 +1,5 @@
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using QuoteService;
-using QuoteService.Zenvovel.VO;
 using QuoteService.Handle;
 using QuoteService.Service;
 using QuoteService.VO;
@@ -15,6 +14,8 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using QuoteProtocol.Zenvovel.VO;
+using QuoteResponseVO = QuoteProtocol.Zenvovel.VO.QuoteResponseVO;
+using QuoteResultCollectionVO = QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using UtilCommon;
 using UtilFile.INI;
 using SYSCommon.Library;

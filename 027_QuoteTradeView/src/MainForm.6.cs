@@ -5,20 +5,17 @@ using System.Threading;
 using System.Windows.Forms;
 using OwnDrawControl.Zenvovel.Control.MyComboBox;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
-using QuoteProtocol.Zenvovel.Response;
 using QuoteProtocol.Zenvovel.VO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using QuoteService;
 using QuoteService.Enum;
 using QuoteService.Handle;
 using QuoteService.Service;
-using QuoteTradeView.Config;
 using QuoteTradeView.Library;
 using QuoteTradeView.VO;
 using SYSCommon;
 using SYSCommon.Enum;
 using UtilCommon;
-using UtilCommon.Date;
 using UtilFile.INI;
 using UtilLog;
 
@@ -212,20 +209,20 @@ namespace QuoteTradeView
                             // close price. Identities other than COMPANY and MEMBER leave
                             // ClosePrice unchanged.
                             EIdentity identityType =(EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                            if (identityType == EIdentity.COMPANY)
+                            if (identityType == EIdentity.Client)
                             {
                                 var dicCommDataInfo =(Dictionary<string, CommDataCollectionVO>) CommDataCollectionHandle.GetCommDataCollection();
                                 // A sell position takes the collection's SellPrice and a buy
                                 // position takes its BuyPrice. Products missing from the
                                 // collection keep their old ClosePrice.
-                                if (buySell == EBuySell.SELL.ToString("d"))
+                                if (buySell == EBuySell.Sell.ToString("d"))
                                 {
                                     if (dicCommDataInfo != null && dicCommDataInfo.ContainsKey(comID))
                                     {
                                         dr["ClosePrice"] = dicCommDataInfo[comID].SellPrice;
                                     }
                                 }
-                                else if (buySell == EBuySell.BUY.ToString("d"))
+                                else if (buySell == EBuySell.Buy.ToString("d"))
                                 {
                                     if (dicCommDataInfo != null && dicCommDataInfo.ContainsKey(comID))
                                     {
@@ -235,17 +232,17 @@ namespace QuoteTradeView
 
 
                             }
-                            else if (identityType == EIdentity.MEMBER)
+                            else if (identityType == EIdentity.Member)
                             {
                                 var dicCommDataMemberInfo =(Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
-                                if (buySell == EBuySell.SELL.ToString("d"))
+                                if (buySell == EBuySell.Sell.ToString("d"))
                                 {
                                     if (dicCommDataMemberInfo != null && dicCommDataMemberInfo.ContainsKey(comID))
                                     {
                                         dr["ClosePrice"] = dicCommDataMemberInfo[comID].SellPrice;
                                     }
                                 }
-                                else if (buySell == EBuySell.BUY.ToString("d"))
+                                else if (buySell == EBuySell.Buy.ToString("d"))
                                 {
                                     if (dicCommDataMemberInfo != null && dicCommDataMemberInfo.ContainsKey(comID))
                                     {

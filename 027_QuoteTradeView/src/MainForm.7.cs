@@ -9,12 +9,10 @@ using System.Windows.Forms;
 using CommunicateInterface;
 using CydeMex;
 using OwnDrawControl;
-using OwnDrawControl.Zenvovel.Control.MyControlBoxes;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyRoundTip;
 using OwnDrawControl.Zenvovel.Control.MyScrollV;
 using OwnDrawControl.Zenvovel.Control.MyTabControl;
-using Newtonsoft.Json;
 using QuoteProtocol.Zenvovel.VO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultVO;
@@ -25,10 +23,8 @@ using QuoteTradeView.DialogForm;
 using QuoteTradeView.Library;
 using QuoteTradeView.MyControl;
 using QuoteTradeView.VO;
-using SYSCommon.Gnnt.VO;
 using SYSCommon.Library;
 using UtilCommon;
-using UtilFile.DBManager;
 using UtilFile.INI;
 using UtilSendMessage.Enum;
 using UtilSendMessage.SendMessage;
@@ -38,10 +34,6 @@ namespace QuoteTradeView
     public partial class MainForm : Form
     {
 
-        /// <summary>
-        /// 定义HQRefreshEvent事件
-        /// </summary>
-        public delegate void HQRefreshCallBack();
         /// <summary>
         /// Custom accessors forward subscriptions to the backing delegate b, so raising the event
         /// means invoking b; b is null until BindingHQRefreshEvent runs from the constructor.
@@ -329,7 +321,7 @@ namespace QuoteTradeView
                 // value yields a non-customer identity, so the customer-order handler stays
                 // unbound.
                 EIdentity ident = (EIdentity)ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (ident == EIdentity.eCustomer)
+                if (ident == EIdentity.Member)
                 {
                     // Customer-order refresh is bound only for customer logins; other identities
                     // never run UpdateCustomerOrderF2Callback on a quote refresh.
@@ -353,7 +345,7 @@ namespace QuoteTradeView
                 // controls and the bound refresh handlers agree on customer versus other logins.
                 EIdentity _indent = (EIdentity)ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
 
-                if (_indent == EIdentity.eCustomer)
+                if (_indent == EIdentity.Member)
                 {
                     //当是客户登录的时候，对界面进行调整
                     labFundRisk.Visible = false;

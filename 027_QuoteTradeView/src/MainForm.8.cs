@@ -5,35 +5,19 @@ using System.Threading;
 using System.Windows.Forms;
 using QuoteService.Enum;
 using QuoteTradeView.Library;
-using Newtonsoft.Json.Linq;
 using OwnDrawControl.Zenvovel.Control.MyButton;
 using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using OwnDrawControl.Zenvovel.Control.MyTabControl;
-using OwnDrawControl.Zenvovel.Control.MyTabPage;
 using QuoteService;
-using QuoteService.AlertRuleConfig;
-using QuoteService.BaseService.XmlProtocol;
-using QuoteService.InfoConfig;
-using QuoteService.MyConstType;
 using QuoteService.Service;
-using QuoteService.SnapConfig;
-using QuoteService.SQL;
-using QuoteService.SystemConfig;
 using SYSCommon;
 using SYSCommon.Library;
-using SYSCommon.Entity;
 using UtilCommon;
-using UtilFile.UtilInfo.UtilConfig;
-using UtilFile.UtilInfo.UtilInfoDeal;
-using UtilLog.Library;
 using UtilSendMessage.Enum;
 using UtilSendMessage.SendMessage;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
-using Field = QuoteService.MyConstType.Field;
 using QuoteProtocol.Zenvovel.VO.QuoteResultVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResponseVO;
-using QuoteService.ColConfig;
-using QuoteService.SaveConfig;
 
 namespace QuoteTradeView
 {
@@ -119,7 +103,7 @@ namespace QuoteTradeView
             EIdentity identity = (EIdentity)ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
             // Customers get a two-way split of the overview. Every other identity gets thirds, and
             // only in that case is splitContainer3 sized.
-            if (identity == EIdentity.Customer)
+            if (identity == EIdentity.Client)
             {
                 splitContainer2.SplitterDistance = this.tabOverviewF2.Height / 2;
                 this.dgvCustomerHold.IsScrollHVisible = false;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
 
-using Newtonsoft.Json.Linq;
 using QuoteProtocol;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using QuoteService;
@@ -151,7 +150,7 @@ namespace QuoteTradeView
             // compared with the enum. For firm users the fund-panel labels are relabelled here, so
             // this block must stay after the general label assignments above or its values would
             // be overwritten.
-            if (Identity == EIdentity.EI_FIRM)
+            if (Identity == EIdentity.Client)
             {
                 // This overrides the labCurrentCapital text set at the top of this method, for
                 // firm users only.

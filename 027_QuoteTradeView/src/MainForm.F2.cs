@@ -275,7 +275,7 @@ namespace QuoteTradeView
                         //撤销止损条件
                         WithdrawLossProfitConditionVO req = new WithdrawLossProfitConditionVO();
                         //填充撤销止损止盈条件对象
-                        FillWithdrawLossProfitRequestVO(req, holdID, commodityID, EWithdrawLossProfitType.StopLoss);
+                        FillWithdrawLossProfitRequestVO(req, holdID, commodityID, EWithdrawLossProfitType.WithdrawLoss);
                         //异步撤销止损价
                         WithdrawLossProfit(req);
                     }
@@ -351,7 +351,7 @@ namespace QuoteTradeView
                         //撤销止盈条件
                         WithdrawLossProfitConditionVO req = new WithdrawLossProfitConditionVO();
                         //填充撤销止损止盈条件对象
-                        FillWithdrawLossProfitRequestVO(req, holdID, commodityID, EWithdrawLossProfitType.StopProfit);
+                        FillWithdrawLossProfitRequestVO(req, holdID, commodityID, EWithdrawLossProfitType.WithdrawProfit);
                         //异步撤销止盈价
                         WithdrawLossProfit(req);
                     }
@@ -524,7 +524,7 @@ namespace QuoteTradeView
                 double.TryParse(row.Cells["StopProfitPrice"].Value.ToString(), out zy);
 
                 closeForm = new CloseOrder(this);
-                closeForm.CloseTradeType = ETradeType.ZJTrade;//平仓单交易类型
+                closeForm.CloseTradeType = ETradeType.XianJiaDan;//平仓单交易类型
                 closeForm.MaxCloseQty = curHoldQty;//可平仓数量
                 closeForm.CurrentCommodityID = commodityID;
                 closeForm.IsCloseAppointHolding = true;
@@ -612,7 +612,7 @@ namespace QuoteTradeView
                 string tradeTargetID = row.Cells["TradetTargetID"].Value.ToString();
                 //市价平仓
                 CloseOrder closeForm = new CloseOrder(this);
-                closeForm.CloseTradeType = ETradeType.SJTrade;//平仓单交易类型
+                closeForm.CloseTradeType = ETradeType.ShiJiaDan;//平仓单交易类型
                 closeForm.CurrentCommodityID = commodityID;
                 // Only a Member identity passes the counterparty from the row (TradetTargetID) to
                 // the close order.

@@ -3,20 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Newtonsoft.Json;
 using QuoteProtocol.Zenvovel.VO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using QuoteService;
-using QuoteService.AuthMessage;
-using QuoteService.AuthMessage.VO;
 using QuoteService.Enum;
 using QuoteService.Handle;
 using QuoteService.Service;
-using QuoteTradeView.Chart;
 using QuoteTradeView.DialogForm;
 using QuoteTradeView.Library;
 using QuoteTradeView.VO;
-using QuoteProtocol.Zenvovel.Entity;
 using SYSCommon;
 using UtilCommon;
 using UtilFile.INI;
@@ -236,12 +231,12 @@ namespace QuoteTradeView
             // The column layout file depends on the identity type: one file for firm users,
             // another for member users. For any other identity orderIniFileF3 is never assigned
             // here, so the lookup below relies on it having a value already.
-            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.firmId)
+            if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Client)
             {
                 orderIniFileF3 =
                     new IniFile(string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory, "QuoteModule/Config/QuoteItems/", "QuoteOrderInfoItemF3.ini"));
             }
-            else if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.memberId)
+            else if (ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)EIdentity.Member)
             {
                 orderIniFileF3 =
                    new IniFile(string.Format("{0}{1}{2}", AppDomain.CurrentDomain.BaseDirectory, "QuoteModule/Config/QuoteItems/", "QuoteOrderMemberInfoItemF3.ini"));
@@ -275,7 +270,7 @@ namespace QuoteTradeView
                     // Columns marked NoDisplay get no menu entry, so the user can never switch
                     // them on. This is how hidden value columns such as the *Val filter fields
                     // stay out of the menu.
-                    if (colItemInfoVO.DisplayType == (int)DataGridViewHandle.ColumnDisplayText.NoDisplay) continue;
+                    if (colItemInfoVO.DisplayType == (int)EColumnDisplayType.NotDisplay) continue;
 
                     //语言资源里描述的该列的意思
                     String colText = ReaderResourceObject.GetResourceString(kvp.Key);
@@ -286,7 +281,7 @@ namespace QuoteTradeView
 
                     showItems.DropDownItems.Add(tsCol);
                     //根据列的显示类型设置该列是否被选择
-                    if (colItemInfoVO.DisplayType == (int)DataGridViewHandle.ColumnDisplayText.Display)
+                    if (colItemInfoVO.DisplayType == (int)EColumnDisplayType.DefaultDisplay)
                     {
                         // The check mark starts out matching the column's configured display
                         // state. Any other DisplayType is shown unchecked.
@@ -334,7 +329,7 @@ namespace QuoteTradeView
             this.cboCommodityName.Items.Add(ReaderResourceObject.SHOWALL);
 
             //获取所有品种名称
-            Dictionary<string, CommodityCollectionVO> dictCommodityCollectionVO = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+            Dictionary<string, CommodityCollectionVO> dictCommodityCollectionVO = (Dictionary<string, CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
             if (dictCommodityCollectionVO != null)
             {
                 foreach (KeyValuePair<string, CommodityCollectionVO> kvp in dictCommodityCollectionVO)
@@ -370,11 +365,11 @@ namespace QuoteTradeView
             // InitOrderColumnInfoF3. For an identity that is neither member nor firm, cboOrderType
             // stays empty and setting SelectedIndex to 0 below would throw.
             EIdentity memberType = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-            if (memberType == EIdentity.memberId)
+            if (memberType == EIdentity.Member)
             {
                 this.cboOrderType.Items.AddRange(memberOrderType);
             }
-            else if (memberType == EIdentity.firmId)
+            else if (memberType == EIdentity.Client)
             {
                 this.cboOrderType.Items.AddRange(orderType);
             }
@@ -661,7 +656,7 @@ namespace QuoteTradeView
                     {
                         // The commodity collection is fetched again for every row. An unknown ID
                         // or a missing collection shows "--".
-                        Dictionary<string, CommodityCollectionVO> dictCommodityCollectionVO = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, CommodityCollectionVO> dictCommodityCollectionVO = (Dictionary<string, CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                         if (dictCommodityCollectionVO != null && dictCommodityCollectionVO.ContainsKey(tempRow.CommodityID))
                         {
                             dr["CommodityName"] = dictCommodityCollectionVO[tempRow.CommodityID].CommodityName.ToString();

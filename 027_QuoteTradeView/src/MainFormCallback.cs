@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using CydeMex.WinForm.Controls;
-using Newtonsoft.Json;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 using QuoteService;
@@ -34,7 +32,7 @@ namespace QuoteTradeView
                 switch (colint)
                 {
                     case "AlertType":
-                        if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.MEMBER)
+                        if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.Member)
                         {
                             resourcestring = new String[]
                                 {
@@ -61,7 +59,7 @@ namespace QuoteTradeView
                         strrel = resourcestring[ConvertType.StrToShort(colvalue)];
                         break;
                     case "AlertOption":
-                        if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.MEMBER)
+                        if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.Member)
                         {
                             resourcestring = new String[]
                                 {
@@ -185,27 +183,27 @@ namespace QuoteTradeView
 
                 Dictionary<string, CommDataMemberCollectionVO> dicMemberComm = null;
 
-                if (identity == EIdentity.COMPANY)
+                if (identity == EIdentity.Client)
                 {
-                    dicComm = CommDataCollectionHandle.GetCommDataCollection();
+                    dicComm = (Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                 }
-                else if (identity == EIdentity.MEMBER)
+                else if (identity == EIdentity.Member)
                 {
-                    dicMemberComm = MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                    dicMemberComm = (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                 }
                 #endregion
 
                 #region 判断对应的行情数组是否为空
                 lock (HQCommDataLock)
                 {
-                    if (identity == EIdentity.COMPANY)
+                    if (identity == EIdentity.Client)
                     {
                         if (dicComm == null)
                         {
                             return;
                         }
                     }
-                    else if (identity == EIdentity.MEMBER)
+                    else if (identity == EIdentity.Member)
                     {
                         if (dicMemberComm == null)
                         {
@@ -252,23 +250,23 @@ namespace QuoteTradeView
                 // lookups below use that reference outside the lock.
                 lock (HQCommDataLock)
                 {
-                    if (identity == EIdentity.COMPANY)
+                    if (identity == EIdentity.Client)
                     {
-                        tempdicComm = CommDataCollectionHandle.GetCommDataCollection();
+                        tempdicComm = (Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                     }
-                    else if (identity == EIdentity.MEMBER)
+                    else if (identity == EIdentity.Member)
                     {
-                        tempdicMemberComm = MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                        tempdicMemberComm = (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                     }
                 }
-                if (identity == EIdentity.COMPANY)
+                if (identity == EIdentity.Client)
                 {
                     if (tempdicComm == null)
                     {
                         return;
                     }
                 }
-                else if (identity == EIdentity.MEMBER)
+                else if (identity == EIdentity.Member)
                 {
                     if (tempdicMemberComm == null)
                     {
@@ -295,14 +293,14 @@ namespace QuoteTradeView
                         // both AlertTypeOf methods. It must be set before any of them run.
                         alertCurrentRow = rowdr;
                         String AlertYJZ = rowdr["AlertThreshold"].ToString();//报警阀值
-                        Dictionary<string, CommodityCollectionVO> dicInfo = CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, CommodityCollectionVO> dicInfo = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                         // AlertType 0 compares a commodity quote. Types 1–3 compare account
                         // figures shown on labels: by label key for members, by AlertTypeOfOther
                         // index otherwise. Type 4 always uses AlertTypeOfOther index 3.
                         switch (rowdr["AlertType"].ToString())
                         {
                             case "0":
-                                if (identity == EIdentity.COMPANY)
+                                if (identity == EIdentity.Client)
                                 {
                                     // The commodity must exist in both the commodity list and the
                                     // quote collection before its prices are read.
@@ -311,7 +309,7 @@ namespace QuoteTradeView
                                         continue;
                                     }
                                 }
-                                else if (identity == EIdentity.MEMBER)
+                                else if (identity == EIdentity.Member)
                                 {
                                     if (dicInfo == null || !dicInfo.ContainsKey(rowdr["AlertOption"].ToString()) || tempdicMemberComm == null)  //如果行情数据值不存在直接跳过
                                     {
@@ -324,7 +322,7 @@ namespace QuoteTradeView
                                 switch (rowdr["AlertCondition"].ToString())
                                 {
                                     case "0":
-                                        if (identity == EIdentity.COMPANY)
+                                        if (identity == EIdentity.Client)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicComm[rowdr["AlertOption"].ToString()].BuyPrice.ToString()) > ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -344,7 +342,7 @@ namespace QuoteTradeView
                                         }
                                         break;
                                     case "1":
-                                        if (identity == EIdentity.COMPANY)
+                                        if (identity == EIdentity.Client)
                                         {
                                             // Equality is tested on decimals parsed from both
                                             // strings, so "5" and "5.00" match here.
@@ -355,7 +353,7 @@ namespace QuoteTradeView
                                                 AlertHandle(j);
                                             }
                                         }
-                                        else if (identity == EIdentity.MEMBER)
+                                        else if (identity == EIdentity.Member)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicMemberComm[rowdr["AlertOption"].ToString()].BuyPrice.ToString()) == ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -366,7 +364,7 @@ namespace QuoteTradeView
                                         }
                                         break;
                                     case "2":
-                                        if (identity == EIdentity.COMPANY)
+                                        if (identity == EIdentity.Client)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicComm[rowdr["AlertOption"].ToString()].BuyPrice.ToString()) < ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -375,7 +373,7 @@ namespace QuoteTradeView
                                                 AlertHandle(j);
                                             }
                                         }
-                                        else if (identity == EIdentity.MEMBER)
+                                        else if (identity == EIdentity.Member)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicMemberComm[rowdr["AlertOption"].ToString()].BuyPrice.ToString()) < ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -386,7 +384,7 @@ namespace QuoteTradeView
                                         }
                                         break;
                                     case "3":
-                                        if (identity == EIdentity.COMPANY)
+                                        if (identity == EIdentity.Client)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicComm[rowdr["AlertOption"].ToString()].SellPrice.ToString()) > ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -406,7 +404,7 @@ namespace QuoteTradeView
                                         }
                                         break;
                                     case "4":
-                                        if (identity == EIdentity.COMPANY)
+                                        if (identity == EIdentity.Client)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicComm[rowdr["AlertOption"].ToString()].SellPrice.ToString()) == ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -426,7 +424,7 @@ namespace QuoteTradeView
                                         }
                                         break;
                                     case "5":
-                                        if (identity == EIdentity.COMPANY)
+                                        if (identity == EIdentity.Client)
                                         {
                                             if (ConvertType.StrToDecimal(tempdicComm[rowdr["AlertOption"].ToString()].SellPrice.ToString()) < ConvertType.StrToDecimal(AlertYJZ))
                                             {
@@ -448,7 +446,7 @@ namespace QuoteTradeView
                                 }
                                 break;
                             case "1":
-                                if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.MEMBER)
+                                if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.Member)
                                 {
                                     // Members compare the label selected by key; others compare
                                     // the label chosen by the AlertTypeOfOther index.
@@ -460,7 +458,7 @@ namespace QuoteTradeView
                                 }
                                 break;
                             case "2":
-                                if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.MEMBER)
+                                if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.Member)
                                 {
                                     AlertTypeOfOtherMember("RealMarginText", AlertYJZ, j);
                                 }
@@ -470,7 +468,7 @@ namespace QuoteTradeView
                                 }
                                 break;
                             case "3":
-                                if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.MEMBER)
+                                if (ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == (int)QuoteService.Enum.EIdentity.Member)
                                 {
                                     AlertTypeOfOtherMember("MemberHoldPLText", AlertYJZ, j);
                                 }

@@ -9,10 +9,8 @@ using UtilFile.INI;
 using UtilCommon;
 
 using QuoteService;
-using QuoteService.Config;
 using QuoteService.Enum;
 using QuoteService.Handle;
-using QuoteService.Library;
 using QuoteService.Service;
 
 using QuoteTradeView;
@@ -20,7 +18,6 @@ using QuoteTradeView.VO;
 using QuoteTradeView.Library;
 using QuoteTradeView.DialogForm;
 
-using QuoteProtocol.Zenvovel.DataContract;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
 
 using SYSCommon;
@@ -324,7 +321,7 @@ namespace QuoteTradeView
 
                 CloseOrder closeOrderForm = new CloseOrder(this);
                 //传值
-                closeOrderForm.CloseTradeType = ETradeType.RapidOrder;
+                closeOrderForm.CloseTradeType = ETradeType.ShiJiaDan;
                 closeOrderForm.CurrentCommodityID = commodityID;
                 closeOrderForm.IsCloseAppointHolding = false;
                 closeOrderForm.IsCloseFromTotalHolding = true;//从客户持仓汇总单页面发起平仓请求
@@ -334,15 +331,15 @@ namespace QuoteTradeView
                 // A buy position is closed by selling, so the dialog opens on the opposite side.
                 // The held quantity caps the sell quantity. A sell position is handled the mirror
                 // way.
-                if (buySell == ((int)EBuySell.BUY).ToString("d"))
+                if (buySell == ((int)EBuySell.Buy).ToString("d"))
                 {
                     infoVO.CloseMaxSellQty = curHoldQuantity;
-                    closeOrderForm.CurrentBuySell = ((int)EBuySell.SELL).ToString("d");
+                    closeOrderForm.CurrentBuySell = ((int)EBuySell.Sell).ToString("d");
                 }
-                else if (buySell == ((int)EBuySell.SELL).ToString("d"))
+                else if (buySell == ((int)EBuySell.Sell).ToString("d"))
                 {
                     infoVO.CloseMaxBuyQty = curHoldQuantity;
-                    closeOrderForm.CurrentBuySell = ((int)EBuySell.BUY).ToString("d");
+                    closeOrderForm.CurrentBuySell = ((int)EBuySell.Buy).ToString("d");
                 }
 
                 infoVO.OriginBuySell = buySell;//持仓的买卖方向
@@ -355,9 +352,9 @@ namespace QuoteTradeView
                 if (closeOrderForm.IsCloseButtonOKOrCancel)
                 {
                     EIdentity identity = (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                    // Only MM users re-query firm funds. Every user gets the info label, refresh
+                    // Only Member users re-query firm funds. Every user gets the info label, refresh
                     // flag and tab refresh.
-                    if (identity == EIdentity.MM)
+                    if (identity == EIdentity.Member)
                     {
                         QueryFirmFunds();
                     }
@@ -651,14 +648,14 @@ namespace QuoteTradeView
                         {
                             EIdentity identity =
                             (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                            if (identity == EIdentity.Trader)
+                            if (identity == EIdentity.Client)
                             {
 
                                 Dictionary<string, CommDataCollectionVO> commdataDic = (Dictionary<string, CommDataCollectionVO>)(object)CommDataCollectionHandle.GetCommDataCollection();
                                 // A buy position would be closed at the current sell price, and a
-                                // sell position at the buy price. Traders and MM users read prices
+                                // sell position at the buy price. Clients and members read prices
                                 // from different collections.
-                                if (buySell == ((int)EBuySell.BUY).ToString("d"))
+                                if (buySell == ((int)EBuySell.Buy).ToString("d"))
                                 {
                                     // If the commodity has no price data, the cell keeps its
                                     // previous value instead of being reset.
@@ -667,7 +664,7 @@ namespace QuoteTradeView
                                         dgvHold.Rows[i].Cells["ClosePrice"].Value = commdataDic[commodityID].SellPrice.ToString();
                                     }
                                 }
-                                else if (buySell == ((int)EBuySell.SELL).ToString("d"))
+                                else if (buySell == ((int)EBuySell.Sell).ToString("d"))
                                 {
                                     if (commdataDic != null && commdataDic.ContainsKey(commodityID))
                                     {
@@ -676,18 +673,18 @@ namespace QuoteTradeView
                                 }
 
                             }
-                            else if (identity == EIdentity.MM)
+                            else if (identity == EIdentity.Member)
                             {
                                 Dictionary<string, CommDataMemberCollectionVO> commdataDic =
                                 (Dictionary<string, CommDataMemberCollectionVO>)(object)MemberCommDataColletionHandle.GetCommDataMemberCollection();
-                                if (buySell == ((int)EBuySell.BUY).ToString("d"))
+                                if (buySell == ((int)EBuySell.Buy).ToString("d"))
                                 {
                                     if (commdataDic != null && commdataDic.ContainsKey(commodityID))
                                     {
                                         dgvHold.Rows[i].Cells["ClosePrice"].Value = commdataDic[commodityID].SellPrice.ToString();
                                     }
                                 }
-                                else if (buySell == ((int)EBuySell.SELL).ToString("d"))
+                                else if (buySell == ((int)EBuySell.Sell).ToString("d"))
                                 {
                                     if (commdataDic != null && commdataDic.ContainsKey(commodityID))
                                     {
@@ -781,11 +778,11 @@ namespace QuoteTradeView
                     //买卖
                     if (dtHoldOrder.Columns.Contains("BuySellText"))
                     {
-                        if (holdInfoVO.BuySell == (int)EBuySell.BUY)
+                        if (holdInfoVO.BuySell == (int)EBuySell.Buy)
                         {
                             dataRow["BuySellText"] = ReaderResourceObject.GetResourceString("BUYSELL1");
                         }
-                        else if (holdInfoVO.BuySell == (int)EBuySell.SELL)
+                        else if (holdInfoVO.BuySell == (int)EBuySell.Sell)
                         {
                             dataRow["BuySellText"] = ReaderResourceObject.GetResourceString("BUYSELL2");
                         }
@@ -826,17 +823,17 @@ namespace QuoteTradeView
                         {
                             EIdentity identity =
                             (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                            if (identity == EIdentity.Trader)
+                            if (identity == EIdentity.Client)
                             {
                                 //计算参考平仓价
                                 Dictionary<string, CommDataCollectionVO> commdataDic = (Dictionary<string, CommDataCollectionVO>)(object)CommDataCollectionHandle.GetCommDataCollection();
                                 if (commdataDic != null && commdataDic.ContainsKey(holdInfoVO.CommodityID))
                                 {
-                                    if (holdInfoVO.BuySell == (int)EBuySell.BUY)
+                                    if (holdInfoVO.BuySell == (int)EBuySell.Buy)
                                     {
                                         dataRow["ClosePrice"] = commdataDic[holdInfoVO.CommodityID].SellPrice;
                                     }
-                                    else if (holdInfoVO.BuySell == (int)EBuySell.SELL)
+                                    else if (holdInfoVO.BuySell == (int)EBuySell.Sell)
                                     {
                                         dataRow["ClosePrice"] = commdataDic[holdInfoVO.CommodityID].BuyPrice;
                                     }
@@ -849,16 +846,16 @@ namespace QuoteTradeView
                                 }
 
                             }
-                            else if (identity == EIdentity.MM)
+                            else if (identity == EIdentity.Member)
                             {
 
                                 //计算参考要平仓价(MM)
                                 Dictionary<string, CommDataMemberCollectionVO> commdataDic = (Dictionary<string, CommDataMemberCollectionVO>)(object)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                                 if (commdataDic != null && commdataDic.ContainsKey(holdInfoVO.CommodityID))
                                 {
-                                    if (holdInfoVO.BuySell == (int)EBuySell.BUY)
+                                    if (holdInfoVO.BuySell == (int)EBuySell.Buy)
                                         dataRow["ClosePrice"] = commdataDic[holdInfoVO.CommodityID].SellPrice;
-                                    else if (holdInfoVO.BuySell == (int)EBuySell.SELL)
+                                    else if (holdInfoVO.BuySell == (int)EBuySell.Sell)
                                     {
                                         dataRow["ClosePrice"] = commdataDic[holdInfoVO.CommodityID].BuyPrice;
                                     }

@@ -74,6 +74,36 @@ namespace QuoteService.Enum
     }
     #endregion
 
+    #region 市价单类型
+    /// <summary>
+    /// 市价单类型（市价下单的建仓/平仓）
+    /// </summary>
+    public enum EOrderType
+    {
+        /// <summary>
+        /// 市价建仓
+        /// </summary>
+        MarketOrder = 1,
+        /// <summary>
+        /// 市价平仓
+        /// </summary>
+        MarketCloseOrder = 2
+    }
+    #endregion
+
+    #region 是否取默认特别会员
+    /// <summary>
+    /// 是否取默认特别会员（特别会员查询）
+    /// </summary>
+    public enum EIsGetDefault
+    {
+        /// <summary>
+        /// 取默认
+        /// </summary>
+        Get = 1
+    }
+    #endregion
+
     #region 订单信息当前状态
     /// <summary>
     /// 订单信息当前状态
@@ -154,7 +184,11 @@ namespace QuoteService.Enum
         /// <summary>
         /// 禁止交易
         /// </summary>
-        C = 4
+        C = 4,
+        /// <summary>
+        /// 未激活
+        /// </summary>
+        未激活 = 5
     }
     #endregion
 

@@ -843,7 +843,7 @@ namespace QuoteTradeView.DialogForm
                 // Members and traders get different type lists: four entries for members, five for
                 // traders. The saved AlertType is the index within whichever list the current user
                 // has.
-                if ((EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == EIdentity.ID_MEMBER)//会员配置
+                if ((EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType) == EIdentity.Member)//会员配置
                 {
                     string[] alertType = new string[] { ReaderResourceObject.GetResourceString("AlertType1"), ReaderResourceObject.GetResourceString("AlertType2"), ReaderResourceObject.GetResourceString("AlertType3"), ReaderResourceObject.GetResourceString("AlertType4")};
                     for (int i = 0; i < alertType.Length; i++)
@@ -1018,7 +1018,7 @@ namespace QuoteTradeView.DialogForm
             else
             {
                 EIdentity identityType = (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (identityType == EIdentity.ID_MEMBER)//根据用户权限检查预警阀值是否合法
+                if (identityType == EIdentity.Member)//根据用户权限检查预警阀值是否合法
                 {
                     // For members, types 2 and 3 may have negative thresholds; every other type
                     // must be at least 0. Traders exempt indexes 3 and 4 instead, because the
@@ -1442,7 +1442,7 @@ namespace QuoteTradeView.DialogForm
             try
             {
                 EIdentity identityType = (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (identityType == EIdentity.ID_TRADER)
+                if (identityType == EIdentity.Client)
                 {
                     Dictionary<string, CommDataCollectionVO> commCommDataColl = (Dictionary<string, CommDataCollectionVO>)QuoteService.Handle.CommDataCollectionHandle.GetCommDataCollection();
                     if (commCommDataColl == null)
@@ -1473,7 +1473,7 @@ namespace QuoteTradeView.DialogForm
                     }
 
                 }
-                else if (identityType == EIdentity.ID_MEMBER)
+                else if (identityType == EIdentity.Member)
                 {
                     Dictionary<string, CommDataMemberCollectionVO> commCommDataMemColl = (Dictionary<string, CommDataMemberCollectionVO>)QuoteService.Handle.MemberCommDataColletionHandle.GetCommDataMemberCollection();
                     if (commCommDataMemColl == null)
@@ -1516,7 +1516,7 @@ namespace QuoteTradeView.DialogForm
             {
                 EIdentity identityType = (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
                 Dictionary<string, CommDataCollectionVO> tempCommDataColl = null;
-                if (identityType == EIdentity.ID_TRADER)
+                if (identityType == EIdentity.Client)
                 {
                     Dictionary<string, CommDataCollectionVO> commCommDataColl = (Dictionary<string, CommDataCollectionVO>)QuoteService.Handle.CommDataCollectionHandle.GetCommDataCollection();
                     if (commCommDataColl == null)
@@ -1556,7 +1556,7 @@ namespace QuoteTradeView.DialogForm
                     }
 
                 }
-                else if (identityType == EIdentity.ID_MEMBER)
+                else if (identityType == EIdentity.Member)
                 {
                     Dictionary<string, CommDataMemberCollectionVO> commCommDataMemColl = (Dictionary<string, CommDataMemberCollectionVO>)QuoteService.Handle.MemberCommDataColletionHandle.GetCommDataMemberCollection();
                     if (commCommDataMemColl == null)

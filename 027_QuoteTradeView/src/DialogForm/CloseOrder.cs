@@ -39,7 +39,7 @@ namespace QuoteTradeView.DialogForm
         //主界面下单按钮双击是否引入FromStopPopTrade
         private bool isCloseButtonOKOrCancel = false;
         //平仓交易类型
-        private QuoteService.Enum.ETradeType closeTradeType = QuoteService.Enum.ETradeType.MarketPriceTrade;
+        private QuoteService.Enum.ETradeType closeTradeType = QuoteService.Enum.ETradeType.ShiJiaDan;
         //最大平仓数量
         private int maxCloseQty = 0;
         //品种数量最大值
@@ -356,7 +356,7 @@ namespace QuoteTradeView.DialogForm
                     // users.
                     if (!isCloseAppointHolding)//非平指定持仓
                     {
-                        if (sValue == ((int)QuoteService.Enum.ETradeType.MarketPriceTrade).ToString("d"))
+                        if (sValue == ((int)QuoteService.Enum.ETradeType.ShiJiaDan).ToString("d"))
                         {
                             CBListItemVO cbItem = new CBListItemVO(sValue, sText);
                             cboTradeType.Items.Add(cbItem);
@@ -365,7 +365,7 @@ namespace QuoteTradeView.DialogForm
                     else//平指定单号持仓
                     {
                         QuoteService.Enum.EIdentity identityType = (QuoteService.Enum.EIdentity)UtilCommon.ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                        if (i == (int)QuoteService.Enum.ETradeType.AppointTrade && identityType == QuoteService.Enum.EIdentity.user)
+                        if (i == (int)QuoteService.Enum.ETradeType.XianJiaDan && identityType == QuoteService.Enum.EIdentity.Member)
                         {
                             continue;
                         }
@@ -512,7 +512,7 @@ namespace QuoteTradeView.DialogForm
                 {
                     string especialMemberID = otherID.Trim();
                     string member = string.Empty;
-                    Hashtable hss = QuoteService.Handle.AllEspecialMemberCollectionHandle.GetAllEspecialMemberCollection();
+                    Hashtable hss = (Hashtable)QuoteService.Handle.AllEspecialMemberCollectionHandle.GetAllEspecialMemberCollection();
                     if (hss != null && hss.ContainsKey(especialMemberID))
                     {
                         member = ((EspecialMemberCollectionVO)hss[especialMemberID]).EspecialMemberID;
@@ -525,7 +525,7 @@ namespace QuoteTradeView.DialogForm
                 }
                 else
                 {
-                    List<EspecialMemberCollectionVO> memberCollection = QuoteService.Handle.EspecialMemberCollectionHandle.GetEspecialMemberCollection();
+                    List<EspecialMemberCollectionVO> memberCollection = (List<EspecialMemberCollectionVO>)QuoteService.Handle.EspecialMemberCollectionHandle.GetEspecialMemberCollection();
                     if (memberCollection == null || memberCollection.Count == 0)
                     {
                         return;
@@ -537,7 +537,7 @@ namespace QuoteTradeView.DialogForm
                     }
                 }
                 QuoteService.Enum.EIdentity identityType = (QuoteService.Enum.EIdentity)UtilCommon.ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (identityType == QuoteService.Enum.EIdentity.user)
+                if (identityType == QuoteService.Enum.EIdentity.Member)
                 {
                     cboTrader.Visible = true;
                     labelTrader.Visible = true;
@@ -560,7 +560,7 @@ namespace QuoteTradeView.DialogForm
             cboCommodity.Enabled = !isCloseAppointHolding && !isCloseFromTotalHolding;
             rdoButtonBuy.Enabled = !isCloseAppointHolding && !isCloseFromTotalHolding;
             rdoButtonSell.Enabled = !isCloseAppointHolding && !isCloseFromTotalHolding;
-            if (closeTradeType == QuoteService.Enum.ETradeType.AppointTrade)
+            if (closeTradeType == QuoteService.Enum.ETradeType.XianJiaDan)
             {
                 nudUpDownQty.Enabled = !isCloseAppointHolding;
             }
@@ -603,9 +603,9 @@ namespace QuoteTradeView.DialogForm
                 string buySell = currentBuySell;
                 string commodityId = currentCommodityID;
                 QuoteService.Enum.EIdentity identityType = (QuoteService.Enum.EIdentity)UtilCommon.ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                // Managers read the general quote table and ordinary users read the member quote
+                // Clients read the general quote table and members read the member quote
                 // table. Both paths apply the same stop-loss and take-profit offsets.
-                if (identityType == QuoteService.Enum.EIdentity.manager)
+                if (identityType == QuoteService.Enum.EIdentity.Client)
                 {
                     //取得行情数据
                     Dictionary<string, CommDataCollectionVO> commDataCVO = (Dictionary<string, CommDataCollectionVO>)QuoteService.Handle.CommDataCollectionHandle.GetCommDataCollection();
@@ -661,7 +661,7 @@ namespace QuoteTradeView.DialogForm
                         }
                     }
                 }
-                else if (identityType == QuoteService.Enum.EIdentity.user)
+                else if (identityType == QuoteService.Enum.EIdentity.Member)
                 {
                     //取得行情数据
                     Dictionary<string, CommDataMemberCollectionVO> memberCVO = (Dictionary<string, CommDataMemberCollectionVO>)QuoteService.Handle.MemberCommDataColletionHandle.GetCommDataMemberCollection();
@@ -791,14 +791,14 @@ namespace QuoteTradeView.DialogForm
         private void SetGroupBox()
         {
             string sValue = ((CBListItemVO)cboTradeType.SelectedItem).Key;
-            if (sValue == ((int)QuoteService.Enum.ETradeType.MarketPriceTrade).ToString("d"))
+            if (sValue == ((int)QuoteService.Enum.ETradeType.ShiJiaDan).ToString("d"))
             {
                 pnlS.Visible = true;
                 pnlS.Enabled = true;
                 pnlX.Visible = false;
                 pnlX.Enabled = false;
             }
-            else if (sValue == ((int)QuoteService.Enum.ETradeType.AppointTrade).ToString("d"))
+            else if (sValue == ((int)QuoteService.Enum.ETradeType.XianJiaDan).ToString("d"))
             {
                 pnlS.Visible = false;
                 pnlS.Enabled = false;
@@ -1028,7 +1028,7 @@ namespace QuoteTradeView.DialogForm
                 SetGroupBox();
                 ComboBox cb = (ComboBox)sender;
                 string sValue = ((CBListItemVO)cb.SelectedItem).Key;
-                if (sValue == ((int)QuoteService.Enum.ETradeType.AppointTrade).ToString("d"))
+                if (sValue == ((int)QuoteService.Enum.ETradeType.XianJiaDan).ToString("d"))
                 {
                     SetZSZY();
                 }
@@ -1041,7 +1041,7 @@ namespace QuoteTradeView.DialogForm
                 {
                     // In appoint-holding mode the quantity can be edited only for a market close.
                     // Setting a stop is always for the whole holding.
-                    nudUpDownQty.Enabled = sValue == ((int)QuoteService.Enum.ETradeType.MarketPriceTrade).ToString("d");
+                    nudUpDownQty.Enabled = sValue == ((int)QuoteService.Enum.ETradeType.ShiJiaDan).ToString("d");
                 }
                 ResetStatusInfo();
             }
@@ -1313,11 +1313,11 @@ namespace QuoteTradeView.DialogForm
                 // The confirm checkbox state is saved before the order is sent, so the preference
                 // persists even if the user then cancels the confirmation dialog.
                 UpdateConfirmSet();
-                if (tradeType == ((int)QuoteService.Enum.ETradeType.MarketPriceTrade).ToString("d"))
+                if (tradeType == ((int)QuoteService.Enum.ETradeType.ShiJiaDan).ToString("d"))
                 {
                     SubmitOrderS();
                 }
-                else if (tradeType == ((int)QuoteService.Enum.ETradeType.AppointTrade).ToString("d"))
+                else if (tradeType == ((int)QuoteService.Enum.ETradeType.XianJiaDan).ToString("d"))
                 {
                     SubmitOrderX();
                 }
@@ -1610,14 +1610,14 @@ namespace QuoteTradeView.DialogForm
             // the close is applied against the total position for the commodity.
             if (IsCloseAppointHolding)
             {
-                osCondition.CloseMode = (short)QuoteService.Enum.EClosePositionsMode.appoint;
+                osCondition.CloseMode = (short)QuoteService.Enum.ECloseMode.Specific;
                 // This needs an entry for the commodity in CloseCommodityInfoList. The commodity
                 // combo is disabled in this mode, so the key stays the one supplied by the caller.
                 osCondition.HoldingID = (CloseCommodityInfoList[CommodityID]).HoldingID;
             }
             else
             {
-                osCondition.CloseMode = (short)QuoteService.Enum.EClosePositionsMode.total;
+                osCondition.CloseMode = (short)QuoteService.Enum.ECloseMode.UnSpecific;
             }
             return osCondition;
         }
@@ -1905,7 +1905,7 @@ namespace QuoteTradeView.DialogForm
                 btnMax.Enabled = true;
                 nudUpDownQty.Enabled = true;
                 string sValue = ((CBListItemVO)cboTradeType.SelectedItem).Key;
-                if (sValue == ((int)QuoteService.Enum.ETradeType.MarketPriceTrade).ToString("d"))
+                if (sValue == ((int)QuoteService.Enum.ETradeType.ShiJiaDan).ToString("d"))
                 {
                     pnlS.Visible = true;
                     pnlS.Enabled = true;
@@ -1913,7 +1913,7 @@ namespace QuoteTradeView.DialogForm
                     pnlX.Enabled = false;
 
                 }
-                else if (sValue == ((int)QuoteService.Enum.ETradeType.AppointTrade).ToString("d"))
+                else if (sValue == ((int)QuoteService.Enum.ETradeType.XianJiaDan).ToString("d"))
                 {
                     pnlS.Visible = false;
                     pnlS.Enabled = false;
@@ -1950,7 +1950,7 @@ namespace QuoteTradeView.DialogForm
         {
             bool returnValue = true;
             string returnMsg = "";
-            if (tradeType == ((int)QuoteService.Enum.ETradeType.MarketPriceTrade).ToString("d"))
+            if (tradeType == ((int)QuoteService.Enum.ETradeType.ShiJiaDan).ToString("d"))
             {
                 if (chkBoxDianCha.Checked)
                 {

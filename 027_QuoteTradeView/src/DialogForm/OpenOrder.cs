@@ -14,18 +14,14 @@ using UtilSendMessage;
 using UtilFile;
 using UtilFile.INI;
 using QuoteProtocol;
-using QuoteProtocol.Zenvovel.VO.Base;
 using QuoteProtocol.Zenvovel.VO.QuoteRequestVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResponseVO;
 using QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO;
-using QuoteProtocol.Zenvovel.VO.QuotePushVO;
 using QuoteService.VO;
 using QuoteService.Service;
 using QuoteService;
 using QuoteService.Enum;
 using QuoteService.Handle;
-using QuoteService.QuoteConverter;
-using CommunicateInterface.Gnnt.VO.XmlVO;
 using SYSCommon.VO.CommonVO;
 using OwnDrawControl.Zenvovel.Control.MyMessageBox;
 using SYSCommon.Library;
@@ -33,7 +29,6 @@ using SYSCommon;
 using CydeMex;
 using System.IO.Ports;
 using System.Diagnostics;
-using Newtonsoft.Json;
 using System.Data.SqlClient;
 
 namespace QuoteTradeView.DialogForm
@@ -93,7 +88,7 @@ namespace QuoteTradeView.DialogForm
         /// <summary>
         /// 父窗体（即交易面板中的交易单TradeForm）传递过来的交易类型
         /// </summary>
-        private ETradeType tradeType = ETradeType.SJJJ;
+        private ETradeType tradeType = ETradeType.ShiJiaDan;
 
         #endregion
 
@@ -133,7 +128,7 @@ namespace QuoteTradeView.DialogForm
                 // Only trading firms reload the counterparty list. The query is synchronous and
                 // runs in the constructor, so a slow response delays the dialog opening. Errors
                 // are only logged.
-                if (_userIdentity == EIdentity.TradingFirm)
+                if (_userIdentity == EIdentity.Member)
                 {
                     EspecialMemberQueryConditionVO memberRequestVO = new EspecialMemberQueryConditionVO();
                     memberRequestVO.IsGetDefault = (short)EIsGetDefault.Get;
@@ -358,7 +353,7 @@ namespace QuoteTradeView.DialogForm
 
                     // Trading firms are not offered limit trading, so XJJY is left out of the list
                     // for them.
-                    if (tradeType == (int)ETradeType.XJJY && _userIdentity == EIdentity.TradingFirm)
+                    if (tradeType == (int)ETradeType.XianJiaDan && _userIdentity == EIdentity.Member)
                     {
                         continue;
                     }
@@ -568,7 +563,7 @@ namespace QuoteTradeView.DialogForm
                 string currentCommodityIDTemp = this.currentCommodityID;
                 EIdentity _userIdentity = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
 
-                if (_userIdentity == EIdentity.General)
+                if (_userIdentity == EIdentity.Client)
                 {
                     Dictionary<string, CommDataCollectionVO> commDataCollection = (Dictionary<string,
                         CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
@@ -621,7 +616,7 @@ namespace QuoteTradeView.DialogForm
                     }
 
                 }
-                else if (_userIdentity == EIdentity.TradingFirm)
+                else if (_userIdentity == EIdentity.Member)
                 {
                     Dictionary<string, CommDataMemberCollectionVO> commDataCollection = (Dictionary<string,
                         CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
@@ -805,7 +800,7 @@ namespace QuoteTradeView.DialogForm
             // For market orders each radio branch also sets the quote panel colour. When
             // currentBuySell is neither buy nor sell, the later branch leaves the buy colour with
             // both radios unchecked.
-            if (tradeType == ((short)ETradeType.SJJJ).ToString("d")) //市价建仓
+            if (tradeType == ((short)ETradeType.ShiJiaDan).ToString("d")) //市价建仓
             {
                 if (this.currentBuySell == ((short)EBuySell.Buy).ToString("d"))
                 {
@@ -828,7 +823,7 @@ namespace QuoteTradeView.DialogForm
                     pnlSHQ.BackColor = SysColors.BuyButtonBackColor;
                 }
             }
-            else if (tradeType == ((short)ETradeType.XJJY).ToString("d")) //限价建仓
+            else if (tradeType == ((short)ETradeType.XianJiaDan).ToString("d")) //限价建仓
             {
                 if (this.currentBuySell == ((short)EBuySell.Buy).ToString("d"))
                 {
@@ -980,14 +975,14 @@ namespace QuoteTradeView.DialogForm
                 ComboBox tempCombo = (ComboBox)sender;
                 string key = ((CBListItemVO)tempCombo.SelectedItem).Key;
 
-                if (key == ((short)ETradeType.SJJJ).ToString("d")) //市价建仓
+                if (key == ((short)ETradeType.ShiJiaDan).ToString("d")) //市价建仓
                 {
                     this.grpShiJia.Visible = true;
                     this.grpShiJia.Enabled = true;
                     this.grpXianJia.Visible = false;
                     this.grpXianJia.Enabled = false;
                 }
-                else if (key == ((short)ETradeType.XJJY).ToString("d")) //限价交易
+                else if (key == ((short)ETradeType.XianJiaDan).ToString("d")) //限价交易
                 {
                     this.grpShiJia.Visible = false;
                     this.grpShiJia.Enabled = false;
@@ -1485,11 +1480,11 @@ namespace QuoteTradeView.DialogForm
                 //如果手动修改了确认窗口的值，在这里持久化
                 this.UpdateConfirmSet();
 
-                if (tradeType == ((short)ETradeType.SJJJ).ToString("d")) //市价建仓
+                if (tradeType == ((short)ETradeType.ShiJiaDan).ToString("d")) //市价建仓
                 {
                     this.SubmitOrderS();
                 }
-                else if (tradeType == ((short)ETradeType.XJJY).ToString("d")) //限价交易
+                else if (tradeType == ((short)ETradeType.XianJiaDan).ToString("d")) //限价交易
                 {
                     this.SubmitOrderX();
                 }
@@ -1613,11 +1608,11 @@ namespace QuoteTradeView.DialogForm
             if (tradeTarger.Length == 0)
             {
                 EIdentity _userIdentity = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-                if (_userIdentity == EIdentity.General)
+                if (_userIdentity == EIdentity.Client)
                 {//一般户无交易商列表
                     SetStatusInfo(ReaderResourceObject.GetResourceString("MemberError1"));
                 }
-                else if (_userIdentity == EIdentity.TradingFirm)
+                else if (_userIdentity == EIdentity.Member)
                 {//交易商无交易商列表（归属席位代买功能）
                     SetStatusInfo(ReaderResourceObject.GetResourceString("MemberError2"));
                 }
@@ -2111,7 +2106,7 @@ namespace QuoteTradeView.DialogForm
 
                 //标识交易业务类型（市价建仓，指价交易)
                 string tradeType = ((CBListItemVO)this.cboTradeType.SelectedItem).Key;
-                if (tradeType == ((short)ETradeType.SJJJ).ToString("d")) //市价建仓
+                if (tradeType == ((short)ETradeType.ShiJiaDan).ToString("d")) //市价建仓
                 {
                     this.grpShiJia.Visible = true;
                     this.grpShiJia.Enabled = true;
@@ -2119,7 +2114,7 @@ namespace QuoteTradeView.DialogForm
                     this.grpXianJia.Enabled = false;
 
                 }
-                else if (tradeType == ((short)ETradeType.XJJY).ToString("d")) //限价交易
+                else if (tradeType == ((short)ETradeType.XianJiaDan).ToString("d")) //限价交易
                 {
                     this.grpShiJia.Visible = false;
                     this.grpShiJia.Enabled = false;
@@ -2163,7 +2158,7 @@ namespace QuoteTradeView.DialogForm
 
             orderMsg.TradeTargerID = tradeTarger;
             orderMsg.OrderQuantity = ConvertType.StrToLong(this.nudQty.Value.ToString());
-            orderMsg.OrderType = Convert.ToInt16(EOrderType.Market);
+            orderMsg.OrderType = Convert.ToInt16(EOrderType.MarketOrder);
             orderMsg.CommodityName = ((CBListItemVO)this.cboCommodity.SelectedItem).Value;
             return orderMsg;
         }
@@ -2209,7 +2204,7 @@ namespace QuoteTradeView.DialogForm
 
 
             // Spread limits apply only to market orders, and only when the spread box is ticked.
-            if (tradeType == ((short)ETradeType.SJJJ).ToString("d")) //市价建仓
+            if (tradeType == ((short)ETradeType.ShiJiaDan).ToString("d")) //市价建仓
             {
                 //点差
                 if (this.chkDianCha.Checked)

@@ -334,7 +334,7 @@ namespace QuoteTradeView.DialogForm
             SetControlText();
             try
             {
-                Dictionary<string, CommodityCollectionVO> dicTemp = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                Dictionary<string, CommodityCollectionVO> dicTemp = (Dictionary<string, CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                 if (dicTemp == null || dicTemp.Count == 0)
                 {
                     return;
@@ -461,7 +461,7 @@ namespace QuoteTradeView.DialogForm
             if (commodityUpdateFlag)
             {
                 string tempMyCommodityIDstr = string.Empty;
-                Dictionary<string, CommodityCollectionVO> dic = QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
+                Dictionary<string, CommodityCollectionVO> dic = (Dictionary<string, CommodityCollectionVO>)QuoteService.Handle.CommodityCollectionHandle.GetCommodityCollection();
                 if (dic == null)
                 {
                     return;

@@ -28,7 +28,7 @@ namespace QuoteTradeView.Library
             {
                 // Connection health is checked first so that data loaded before a disconnect
                 // cannot enable trading.
-                if (QuoteMemoryData.GetInstance().ConnectStatus != EConnectStatus.NORMAL_CONNECT)
+                if (QuoteMemoryData.GetInstance().ConnectStatus != EConnectStatus.Connect)
                 {
                     ErrorMessage = "您当前的连接状态异常,不能进行业务操作!";
                     return boolenableMenu;
@@ -38,9 +38,9 @@ namespace QuoteTradeView.Library
                 // than these two skips that check.
                 EIdentity enumIdentity = (EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
 
-                if (enumIdentity == EIdentity.商家)
+                if (enumIdentity == EIdentity.Client)
                 {
-                    Dictionary<string, CommDataCollectionVO> curCommDataCollectionVO =CommDataCollectionHandle.GetCommDataCollection ();
+                    Dictionary<string, CommDataCollectionVO> curCommDataCollectionVO =(Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection ();
 
                     if (curCommDataCollectionVO == null)
                     
@@ -49,10 +49,10 @@ namespace QuoteTradeView.Library
                         return boolenableMenu;
                     }
                 }
-                else if (enumIdentity == EIdentity.会员)
+                else if (enumIdentity == EIdentity.Member)
                 {
                     Dictionary<string, CommDataMemberCollectionVO> curCommDataMemberCollectionVO =
-                         MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                         (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
 
                     if (curCommDataMemberCollectionVO == null)
                     {
@@ -62,7 +62,7 @@ namespace QuoteTradeView.Library
                 }
 
                 Dictionary<string, CommodityCollectionVO> curCommodityCollectionVO =
-                    CommodityCollectionHandle.GetCommodityCollection();
+                    (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
 
                 if (curCommodityCollectionVO == null)
                 {
@@ -96,7 +96,7 @@ namespace QuoteTradeView.Library
                 EMemberStatus enumMemberStatus = (EMemberStatus)Enum.Parse(typeof(EMemberStatus), strMemberStatus);
                 switch (enumMemberStatus)
                 {
-                    case EMemberStatus.正常:
+                    case EMemberStatus.U:
                         boolenableMenu = true;
                         break;
                     case EMemberStatus.未激活:
@@ -105,10 +105,10 @@ namespace QuoteTradeView.Library
                         break;
                     // A frozen account is treated like a normal one here and still enables
                     // trading, with no message.
-                    case EMemberStatus.冻结:
+                    case EMemberStatus.F:
                         boolenableMenu = true;
                         break;
-                    case EMemberStatus.终止:
+                    case EMemberStatus.D:
                         ErrorMessage = "您当前的状态为终止,不能进行业务操作!";
                         boolenableMenu = false;
                         break;

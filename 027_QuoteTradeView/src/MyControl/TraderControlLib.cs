@@ -5,7 +5,6 @@ using System.Drawing;
 using QuoteTradeView.Library;
 using QuoteTradeView.QuoteEnum;
 using CommunicateInterface;
-using OwnDrawControl.Basic.ComponentEntry;
 using SYSCommon.Library;
 using SYSCommon.Enum;
 using SYSCommon;
@@ -555,9 +554,9 @@ namespace QuoteTradeView.MyControl
         {
             InitializeComponent();
             mainForm = _mainForm;
-            // Users of identity Second do not get the limit-order item; every other identity does.
+            // Member users do not get the limit-order item; every other identity does.
             QuoteService.Enum.EIdentity iType = (QuoteService.Enum.EIdentity)ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-            if (iType == QuoteService.Enum.EIdentity.Second)
+            if (iType == QuoteService.Enum.EIdentity.Member)
             {
                 this.tsmZJOpenWarehouseHQCard.Visible = false;
             }

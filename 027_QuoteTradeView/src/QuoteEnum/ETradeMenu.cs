@@ -1,5 +1,3 @@
-using CydeMex.CustomDataGrid.Enum;
-using CydeMex.CustomDataGrid;
 
 namespace QuoteTradeView.QuoteEnum
 {
