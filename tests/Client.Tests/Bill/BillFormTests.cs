@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BillService;
@@ -12,6 +11,7 @@ using BillView.DialogForm;
 using Client.Tests.Controls;
 using SaleService;
 using Xunit;
+using static Client.Tests.FormTestHelpers;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox;
 
 namespace Client.Tests.Bill
@@ -237,49 +237,6 @@ namespace Client.Tests.Bill
         private static int Row(DataGridView grid, string column, string value)
         {
             return Values(grid, column).IndexOf(value);
-        }
-
-        private static void Pump(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static object Field(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                {
-                    return field.GetValue(target);
-                }
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
-        }
-
-        private static List<T> All<T>(Control parent) where T : Control
-        {
-            List<T> found = new List<T>();
-            foreach (Control child in parent.Controls)
-            {
-                if (child is T)
-                {
-                    found.Add((T)child);
-                }
-                found.AddRange(All<T>(child));
-            }
-            return found;
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO;
@@ -14,6 +13,7 @@ using IssueTradeView;
 using IssueTradeView.IssueTradeControl;
 using UtilCommon;
 using Xunit;
+using static Client.Tests.FormTestHelpers;
 
 namespace Client.Tests.Issue
 {
@@ -170,42 +170,6 @@ namespace Client.Tests.Issue
         private static DataGridView Grid(Control page, string name)
         {
             return (DataGridView)page.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Runs the form's message loop until the condition holds (the replies come back through it).</summary>
-        private static void Pump(Func<bool> condition, string what = "")
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out " + what);
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        private static object Field(object target, string name)
-        {
-            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private static List<T> All<T>(Control parent) where T : Control
-        {
-            List<T> found = new List<T>();
-            foreach (Control child in parent.Controls)
-            {
-                if (child is T)
-                {
-                    found.Add((T)child);
-                }
-                found.AddRange(All<T>(child));
-            }
-            return found;
         }
     }
 }

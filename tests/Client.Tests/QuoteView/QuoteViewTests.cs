@@ -13,6 +13,7 @@ using QuoteTradeView;
 using QuoteTradeView.Library;
 using SYSCommon.VO.CommonVO;
 using Xunit;
+using static Client.Tests.FormTestHelpers;
 
 namespace Client.Tests.QuoteView
 {
@@ -336,22 +337,7 @@ namespace Client.Tests.QuoteView
         /// <summary>The open windows and the row counts of their grids, for a timed-out wait.</summary>
         private static string Diag()
         {
-            return string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.Name + ":" + string.Join(",", Grids(f))));
-        }
-
-        private static IEnumerable<string> Grids(Control c)
-        {
-            foreach (Control child in c.Controls)
-            {
-                if (child is DataGridView)
-                {
-                    yield return child.Name + "=" + ((DataGridView)child).Rows.Count;
-                }
-                foreach (string grid in Grids(child))
-                {
-                    yield return grid;
-                }
-            }
+            return string.Join("; ", Application.OpenForms.Cast<Form>().Select(f => f.Name + ":" + string.Join(",", All<DataGridView>(f).Select(g => g.Name + "=" + g.Rows.Count))));
         }
 
         private static bool Safe(Func<bool> condition)

@@ -5,6 +5,7 @@ using OwnDrawControl.Zenvovel.Control.QuoteCard;
 using SaleProtocol.Zenvovel.VO.SaleResultCollectionVO.SaleTradeResultCollectionVO;
 using SaleService;
 using Xunit;
+using static Client.Tests.FormTestHelpers;
 
 namespace Client.Tests.Sale
 {
@@ -49,20 +50,6 @@ namespace Client.Tests.Sale
                 Assert.Equal("88.20", cards[1].SellLowPrice);
                 Assert.Equal("60", cards[1].BuyHighPriceCount);
             }
-        }
-
-        private static List<T> All<T>(Control parent) where T : Control
-        {
-            List<T> found = new List<T>();
-            foreach (Control child in parent.Controls)
-            {
-                if (child is T)
-                {
-                    found.Add((T)child);
-                }
-                found.AddRange(All<T>(child));
-            }
-            return found;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using SaleService;
@@ -13,6 +12,7 @@ using UserInfoProtocol.Zenvovel.VO.UserInfoResponseVO;
 using UserInfoService.Service;
 using UserInfoView;
 using Xunit;
+using static Client.Tests.FormTestHelpers;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
 
 namespace Client.Tests.UserInfo
@@ -228,19 +228,7 @@ namespace Client.Tests.UserInfo
 
         private static Button Button(Control parent, DialogResult result)
         {
-            return Descendants(parent).OfType<Button>().First(b => b.DialogResult == result);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control inner in Descendants(child))
-                {
-                    yield return inner;
-                }
-            }
+            return All<Button>(parent).First(b => b.DialogResult == result);
         }
 
         /// <summary>
@@ -261,22 +249,6 @@ namespace Client.Tests.UserInfo
             };
             timer.Start();
             return timer;
-        }
-
-        private static void Pump(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
     }
 }
