@@ -62,7 +62,7 @@ namespace IssueTradeView.OperateDialogForm
         private void GetResult(object o)
         {
             IssueSubmitNumResponseVO response = o as IssueSubmitNumResponseVO;
-            ShowResult(response == null ? null : response.Result, "选号成功");
+            OperateDialogCommon.ShowResult(this, response == null ? null : response.Result, "选号成功");
         }
 
         /// <summary>
@@ -71,26 +71,6 @@ namespace IssueTradeView.OperateDialogForm
         private void Callback(object o)
         {
             mainForm.synchronizationContest.Send(new SendOrPostCallback(GetResult), o);
-        }
-
-        /// <summary>
-        /// 显示操作结果，成功时以 OK 关闭
-        /// </summary>
-        private void ShowResult(CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO result, string success)
-        {
-            if (result == null)
-            {
-                MyMessageBox.Show("网络连接超时", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
-                return;
-            }
-            if (result.RetCode < 0)
-            {
-                MyMessageBox.Show(result.RetMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
-                return;
-            }
-            MyMessageBox.Show(success, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information, ResourceFields.IconLabel);
-            DialogResult = DialogResult.OK;
-            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -56,7 +56,7 @@ namespace IssueTradeView.OperateDialogForm
                 MyMessageBox.Show("仓库代码不能为空", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
                 return;
             }
-            if (!IsIntegerPositive(tbApplyQty.Text, "申请数量"))
+            if (!OperateDialogCommon.IsIntegerPositive(tbApplyQty.Text, "申请数量"))
             {
                 return;
             }
@@ -71,7 +71,7 @@ namespace IssueTradeView.OperateDialogForm
         private void GetResult(object o)
         {
             IssueTrustApplyResponseVO response = o as IssueTrustApplyResponseVO;
-            ShowResult(response == null ? null : response.Result, "托管申请成功");
+            OperateDialogCommon.ShowResult(this, response == null ? null : response.Result, "托管申请成功");
         }
 
         /// <summary>
@@ -80,40 +80,6 @@ namespace IssueTradeView.OperateDialogForm
         private void Callback(object o)
         {
             mainForm.synchronizationContest.Send(new SendOrPostCallback(GetResult), o);
-        }
-
-        /// <summary>
-        /// 显示操作结果，成功时以 OK 关闭
-        /// </summary>
-        private void ShowResult(CommunicateInterface.Zenvovel.VO.XmlVO.ResultVO result, string success)
-        {
-            if (result == null)
-            {
-                MyMessageBox.Show("网络连接超时", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
-                return;
-            }
-            if (result.RetCode < 0)
-            {
-                MyMessageBox.Show(result.RetMessage, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
-                return;
-            }
-            MyMessageBox.Show(success, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information, ResourceFields.IconLabel);
-            DialogResult = DialogResult.OK;
-            this.Close();
-        }
-
-        /// <summary>
-        /// 数量必须为大于0的整数
-        /// </summary>
-        private bool IsIntegerPositive(string text, string name)
-        {
-            long value;
-            if (!long.TryParse(text, out value) || value < 1)
-            {
-                MyMessageBox.Show(name + "必须为大于0的整数", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
-                return false;
-            }
-            return true;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
