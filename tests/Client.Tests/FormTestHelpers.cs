@@ -25,6 +25,26 @@ namespace Client.Tests
             }
         }
 
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext sends every callback to one static control, made
+        /// on the first thread that used the type; the program has one UI thread, the tests several.
+        /// Puts a control of this thread there, so a window's callbacks reach the loop Pump runs here.
+        /// </summary>
+        internal static void OwnSynchronizationContext()
+        {
+            FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            if (((Control)invokeControl.GetValue(null)).InvokeRequired)
+            {
+                Control own = new Control();
+                own.CreateControl();
+                invokeControl.SetValue(null, own);
+            }
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            }
+        }
+
         internal static object Call(object target, string method, params object[] args)
         {
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BillService;
@@ -166,13 +165,7 @@ namespace Client.Tests.Bill
         {
             UiThread.Run(() =>
             {
-                // Mono's WindowsFormsSynchronizationContext sends every callback to one control made
-                // on the first thread that used it; the program has one UI thread, each test its own.
-                FieldInfo invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-                object firstThreads = invokeControl.GetValue(null);
-                Control thisThreads = new Control();
-                thisThreads.CreateControl();
-                invokeControl.SetValue(null, thisThreads);
+                OwnSynchronizationContext();
                 // BillForm adds the system names to a static table, which the shell does once per process.
                 ((IDictionary)typeof(BillForm).Assembly.GetType("BillView.Config").GetField("SysNameDic").GetValue(null)).Clear();
                 // No Sale plug-in here, so BillPlugin hands its own delivery channel to SaleMemoryData.
@@ -195,8 +188,6 @@ namespace Client.Tests.Bill
                         form.Close();
                         form.Dispose();
                         SaleMemoryData.GetInstance().SaleCommunicates = saleChannels;
-                        invokeControl.SetValue(null, firstThreads);
-                        thisThreads.Dispose();
                     }
                 }
             }, 60000);

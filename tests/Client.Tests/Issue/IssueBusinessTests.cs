@@ -32,6 +32,7 @@ namespace Client.Tests.Issue
         {
             this.fixture = fixture;
             fixture.LogOn("Issue");
+            OwnSynchronizationContext();
             IssueMemoryData.GetInstance().HtUserDataInfo.Clear();
             PluginService.ISSUETradePlugin plugin = new PluginService.ISSUETradePlugin();
             plugin.Initialize();

@@ -31,6 +31,7 @@ namespace Client.Tests.Issue
         {
             this.fixture = fixture;
             fixture.LogOn("Issue");
+            OwnSynchronizationContext();
             // The user's own settings file (the one UserSet writes): no confirmation dialogs.
             File.WriteAllText(EnvironmentUtil.GetFullPath("ISSUEModule/Config/1001_ISSUETradeSet.ini"),
                 "[SpeedyStrategy]\r\nOrderShowDialog=1\r\nOrderSuccessShowDialog=1\r\nOrderFailureShowDialog=1\r\nRevokeShowDialog=1\r\n");

@@ -39,10 +39,7 @@ namespace Client.Tests.QuoteView
             {
                 File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuoteModule", "Config", file));
             }
-            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
-            {
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            }
+            OwnSynchronizationContext();
             PluginService.QuoteTradePlugin plugin = new PluginService.QuoteTradePlugin();
             plugin.Initialize();
             form = (MainForm)plugin.GetForm(true);

@@ -31,6 +31,7 @@ namespace Client.Tests.UserInfo
         {
             this.fixture = fixture;
             fixture.LogOn("UserInfo");
+            OwnSynchronizationContext();
             UserInfoPlugin.UserInfoPlugin plugin = new UserInfoPlugin.UserInfoPlugin();
             plugin.Initialize();
             form = (UserInfoForm)plugin.GetForm(true);
