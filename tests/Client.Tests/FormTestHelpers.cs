@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -62,6 +63,29 @@ namespace Client.Tests
                 }
             }
             throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>The one control of the name below the parent, at any depth.</summary>
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>One column of a grid, each cell as text.</summary>
+        internal static List<string> Values(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        /// <summary>The index of the first row whose cell in the column shows the value, or -1.</summary>
+        internal static int Row(DataGridView grid, string column, string value)
+        {
+            return Values(grid, column).IndexOf(value);
+        }
+
+        internal static string Cell(DataGridView grid, int row, string column)
+        {
+            return Convert.ToString(grid.Rows[row].Cells[column].Value);
         }
 
         /// <summary>Every control of the type below the parent, at any depth.</summary>

@@ -219,15 +219,5 @@ namespace Client.Tests.Bill
         {
             return fixture.Server.Records("Bill", table).Single(r => (string)r.Attribute(key) == value);
         }
-
-        private static List<string> Values(DataGridView grid, string column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
-        }
-
-        private static int Row(DataGridView grid, string column, string value)
-        {
-            return Values(grid, column).IndexOf(value);
-        }
     }
 }

@@ -404,25 +404,5 @@ namespace Client.Tests.Issue
         {
             return (string)Held("EnableTransfer").Single(r => (string)r.Attribute("COI") == commodity).Attribute("TQ");
         }
-
-        private static List<string> Values(DataGridView grid, string column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
-        }
-
-        private static int Row(DataGridView grid, string column, string value)
-        {
-            return Values(grid, column).IndexOf(value);
-        }
-
-        private static string Cell(DataGridView grid, int row, string column)
-        {
-            return Convert.ToString(grid.Rows[row].Cells[column].Value);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
     }
 }

@@ -165,12 +165,12 @@ namespace Client.Tests.Issue
             object before = view.DataSource;
             Call(page, "RefreshData", 0d, true);
             Pump(() => view.DataSource != before && view.Rows.Count > 0);
-            return view.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+            return Values(view, column);
         }
 
         private static DataGridView Grid(Control page, string name)
         {
-            return (DataGridView)page.Controls.Find(name, true).Single();
+            return Find<DataGridView>(page, name);
         }
     }
 }

@@ -301,7 +301,7 @@ namespace Client.Tests.QuoteView
 
         private List<string> Cells(string grid, string column)
         {
-            return Get<DataGridView>(grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+            return Values(Get<DataGridView>(grid), column);
         }
 
         private T Get<T>(string name) where T : Control
