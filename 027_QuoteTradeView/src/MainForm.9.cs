@@ -42,6 +42,8 @@ namespace QuoteTradeView
                 // the error is only logged, the manager stays unset, and text lookups made later
                 // depend on how ReaderResourceObject handles that.
                 QuoteMemoryData.GetInstance().QuoteResourceManager = ResourceManager.CreateFileBasedResourceManager(resourceFilePath, "", null);
+                // Keys are looked up without regard to case (OrderNo and OrderNO name one text).
+                QuoteMemoryData.GetInstance().QuoteResourceManager.IgnoreCase = true;
  
             }
             catch (Exception ex)
