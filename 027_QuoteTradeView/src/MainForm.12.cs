@@ -614,12 +614,13 @@ namespace QuoteTradeView
                                 if (rv.Cells["CommodityID"].Value.ToString().Equals(closeCommodityInfoVO.CommodityID))
                                 {
                                     // The buy/sell cell is compared against the numeric text of
-                                    // EBuySell, the same format the order forms receive.
-                                    if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.Sell).ToString("d")))
+                                    // EBuySell, the same format the order forms receive. A buy
+                                    // holding is closed by selling, a sell holding by buying.
+                                    if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.Buy).ToString("d")))
                                     {
                                         closeCommodityInfoVO.CloseMaxSellQty = ConvertType.StrToLong(rv.Cells["CurHoldQuantity"].Value.ToString());
                                     }
-                                    else if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.Buy).ToString("d")))
+                                    else if (rv.Cells["BuySell"].Value.ToString().Equals(((int)EBuySell.Sell).ToString("d")))
                                     {
                                         closeCommodityInfoVO.CloseMaxBuyQty = ConvertType.StrToLong(rv.Cells["CurHoldQuantity"].Value.ToString());
                                     }
