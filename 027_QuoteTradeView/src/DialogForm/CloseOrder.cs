@@ -1339,7 +1339,7 @@ namespace QuoteTradeView.DialogForm
                 if (chkBoxConfirm.Checked != QuoteTradeView.Library.QuoteSetInfo.ShowDialog)
                 {
                     QuoteTradeView.Library.QuoteSetInfo.ShowDialog = chkBoxConfirm.Checked;
-                    string path = UtilCommon.EnvironmentUtil.GetFullPath(@"QuoteModule/Config/QuoteTradeSet.ini");
+                    string path = UtilCommon.EnvironmentUtil.GetFullPath("QuoteModule/Config/" + SYSCommon.CommonMemoryData.GetInstance().CurUserID + "QuoteTradeSet.ini");
                     UtilFile.INI.IniFile ff = new UtilFile.INI.IniFile(path);
                     ff.IniWriteValue("Set", "ShowDialog", QuoteTradeView.Library.QuoteSetInfo.ShowDialog.ToString());
                 }

@@ -1504,7 +1504,7 @@ namespace QuoteTradeView.DialogForm
                 if (this.chkConfirm.Checked != QuoteSetInfo.ShowDialog)
                 {
                     QuoteSetInfo.ShowDialog = this.chkConfirm.Checked;
-                    string fileIniPath = UtilCommon.EnvironmentUtil.GetFullPath(@"QuoteModule/Config/QuoteTradeSet.ini");
+                    string fileIniPath = UtilCommon.EnvironmentUtil.GetFullPath("QuoteModule/Config/" + SYSCommon.CommonMemoryData.GetInstance().CurUserID + "QuoteTradeSet.ini");
                     IniFile iniFile = new IniFile(fileIniPath);
                     iniFile.IniWriteValue("Set", "ShowDialog", QuoteSetInfo.ShowDialog.ToString());
                 }
@@ -3251,6 +3251,7 @@ namespace QuoteTradeView.DialogForm
             this.nudZS.Style = OwnDrawControl.ControlStyleEnum.Blue;
             this.nudZS.TabIndex = 6;
             this.nudZS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.nudZS.ValueChanged += new System.EventHandler(this.numericUpDownZS_ValueChanged);
             this.nudZS.Enter += new System.EventHandler(this.numericUpDownZS_Enter);
             // 
             // rdoSellX

@@ -1199,6 +1199,7 @@ namespace QuoteTradeView.DialogForm
             this.nudLockTime.TabIndex = 17;
             this.nudLockTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudLockTime.Visible = false;
+            this.nudLockTime.KeyUp += new KeyEventHandler(this.nudLockTime_KeyUp);
             // 
             // labLockTime
             // 
@@ -1224,6 +1225,7 @@ namespace QuoteTradeView.DialogForm
             this.chkLock.Text = "是否自动锁定";
             this.chkLock.UseVisualStyleBackColor = true;
             this.chkLock.Visible = false;
+            this.chkLock.CheckedChanged += new EventHandler(this.chkLock_CheckedChanged);
             // 
             // timer1
             // 
