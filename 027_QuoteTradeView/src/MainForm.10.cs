@@ -588,8 +588,8 @@ namespace QuoteTradeView
                     if (null == firmFundsList)
                         return;
                     #region 品种类型
-                    // The member type defaults to S; only "B", checked without regard to case,
-                    // selects M.
+                    // The member type defaults to C; only "B", checked without regard to case,
+                    // selects B.
                     QuoteMemoryData.GetInstance().MemberType = MemberType.C;
                     // firmFundsList[0] assumes a non-empty list; an empty list throws and the
                     // exception is logged by the catch below.

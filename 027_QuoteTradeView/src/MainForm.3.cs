@@ -361,9 +361,9 @@ namespace QuoteTradeView
                     this.orderDataSetF2 = this.GetOrderDataSet(pOrderInfoCollection, dictOrderColumnInfoF2);
                     if (this.orderDataSetF2 != null)
                     {
-                        // Keeps only orders that are in trust, of stop commission type and on
-                        // market settle basis. The enum values are compared as their numeric
-                        // strings, produced by the "d" format.
+                        // Keeps only orders that are still commissioned (已委托), placed as limit
+                        // orders (限价) and opening (建仓). The enum values are compared as their
+                        // numeric strings, produced by the "d" format.
                         string sql = " OrderStateVal='" + EOrderInfoState.HasCommissioned.ToString("d") + "' and CommissionTypeVal='" + ETradeType.XianJiaDan.ToString("d") + "' and OrderTypeVal='" + ESettleBasis.Open.ToString("d") + "'";
                         DataTable dataTable = this.DataTableSort(this.orderDataSetF2.Tables["OrderTable"], sql, "OrderNO", "Desc");
                         // The totals row is added before the view is bound, so the grid never

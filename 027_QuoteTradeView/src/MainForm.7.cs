@@ -318,13 +318,12 @@ namespace QuoteTradeView
                 HQRefreshEvent += new HQRefreshCallBack(this.UpdateMemberFundsCallback);
                 HQRefreshEvent += new HQRefreshCallBack(this.AlertNotifierCallback);
                 // IdentityType is a string converted to int and cast to EIdentity. An unexpected
-                // value yields a non-customer identity, so the customer-order handler stays
-                // unbound.
+                // value is not Member, so the customer-order handler stays unbound.
                 EIdentity ident = (EIdentity)ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
                 if (ident == EIdentity.Member)
                 {
-                    // Customer-order refresh is bound only for customer logins; other identities
-                    // never run UpdateCustomerOrderF2Callback on a quote refresh.
+                    // The customers' order refresh is bound only for member logins; customers
+                    // (EIdentity.Client) never run UpdateCustomerOrderF2Callback on a quote refresh.
                     HQRefreshEvent += new HQRefreshCallBack(this.UpdateCustomerOrderF2Callback);
                 }
             }
@@ -342,17 +341,17 @@ namespace QuoteTradeView
             try
             {
                 // This uses the same identity test as BindingHQRefreshEvent, so the visible
-                // controls and the bound refresh handlers agree on customer versus other logins.
+                // controls and the bound refresh handlers agree on member versus customer logins.
                 EIdentity _indent = (EIdentity)ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
 
                 if (_indent == EIdentity.Member)
                 {
-                    //当是客户登录的时候，对界面进行调整
+                    //当是会员登录的时候，对界面进行调整
                     labFundRisk.Visible = false;
                     labFundRiskValue.Visible = false;
                     dgvCustomerHold.Visible = true;
-                    // Customers see their holdings and the member fund grid in place of the member
-                    // order grid. Panel2 must be uncollapsed below for these grids to show.
+                    // Members see their customers' holdings and the member fund grid in place of
+                    // the stop order grid. Panel2 must be uncollapsed below for these grids to show.
                     dgvOrderF2.Visible = false;
                     dgvMemberFund.Visible = true;
                     labCustomerHold.Visible = true;
@@ -360,7 +359,7 @@ namespace QuoteTradeView
                     labMemberFund.Visible = true;
                     splitContainer3.Panel2Collapsed = false;
                     // The delivery-apply tab is removed from the tab control rather than hidden,
-                    // so code looking it up in TabPages will not find it for customers.
+                    // so code looking it up in TabPages will not find it for members.
                     tabControlEx1.TabPages.Remove(tabDeliveryApplyF9);
 
                     //屏蔽部分功能

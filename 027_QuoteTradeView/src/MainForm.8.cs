@@ -101,8 +101,9 @@ namespace QuoteTradeView
 
             //检查当前用户身份
             EIdentity identity = (EIdentity)ConvertType.StrToInt(SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
-            // Customers get a two-way split of the overview. Every other identity gets thirds, and
-            // only in that case is splitContainer3 sized.
+            // Customers (EIdentity.Client: hold details and stop orders) get a two-way split of the
+            // overview. Members (plus their customers' holdings and funds) get thirds, and only in
+            // that case is splitContainer3 sized.
             if (identity == EIdentity.Client)
             {
                 splitContainer2.SplitterDistance = this.tabOverviewF2.Height / 2;
