@@ -1074,6 +1074,7 @@ namespace QuoteTradeView
             this.btnQueryF3.Size = new System.Drawing.Size(64, 24);
             this.btnQueryF3.Text = "查询";
             this.btnQueryF3.Name = "btnQueryF3";
+            this.btnQueryF3.IsSpecialBackColor = true;
             this.btnQueryF3.Click += new System.EventHandler(this.btnQueryF3_Click);
             // 
             // btnResetF3
@@ -1082,6 +1083,7 @@ namespace QuoteTradeView
             this.btnResetF3.Size = new System.Drawing.Size(64, 24);
             this.btnResetF3.Text = "重置";
             this.btnResetF3.Name = "btnResetF3";
+            this.btnResetF3.IsSpecialBackColor = true;
             this.btnResetF3.Click += new System.EventHandler(this.btnResetF3_Click);
             // 
             // pnlTradeQuery
@@ -1169,6 +1171,7 @@ namespace QuoteTradeView
             this.btnQueryF4.Size = new System.Drawing.Size(64, 24);
             this.btnQueryF4.Text = "查询";
             this.btnQueryF4.Name = "btnQueryF4";
+            this.btnQueryF4.IsSpecialBackColor = true;
             this.btnQueryF4.Click += new System.EventHandler(this.btnQueryF4_Click);
             // 
             // btnResetF4
@@ -1177,6 +1180,7 @@ namespace QuoteTradeView
             this.btnResetF4.Size = new System.Drawing.Size(64, 24);
             this.btnResetF4.Text = "重置";
             this.btnResetF4.Name = "btnResetF4";
+            this.btnResetF4.IsSpecialBackColor = true;
             this.btnResetF4.Click += new System.EventHandler(this.btnResetF4_Click);
             // 
             // pnlHoldDetail
@@ -1351,6 +1355,7 @@ namespace QuoteTradeView
             this.btnQueryF8.Size = new System.Drawing.Size(64, 24);
             this.btnQueryF8.Text = "查询";
             this.btnQueryF8.Name = "btnQueryF8";
+            this.btnQueryF8.IsSpecialBackColor = true;
             this.btnQueryF8.Click += new System.EventHandler(this.btnQueryF8_Click);
             // 
             // panDeliveryApply

@@ -64,7 +64,7 @@ namespace SYSCommon.Library
         public static Color TextBoxBorderColor { get { return Color.Silver; } }
         public static Color TipColor { get { return Color.DimGray; } }
         public static Color TradeControlBackColor { get { return Color.White; } }
-        public static Color TradeControlTopColor { get { return Color.WhiteSmoke; } }
+        public static Color TradeControlTopColor { get { return Color.FromArgb(70, 130, 180); } }
         public static Color TradeTipBorderColor { get { return Color.Silver; } }
         public static Color TradeTipControlBackColor { get { return Color.LightYellow; } }
         public static Color TradeTipFontColor { get { return Color.Black; } }
