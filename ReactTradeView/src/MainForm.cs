@@ -1,7 +1,9 @@
 using System;
 using CydeMex;
+using ReactService;
 using ReactService.Service;
 using ReactService.VO;
+using SYSCommon;
 
 namespace ReactTradeView
 {
@@ -16,10 +18,18 @@ namespace ReactTradeView
         }
 
         /// <summary>
-        /// 查询全部商品（条件中商品代码为空）；查询失败时服务返回空表，表格为空。
+        /// 先为当前用户建立内存数据（持仓、委托、成交等查询要用），再查询全部商品（条件中商品代码为空）；
+        /// 查询失败时服务返回空表，表格为空。
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
+            string userID = CommonMemoryData.GetInstance().CurUserID;
+            if (!ReactMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
+            {
+                UserDataVO userData = new UserDataVO();
+                userData.UserID = userID;
+                ReactMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
+            }
             this.dgvCommodity.DataSource = new CommodityInfoQueryService().QueryCommodityBySync(new CommodityInfoQueryConditionVO());
         }
     }

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Xml.Linq;
-using ReactService;
 using ReactService.Service;
 using ReactService.VO;
 using SYSCommon.Library;
@@ -22,8 +21,7 @@ namespace Client.Tests.React
         {
             this.fixture = fixture;
             fixture.LogOn("React");
-            ReactQueryTests.UseCommunicate(fixture.Communicate("React"));
-            ReactMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO();
+            ReactQueryTests.OpenWindow();
         }
 
         private XElement Hold(string holdNO)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Windows.Forms;
 using CommunicateHttpXML.Communicate;
 using CommunicateInterface.Zenvovel.Interface;
 using ReactService;
@@ -11,8 +12,9 @@ using Xunit;
 namespace Client.Tests.React
 {
     /// <summary>
-    /// The React query services against the stand-in's React.xml: each returns what is held for
-    /// user 1001 (holding 3001, order 5001, trade 4001, delivery application 6001).
+    /// The React query services against the stand-in's React.xml, after the plug-in's window has
+    /// loaded: each returns what is held for user 1001 (holding 3001, order 5001, trade 4001,
+    /// delivery application 6001).
     /// </summary>
     [Collection("TradeServer")]
     public class ReactQueryTests
@@ -20,8 +22,22 @@ namespace Client.Tests.React
         public ReactQueryTests(TradeServerFixture fixture)
         {
             fixture.LogOn("React");
-            UseCommunicate(fixture.Communicate("React"));
-            ReactMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO();
+            OpenWindow();
+        }
+
+        /// <summary>
+        /// Opens the plug-in's window as the Launcher does, with no user data in memory: its Load
+        /// creates the user's data that the services need.
+        /// </summary>
+        internal static void OpenWindow()
+        {
+            ReactMemoryData.GetInstance().HtUserDataInfo.Clear();
+            PluginService.ReactTradePlugin plugin = new PluginService.ReactTradePlugin();
+            plugin.Initialize();
+            using (Form form = plugin.GetForm(true))
+            {
+                form.Show();
+            }
         }
 
         internal static void UseCommunicate(ICommunicate communicate)
