@@ -29,7 +29,7 @@ namespace TradeServer
             if (data == null || !data.Binaries.TryGetValue(id, out row))
             {
                 writer.WriteJavaLong(TradeServer.UnknownProtocol);
-                writer.WriteJavaUTF("unknown binary protocol " + id);
+                writer.WriteJavaUTF(TradeServer.Message(TradeServer.UnknownProtocol));
                 return output.ToArray();
             }
             Dictionary<string, string> fields = new Dictionary<string, string>();
@@ -40,7 +40,7 @@ namespace TradeServer
             if (!server.SessionValid(fields, "USER_ID", "SESSION_ID"))
             {
                 writer.WriteJavaLong(TradeServer.BadSession);
-                writer.WriteJavaUTF("error " + TradeServer.BadSession);
+                writer.WriteJavaUTF(TradeServer.Message(TradeServer.BadSession));
                 return output.ToArray();
             }
             writer.WriteJavaLong(0);

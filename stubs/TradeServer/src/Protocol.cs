@@ -45,7 +45,26 @@ namespace TradeServer
                         fields[name] = Crypt.Util.DESCrypt.Decrypt(fields[name]);
                     }
                 }
-                long code = RunStep(server, Attr(step, "module") == null ? owner : server.Module(Attr(step, "module")), step, fields, reply);
+                ModuleData module = Attr(step, "module") == null ? owner : server.Module(Attr(step, "module"));
+                string each = Attr(step, "each");
+                if (each != null)
+                {
+                    // each="FIELD": the step runs once per item of the comma-separated FIELD; eachresult="TAG" lists item:code.
+                    string items = TradeServer.Get(fields, each);
+                    List<string> codes = Split(items, ',').ToList();
+                    for (int i = 0; i < codes.Count; i++)
+                    {
+                        fields[each] = codes[i];
+                        codes[i] += ":" + RunStep(server, module, step, fields, reply);
+                    }
+                    fields[each] = items;
+                    if (Attr(step, "eachresult") != null)
+                    {
+                        TradeServer.Result(reply).Add(new XElement(Attr(step, "eachresult"), string.Join(",", codes)));
+                    }
+                    continue;
+                }
+                long code = RunStep(server, module, step, fields, reply);
                 if (code < 0)
                 {
                     return code;
@@ -76,7 +95,11 @@ namespace TradeServer
                 WriteResult(server, step, null, fields, reply);
                 return 0;
             }
-            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields)).ToList();
+            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields, op == "update" || op == "delete")).ToList();
+            if (Attr(step, "group") != null)
+            {
+                matched = matched.GroupBy(r => string.Join(",", Split(Attr(step, "group"), ',').Select(f => (string)r.Attribute(f)))).Select(g => Group(step, g.ToList())).ToList();
+            }
             bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
             if (matched.Count == 0 && (op != "query" || keyed))
             {
@@ -109,6 +132,10 @@ namespace TradeServer
                 return TradeServer.UnknownProtocol;
             }
             WriteResult(server, step, matched.FirstOrDefault(), fields, reply);
+            foreach (string[] term in Terms(Attr(step, "sum")))
+            {
+                TradeServer.Result(reply).Add(new XElement(term[0], Text(matched.Sum(r => Number((string)r.Attribute(term[2]))))));
+            }
             // carry="NAME=field,...": the first matched record's fields become request fields for the later steps.
             foreach (string[] term in Terms(Attr(step, "carry")))
             {
@@ -121,6 +148,25 @@ namespace TradeServer
             return 0;
         }
 
+        /// <summary>
+        /// group="F1,F2": one record for the group, the first's fields, where groupsum="A,..." fields are
+        /// summed and groupavg="P:W,..." makes P the W-weighted average.
+        /// </summary>
+        private static XElement Group(XElement step, List<XElement> records)
+        {
+            XElement first = new XElement(records[0]);
+            foreach (string field in Split(Attr(step, "groupsum"), ','))
+            {
+                first.SetAttributeValue(field, Text(records.Sum(r => Number((string)r.Attribute(field)))));
+            }
+            foreach (string[] pair in Split(Attr(step, "groupavg"), ',').Select(p => p.Split(':')))
+            {
+                double weight = records.Sum(r => Number((string)r.Attribute(pair[1])));
+                first.SetAttributeValue(pair[0], Text(records.Sum(r => Number((string)r.Attribute(pair[0])) * Number((string)r.Attribute(pair[1]))) / weight));
+            }
+            return first;
+        }
+
         /// <summary>result="TAG=field,..." copies record fields (or $vars, 'literals') into RESULT; total="TAG" adds the count.</summary>
         private static void WriteResult(TradeServer server, XElement step, XElement record, Dictionary<string, string> fields, XElement reply)
         {
@@ -128,7 +174,7 @@ namespace TradeServer
             foreach (string[] term in Terms(Attr(step, "result")))
             {
                 string source = term[2];
-                string value = record != null && record.Attribute(source) != null ? (string)record.Attribute(source) : Value(server, source, fields);
+                string value = record != null && System.Xml.XmlReader.IsName(source) && record.Attribute(source) != null ? (string)record.Attribute(source) : Value(server, source, fields);
                 result.Add(new XElement(term[0], value));
             }
         }
@@ -170,15 +216,20 @@ namespace TradeServer
 
         /// <summary>
         /// match/check/require="field OP source,...": OP is =, !=, &gt;= or &lt;=; source is a request
-        /// field, a 'literal' or a $var. A term whose request field is absent or empty is no filter.
+        /// field, a 'literal' or a $var. A term whose request field is absent or empty is no filter, or,
+        /// when exact (update and delete), matches nothing.
         /// </summary>
-        internal static bool Matches(TradeServer server, XElement record, string terms, Dictionary<string, string> fields)
+        internal static bool Matches(TradeServer server, XElement record, string terms, Dictionary<string, string> fields, bool exact = false)
         {
             foreach (string[] term in Terms(terms))
             {
                 string expected = Value(server, term[2], fields);
                 if (string.IsNullOrEmpty(expected) && !term[2].StartsWith("'"))
                 {
+                    if (exact)
+                    {
+                        return false;
+                    }
                     continue;
                 }
                 int order = Compare((string)record.Attribute(term[0]) ?? string.Empty, expected);
@@ -201,17 +252,24 @@ namespace TradeServer
                 {
                     double current = Number((string)record.Attribute(term[0]));
                     double change = Number(value);
-                    value = (term[1] == "+=" ? current + change : current - change).ToString(CultureInfo.InvariantCulture);
+                    value = Text(term[1] == "+=" ? current + change : current - change);
                 }
                 record.SetAttributeValue(term[0], value ?? string.Empty);
             }
         }
 
+        /// <summary>A source: a request field, a 'literal', a $var, or a product/quotient a*b/c of them (left to right).</summary>
         internal static string Value(TradeServer server, string source, Dictionary<string, string> fields)
         {
-            if (source.StartsWith("'"))
+            if (source.StartsWith("'") && source.IndexOf('\'', 1) == source.Length - 1)
             {
                 return source.Trim('\'');
+            }
+            int at = source.LastIndexOfAny(new[] { '*', '/' });
+            if (at > 0)
+            {
+                double left = Number(Value(server, source.Substring(0, at), fields)), right = Number(Value(server, source.Substring(at + 1), fields));
+                return Text(source[at] == '*' ? left * right : left / right);
             }
             DateTime now = DateTime.Now;
             switch (source)
@@ -219,6 +277,7 @@ namespace TradeServer
                 case "$date": return now.ToString("yyyy-MM-dd");
                 case "$time": return now.ToString("HH:mm:ss");
                 case "$datetime": return now.ToString("yyyy-MM-dd HH:mm:ss");
+                case "$yyyymmdd": return now.ToString("yyyyMMdd");
                 case "$seq": return server.NextSequence().ToString();
             }
             return TradeServer.Get(fields, source);
@@ -239,6 +298,11 @@ namespace TradeServer
         {
             double value;
             return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        private static string Text(double number)
+        {
+            return number.ToString(CultureInfo.InvariantCulture);
         }
 
         internal static IEnumerable<string[]> Terms(string terms)

@@ -257,10 +257,16 @@ namespace TradeServer
             return child;
         }
 
+        /// <summary>A negative code's text from SYSCommon's Config/SysErrorCode.xml, as the client shows it.</summary>
+        internal static string Message(long retCode)
+        {
+            return retCode < 0 ? SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode(retCode.ToString()) : string.Empty;
+        }
+
         private static void SetRetCode(XElement reply, long retCode)
         {
             XElement result = Result(reply);
-            result.AddFirst(new XElement("RETCODE", retCode), new XElement("MESSAGE", retCode < 0 ? "error " + retCode : string.Empty));
+            result.AddFirst(new XElement("RETCODE", retCode), new XElement("MESSAGE", Message(retCode)));
         }
     }
 }

@@ -80,13 +80,13 @@ namespace Client.Tests.Report
         }
 
         [Fact]
-        public void NegativeRetCodeTakesTheLocalTextInReportsButNotInSysTime()
+        public void NegativeRetCodeGivesTheLocalTextInReportsAndSysTime()
         {
             CommonMemoryData.GetInstance().GetCurUserInfo().UserLogoedInfo.SessionID = 1;
             SaleRationReportQueryResponseVO report = new SaleRationReportQueryService().QuoteSaleRationReportQuerySycn(new SaleRationReportConditionVO());
             Assert.Equal(-3, report.Result.RetCode);
             Assert.Equal(SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode("-3"), report.Result.RetMessage);
-            Assert.Equal("error -3", new SysTimeQueryService().QuerySysTimeBySync().Result.RetMessage);
+            Assert.Equal(report.Result.RetMessage, new SysTimeQueryService().QuerySysTimeBySync().Result.RetMessage);
         }
 
         [Fact]
