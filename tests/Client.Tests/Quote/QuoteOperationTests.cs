@@ -53,14 +53,14 @@ namespace Client.Tests.Quote
         }
 
         [Fact]
-        public void LimitOrderAddsAnOrderAndWithdrawalRemovesIt()
+        public void LimitOrderAddsAnOrderAndWithdrawalMarksItWithdrawn()
         {
             OrderXConditionVO order = new OrderXConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 379, OrderQuantity = 2 };
             Assert.Equal(0, new OrderXService().OrderXBySync(order).Result.RetCode);
             Assert.Equal(2, new AllOrderQueryService().QueryAllOrderSync().Count);
 
             Assert.Equal(0, new WithDrawOrderService().WithDrawOrderBySync(new WithDrawOrderConditionVO { OrderNO = 5001 }).Result.RetCode);
-            Assert.DoesNotContain(fixture.Server.Records("Quote", "Orders"), r => (string)r.Attribute("ON") == "5001");
+            Assert.Equal("3", (string)fixture.Server.Records("Quote", "Orders").Single(r => (string)r.Attribute("ON") == "5001").Attribute("OS"));
         }
 
         [Fact]
@@ -84,10 +84,10 @@ namespace Client.Tests.Quote
             Assert.Equal("7", (string)Hold("3001").Attribute("HQ"));
             Assert.Equal(2, new DeliveryApplyQueryService().QueryDeliveryApplyBySync().Count);
 
-            Assert.Equal(0, new PaymentService().PaymentBySync(new PaymentConditionVO { DeliveryApplyID = apply.Result.ApplyID }).Result.RetCode);
-            Assert.Equal(0, new DeliveryWithDrawService().DeliveryWithDrawBySync(new DeliveryWithDrawConditionVO { DeliveryNO = 6001 }).Result.RetCode);
+            Assert.Equal(0, new PaymentService().PaymentBySync(new PaymentConditionVO { DeliveryApplyID = 6001 }).Result.RetCode);
+            Assert.Equal(0, new DeliveryWithDrawService().DeliveryWithDrawBySync(new DeliveryWithDrawConditionVO { DeliveryNO = apply.Result.ApplyID }).Result.RetCode);
             XElement left = Assert.Single(fixture.Server.Records("Quote", "DeliveryApplies"));
-            Assert.Equal("2", (string)left.Attribute("DT"));
+            Assert.Equal("3", (string)left.Attribute("DT"));
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Client.Tests.Quote
             Assert.Equal(5, new SysStatusQueryService().QuerySysStatusBySync().SysStatus);
             var time = new SysTimeQueryService().QuerySysTimeBySync();
             Assert.Equal(0, time.RetCode);
-            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), time.Result.TradeDay);
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), time.Result.TradeDay);
             Assert.True(time.Result.Number > 0);
         }
 

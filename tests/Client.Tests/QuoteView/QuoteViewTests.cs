@@ -34,7 +34,7 @@ namespace Client.Tests.QuoteView
         {
             this.fixture = fixture;
             fixture.LogOn("Quote");
-            QuoteMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO();
+            QuoteMemoryData.GetInstance().HtUserDataInfo.Clear();
             foreach (string file in new[] { "1001alert.xml", "1001alertMessage.xml", "1001QuoteTradeSet.ini" })
             {
                 File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuoteModule", "Config", file));
@@ -131,11 +131,15 @@ namespace Client.Tests.QuoteView
         }
 
         [Fact]
-        public void WithdrawingAnOrderRemovesIt()
+        public void AWithdrawnOrderLeavesTheCommissionedOrders()
         {
             WaitFor(() => Cells("dgvOrderF2", "OrderNo").Contains("5001"));
             RightClick("dgvOrderF2", 0);
-            Drive(() => Item("tsmWithDrawOrderF2").PerformClick(), () => Records("Orders").Count == 0);
+            Drive(() => Item("tsmWithDrawOrderF2").PerformClick(), () => (string)Records("Orders").Single().Attribute("OS") == "3");
+            WaitFor(() => !Cells("dgvOrderF2", "OrderNo").Contains("5001"));
+
+            Get<TabControl>("tabControlEx1").SelectedIndex = 1;
+            WaitFor(() => Cells("dgvOrderF3", "OrderState").SequenceEqual(new[] { ReaderResourceObject.GetResourceString("OrderState3") }));
         }
 
         [Fact]
@@ -176,6 +180,13 @@ namespace Client.Tests.QuoteView
             });
             Assert.Contains(Records("DeliveryApplies"), r => (string)r.Attribute("HN") == "3001" && (string)r.Attribute("DQ") == "10");
             Assert.Equal("0", (string)Hold3001().Attribute("HQ"));
+
+            // F9 lists the new application with the holding's commodity, withdrawable, beside the payable 6001.
+            Get<TabControl>("tabControlEx1").SelectedIndex = 7;
+            WaitFor(() => Cells("dgvDeliveryApply", "ApplyID").Count == 2);
+            int added = Cells("dgvDeliveryApply", "ApplyID").FindIndex(id => id != "6001");
+            Assert.Equal("黄金", Cell(Get<DataGridView>("dgvDeliveryApply"), added, "CommodityName"));
+            Assert.Equal(ReaderResourceObject.GetResourceString("DeliveryState0"), Cell(Get<DataGridView>("dgvDeliveryApply"), added, "DeliveryState"));
         }
 
         [Fact]
@@ -294,9 +305,10 @@ namespace Client.Tests.QuoteView
             return (ToolStripMenuItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>User 1001's records in a table of the stand-in.</summary>
         private List<XElement> Records(string table)
         {
-            return fixture.Server.Records("Quote", table).ToList();
+            return fixture.Server.Records("Quote", table).Where(r => (string)r.Attribute("U") == "1001").ToList();
         }
 
         private List<string> Cells(string grid, string column)
