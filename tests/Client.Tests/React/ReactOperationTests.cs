@@ -30,12 +30,13 @@ namespace Client.Tests.React
         }
 
         [Fact]
-        public void MarketOpenAddsAHoldingAndATrade()
+        public void MarketOpenAddsAHoldingAndATradeAndTheSideSumsIt()
         {
-            OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AG", BuySell = 1, OrderPrice = 4821, OrderQuantity = 3, OrderType = 1 };
+            OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 380.7, OrderQuantity = 4, OrderType = 1 };
             Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
             Assert.Equal(2, new HoldDetailQueryService().QueryHoldDetailBySync().Count);
             Assert.Equal(2, fixture.Server.Records("React", "Trades").Count);
+            Assert.Equal(14, Assert.Single(new HoldQueryService().QueryHoldBySync()).Quantity);
         }
 
         [Fact]
@@ -52,14 +53,14 @@ namespace Client.Tests.React
         }
 
         [Fact]
-        public void LimitOrderAddsAnOrderAndWithdrawalRemovesIt()
+        public void LimitOrderAddsAnOrderAndWithdrawalMarksItWithdrawn()
         {
             OrderXConditionVO order = new OrderXConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 379, OrderQuantity = 2 };
             Assert.Equal(0, new OrderXService().OrderXBySync(order).Result.RetCode);
             Assert.Equal(2, new AllOrderQueryService().QueryAllOrderSync().Count);
 
             Assert.Equal(0, new WithDrawOrderService().WithDrawOrderBySync(new WithDrawOrderConditionVO { OrderNO = 5001 }).Result.RetCode);
-            Assert.DoesNotContain(fixture.Server.Records("React", "Orders"), r => (string)r.Attribute("ON") == "5001");
+            Assert.Equal("3", (string)fixture.Server.Records("React", "Orders").Single(r => (string)r.Attribute("ON") == "5001").Attribute("OS"));
         }
 
         [Fact]
