@@ -16,7 +16,7 @@ namespace CommunicateInterface.Zenvovel.Library
     /// 请求 &lt;REQ name="协议名"&gt;，应答 &lt;REP name="协议名"&gt;。
     /// 外层元素下，VO 的每个私有实例字段（基类在前，按声明顺序）写成一个同名元素：
     /// 字符串写文本，嵌套的 VO 写成子元素，List&lt;T&gt; 每项写一个同名元素，null 字段不写。
-    /// 读取时按元素名找到同名字段，在任意深度上按同样的规则填写。
+    /// 读取时按元素名找到同名字段，在任意深度上按同样的规则填写；报文带了的元素中没有记录的 List&lt;T&gt; 为空表。
     /// </summary>
     public static class XmlCodec
     {
@@ -142,7 +142,23 @@ namespace CommunicateInterface.Zenvovel.Library
             }
             object value = current ?? Activator.CreateInstance(type, true);
             Fill(value, element);
+            EmptyLists(value);
             return value;
+        }
+
+        /// <summary>
+        /// 报文带了这个元素：其中没有记录的 List&lt;T&gt; 字段给空表，不留 null
+        /// </summary>
+        private static void EmptyLists(object vo)
+        {
+            foreach (FieldInfo field in GetFields(vo.GetType()))
+            {
+                Type type = field.FieldType;
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>) && field.GetValue(vo) == null)
+                {
+                    field.SetValue(vo, Activator.CreateInstance(type));
+                }
+            }
         }
 
         private static void WriteFields(XElement parent, object vo)

@@ -44,6 +44,10 @@ namespace Client.Tests.Foundation
             Assert.Equal("ok", response.Result.RetMessage);
             Assert.Equal(2, response.ResultList.BanksInfoList.Count);
             Assert.Equal("02", response.ResultList.BanksInfoList[1].BankID);
+
+            BanksInfoQueryResponseVO none = new BanksInfoQueryResponseVO();
+            XmlCodec.ReadResponse("<REP name=\"banks_info_query\"><RESULT><RETCODE>0</RETCODE></RESULT><RESULTLIST/></REP>", none);
+            Assert.Empty(none.ResultList.BanksInfoList);
         }
 
         [Fact]

@@ -84,8 +84,8 @@ namespace Client.Tests.React
         {
             Assert.Equal(6001, Assert.Single(new DeliveryApplyQueryService().QueryDeliveryApplyBySync()).ApplyID);
             Assert.Single(new DeliveryBillQueryService().QueryDeliveryBillBySync(new DeliveryBillQueryConditionVO { CommodityID = "AU", DeliveryQty = 10 }));
-            // A reply without records leaves the list unset, and the service hands that on.
-            Assert.Null(new DeliveryBillQueryService().QueryDeliveryBillBySync(new DeliveryBillQueryConditionVO { CommodityID = "AU", DeliveryQty = 30 }));
+            // A reply without records gives an empty list, and the service hands that on.
+            Assert.Empty(new DeliveryBillQueryService().QueryDeliveryBillBySync(new DeliveryBillQueryConditionVO { CommodityID = "AU", DeliveryQty = 30 }));
         }
 
         [Fact]
