@@ -1,6 +1,9 @@
 using System;
 using CydeMex;
+using SYSCommon;
+using TimebargainService;
 using TimebargainService.Service.TimebargainTradeService;
+using TimebargainService.VO;
 using TimebargainService.VO.TimebargainTradeVO;
 
 namespace TimebargainTradeView
@@ -16,10 +19,18 @@ namespace TimebargainTradeView
         }
 
         /// <summary>
-        /// 查询全部商品（条件中商品代码为空）；查询失败时服务返回 null 或空表，表格为空。
+        /// 先为当前用户建立内存数据（委托、持仓、成交等查询要用），再查询全部商品（条件中商品代码为空）；
+        /// 查询失败时服务返回 null 或空表，表格为空。
         /// </summary>
         private void TimebargainTrade_Load(object sender, EventArgs e)
         {
+            string userID = CommonMemoryData.GetInstance().CurUserID;
+            if (!TimebargainMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
+            {
+                UserDataVO userData = new UserDataVO();
+                userData.UserID = userID;
+                TimebargainMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
+            }
             this.dgvCommodity.DataSource = new CommodityInfoQueryService().QueryCommodityInfoBySync(new CommodityInfoQueryConditionVO());
         }
     }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Xml.Linq;
 using CommunicateHttpXML.Communicate;
 using CommunicateInterface.Zenvovel.Interface;
 using UtilLog.Enum;
@@ -58,6 +60,13 @@ namespace Client.Tests
         {
             Server.Reset();
             Assert.Null(Launcher.Program.Logon(Communicate(module), user, password));
+        }
+
+        /// <summary>Adds records to a table the stand-in holds, as the exchange would hold them (until the next LogOn).</summary>
+        public void Hold(string module, string table, IEnumerable<XElement> records)
+        {
+            object data = ((IDictionary)FormTestHelpers.Field(Server, "modules"))[module];
+            ((List<XElement>)FormTestHelpers.Call(data, "Table", table)).AddRange(records);
         }
 
         public void Dispose()

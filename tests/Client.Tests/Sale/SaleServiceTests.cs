@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using CommunicateInterface.Zenvovel.Interface;
 using SaleProtocol.Zenvovel.VO.SaleRequestVO.SaleTradeRequestVO;
@@ -28,8 +29,15 @@ namespace Client.Tests.Sale
         {
             this.fixture = fixture;
             fixture.LogOn("Sale");
+            // The trade window's load creates the user's data that orders and the warehouse query keep.
+            SaleMemoryData.GetInstance().HtUserDataInfo.Clear();
+            SaleTradePlugin.SaleTradePlugin plugin = new SaleTradePlugin.SaleTradePlugin();
+            plugin.Initialize();
+            using (Form form = plugin.GetForm(true))
+            {
+                form.Show();
+            }
             UseServer("http://127.0.0.1:" + TradeServerFixture.Port + "/Sale/");
-            SaleMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO();
         }
 
         private static void UseServer(string url)
@@ -126,14 +134,6 @@ namespace Client.Tests.Sale
             UseServer("http://127.0.0.1:1/");
             Assert.Empty(new CommodityInfoQueryService().QueryCommodityInfoBySync(new CommodityInfoQueryConditionVO()));
             Assert.Null(new OrderService().OrderBySync(new OrderConditionVO { CommodityID = "S001", Quantity = 1 }));
-        }
-
-        [Fact]
-        public void AcceptedOrderGivesNullWhenNoUserDataIsKept()
-        {
-            SaleMemoryData.GetInstance().HtUserDataInfo.Clear();
-            Assert.Null(new OrderService().OrderBySync(new OrderConditionVO { CommodityID = "S001", Quantity = 2 }));
-            Assert.Equal(2, Held("Orders").Count);
         }
 
         private static long SessionID

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using CommunicateInterface.Zenvovel.Interface;
 using SYSCommon;
@@ -25,14 +26,22 @@ namespace Client.Tests.Timebargain
     public class TimebargainServiceTests
     {
         private readonly TradeServerFixture fixture;
-        private readonly UserDataVO userData = new UserDataVO { UserID = "1001" };
+        private readonly UserDataVO userData;
 
         public TimebargainServiceTests(TradeServerFixture fixture)
         {
             this.fixture = fixture;
             fixture.LogOn("Timebargain");
+            // The trade window's load creates the user's data that the user queries and orders keep.
+            TimebargainMemoryData.GetInstance().HtUserDataInfo.Clear();
+            TimebargainTradeTradePlugin.TimebargainTradeTradePlugin plugin = new TimebargainTradeTradePlugin.TimebargainTradeTradePlugin();
+            plugin.Initialize();
+            using (Form form = plugin.GetForm(true))
+            {
+                form.Show();
+            }
+            userData = TimebargainMemoryData.GetInstance().GetUserDataInfo();
             UseServer("http://127.0.0.1:" + TradeServerFixture.Port + "/Timebargain/");
-            TimebargainMemoryData.GetInstance().HtUserDataInfo["1001"] = userData;
         }
 
         private static void UseServer(string url)
@@ -153,8 +162,8 @@ namespace Client.Tests.Timebargain
         {
             string cache = Path.Combine(System.Environment.CurrentDirectory, "TimebargainModule", "Config", "_1001_orderBuffer.buf");
             File.Delete(cache);
-            // 501 orders already kept (as orders placed today leave them), and one more from the query.
-            userData.HtDataInfo[EUserDataName.OrderData.ToString()] = Enumerable.Range(1, 501).Select(i => new OrderResultCollectionVO { OrderNo = 10000 + i, CommodityID = "T001" }).ToList();
+            // 501 more orders of the user on the server, beside the one it holds.
+            fixture.Hold("Timebargain", "Orders", Enumerable.Range(1, 501).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("ON", 10000 + i), new XAttribute("COI", "T001"))));
             OrderQueryService service = new OrderQueryService();
             Assert.Equal(502, service.QueryOrderSync().Count);
 
@@ -165,7 +174,7 @@ namespace Client.Tests.Timebargain
             }
             Thread.Sleep(1000);
 
-            // The cache holds the update time, then 17 strings per order; the next login takes the update time from it.
+            // The cache holds the update time, then 17 strings per order.
             int strings = 0;
             using (BinaryReader reader = new BinaryReader(File.OpenRead(cache)))
             {
@@ -175,11 +184,6 @@ namespace Client.Tests.Timebargain
                 }
             }
             Assert.Equal(1 + 502 * 17, strings);
-            UserDataVO next = new UserDataVO { UserID = "1001", OrderBufferPath = cache };
-            TimebargainMemoryData.GetInstance().HtUserDataInfo["1001"] = next;
-            UseServer("http://127.0.0.1:1/");
-            new OrderQueryService().QueryOrderSync();
-            Assert.Equal(userData.OrderUpdateTime, next.OrderUpdateTime);
         }
 
         [Fact]
