@@ -78,7 +78,9 @@ namespace Client.Tests.Sale
         {
             Assert.Equal(1.50, new HoldtoScoreFeeQueryService().HoldtoScoreFeeQueryBySync(new HoldtoScoreFeeQueryConditionVO { HoldNum = "7001" }).Result.FInsuranceFee);
             Assert.Equal(0, new HoldtoScoreApplyService().HoldtoScoreApplyBySync(new HoldtoScoreApplyConditionVO { HoldNum = "7001" }).Result.RetCode);
-            Assert.Equal(new long[] { 7002, 7001 }, new HoldtoScoreQueryService().QueryHoldtoScoreBySync().Select(h => h.HoldNo));
+            List<HoldtoScoreQueryResultCollectionVO> applies = new HoldtoScoreQueryService().QueryHoldtoScoreBySync();
+            Assert.Equal(new long[] { 7002, 7001 }, applies.Select(h => h.HoldNo));
+            Assert.Equal("S001 20 1.5", applies[1].CommodityID + " " + applies[1].HoldQty + " " + applies[1].FInsuranceFee);
         }
 
         [Fact]
