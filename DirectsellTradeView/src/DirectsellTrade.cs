@@ -4,6 +4,7 @@ using DirectsellService;
 using DirectsellService.Service.DirectsellTradeService;
 using DirectsellService.VO;
 using DirectsellService.VO.DirectsellTradeVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 using SYSCommon;
 
 namespace DirectsellTradeView
@@ -19,7 +20,8 @@ namespace DirectsellTradeView
         }
 
         /// <summary>
-        /// 先为当前用户建立内存数据（成交查询要用），再查询全部成交；查询失败时服务返回 null，表格为空。
+        /// 先为当前用户建立内存数据（成交查询要用），从系统时间得到交易日（成交缓存文件以它命名），
+        /// 再查询全部成交；查询失败时服务返回 null，表格为空。
         /// </summary>
         private void DirectsellTrade_Load(object sender, EventArgs e)
         {
@@ -29,6 +31,11 @@ namespace DirectsellTradeView
                 UserDataVO userData = new UserDataVO();
                 userData.UserID = userID;
                 DirectsellMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
+            }
+            SysTimeQueryResponseVO sysTime = new SysTimeQueryService().QuerySysTimeBySync();
+            if (sysTime != null && sysTime.Result != null && sysTime.Result.RetCode >= 0)
+            {
+                DirectsellMemoryData.GetInstance().TradeDay = sysTime.Result.TradeDate;
             }
             this.dgvTradeDetail.DataSource = new TradeDetailQueryService().QueryTradeSync(new TradeDetailQueryConditionVO());
         }

@@ -115,6 +115,8 @@ namespace DirectsellService.Service.DirectsellTradeService
                 if (tradeDetailResultList != null &&tradeDetailResultList.Count > 0)
                 {
                     userData.HtDataInfo.Add(EUserDataName.TradeData.ToString(), tradeDetailResultList); 
+                    //缓存文件已有这些成交，之后只追加新的成交
+                    userData.IsWriteTradeFile = true;
                 }
                 else
                 {
@@ -301,7 +303,7 @@ namespace DirectsellService.Service.DirectsellTradeService
             //把成交列表数据流中
             foreach (TradeDetailResultCollectionVO reqExchangeBillInfo in tradeInfoList)
             {
-                string[] listFieldValue = { reqExchangeBillInfo.TradeNo.ToString(), reqExchangeBillInfo.OrderNo.ToString(), reqExchangeBillInfo.TradeTime, reqExchangeBillInfo.BuySell.ToString(), reqExchangeBillInfo.OrderTransfer.ToString(), reqExchangeBillInfo.CommodityID.ToString(), reqExchangeBillInfo.TradePrice.ToString(), reqExchangeBillInfo.TradeQty.ToString(), reqExchangeBillInfo.TradeAmount.ToString(), reqExchangeBillInfo.TransferHoldPrice.ToString(), reqExchangeBillInfo.TransferPL.ToString(), reqExchangeBillInfo.TransferAddedTax.ToString(), reqExchangeBillInfo.TradeFee.ToString(), reqExchangeBillInfo.AddCommFee.ToString(), reqExchangeBillInfo.TransferHoldID, reqExchangeBillInfo.TradeType.ToString() };
+                string[] listFieldValue = { reqExchangeBillInfo.TradeNo.ToString(), reqExchangeBillInfo.OrderNo.ToString(), reqExchangeBillInfo.TradeTime, reqExchangeBillInfo.BuySell.ToString(), reqExchangeBillInfo.CommodityID.ToString(), reqExchangeBillInfo.OrderTransfer.ToString(), reqExchangeBillInfo.TradePrice.ToString(), reqExchangeBillInfo.TradeQty.ToString(), reqExchangeBillInfo.TradeAmount.ToString(), reqExchangeBillInfo.TransferHoldPrice.ToString(), reqExchangeBillInfo.TransferTradeDay, reqExchangeBillInfo.TransferPL.ToString(), reqExchangeBillInfo.TransferAddedTax.ToString(), reqExchangeBillInfo.TradeFee.ToString(), reqExchangeBillInfo.AddCommFee.ToString(), reqExchangeBillInfo.TransferHoldID, reqExchangeBillInfo.TradeType.ToString(), reqExchangeBillInfo.PendingUserID, reqExchangeBillInfo.OrderType.ToString(), reqExchangeBillInfo.PendingOrderNo.ToString() };
                 foreach (string writeWin in listFieldValue)
                 {
                     if (writeWin != null)
