@@ -35,20 +35,43 @@ namespace Client.Tests.Sale
             }
         }
 
-        [Fact]
-        public void BoardHoldsTheQuoteWindowAndOneCardPerCommodity()
+        /// <summary>Opens the listing board as the Launcher does.</summary>
+        private static Form OpenBoard()
         {
             SaleHQPlugin.SaleHQPlugin plugin = new SaleHQPlugin.SaleHQPlugin();
             plugin.Initialize();
-            using (Form form = plugin.GetForm(true))
+            Form form = plugin.GetForm(true);
+            Assert.IsType<SaleHQ.MainForm>(form);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void BoardHoldsTheQuoteWindowAndOneCardPerCommodity()
+        {
+            using (Form form = OpenBoard())
             {
-                Assert.IsType<SaleHQ.MainForm>(form);
-                form.Show();
                 Assert.Single(All<HQClient.zenvovel.View.MainWindow>(form));
                 List<QuoteCardHQ> cards = All<QuoteCardHQ>(form);
                 Assert.Equal(new[] { "S001", "S002", "S003" }, cards.Select(c => c.CommodityID));
                 Assert.Equal("88.20", cards[1].SellLowPrice);
                 Assert.Equal("60", cards[1].BuyHighPriceCount);
+            }
+        }
+
+        [Fact]
+        public void BoardSearchKeepsTheCardsWhoseCodeOrNameHoldsTheText()
+        {
+            using (Form form = OpenBoard())
+            {
+                TextBox search = Find<TextBox>(form, "txtSearch");
+                Assert.Equal("请输入商品代码/名称", search.Text);
+                search.Text = "红枣";
+                Assert.Equal(new[] { "S002" }, All<QuoteCardHQ>(form).Where(c => c.Visible).Select(c => c.CommodityID));
+                search.Text = "S003";
+                QuoteCardHQ shown = Assert.Single(All<QuoteCardHQ>(form), c => c.Visible);
+                Assert.Equal("东北木耳", shown.CommodityName);
+                Assert.Equal(0, shown.Top);
             }
         }
     }
