@@ -1,5 +1,6 @@
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using System.Xml.Serialization;
+using BankProtocol.Zenvovel.VO.BankResultListVO;
 using BankProtocol.Zenvovel.VO.BankResultVO;
 
 namespace BankProtocol.Zenvovel.VO.BankResponseVO
@@ -19,6 +20,15 @@ namespace BankProtocol.Zenvovel.VO.BankResponseVO
         public TransferFundsDetailQueryResultVO Result
         {
             get { return RESULT; }
+        }
+
+        private TransferFundsflowQueryResultListVO RESULTLIST;
+        /// <summary>
+        /// 转账记录列表
+        /// </summary>
+        public TransferFundsflowQueryResultListVO ResultList
+        {
+            get { return RESULTLIST; }
         }
 
         #endregion

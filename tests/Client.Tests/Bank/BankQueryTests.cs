@@ -98,7 +98,7 @@ namespace Client.Tests.Bank
         public void SystimeAndTransferDetailQueriesAnswer()
         {
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), new SystimeQueryService().SystimeQueryBySync().Result.CurrentUniversalDate);
-            Assert.Equal(0, new TransferFundsDetailQueryService().TransferFundsDetailQueryBySync().Result.RetCode);
+            Assert.Equal("5000", Assert.Single(new TransferFundsDetailQueryService().TransferFundsDetailQueryBySync().ResultList.TransferFundsRecordList).TransferMoney);
         }
     }
 }
