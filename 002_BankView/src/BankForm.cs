@@ -1,15 +1,21 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using BankProtocol.Zenvovel.VO.BankResponseVO;
 using BankService;
 using BankService.Service;
 using BankService.VO;
+using CommunicateInterface.Zenvovel.VO.XmlVO;
 using CydeMex;
 using SYSCommon;
+using UtilCommon;
+using UtilFile.INI;
 
 namespace BankView
 {
     /// <summary>
-    /// 银行接口窗体：载入时查询出入金记录的第一页，显示在表格中
+    /// 银行接口窗体：转入转出、银证登记、银期转帐、资金流水、签约银行五页，每页一个表格，
+    /// 列由该页的.ini文件配置；显示哪一页就查询该页的记录（第一页随窗体载入）
     /// </summary>
     public partial class BankForm : MyForm
     {
@@ -30,21 +36,98 @@ namespace BankView
             {
                 BankMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, new UserDataVO());
             }
-            this.QueryFundsRecords();
+            this.InitGrid(this.dgvFundsRecords, Constant.INOUTFUNDNAME, Constant.INOUTFUNDNODENAME);
+            this.InitGrid(this.dgvRegest, Constant.REGESTNAME, Constant.REGESTNODENAME);
+            this.InitGrid(this.dgvTransfer, Constant.TRANSFERNAME, Constant.TRANSFERNODENAME);
+            this.InitGrid(this.dgvFundFlow, Constant.FUNDFLOWNAME, Constant.FUNDFLOWNODENAME);
+            this.InitGrid(this.dgvSubBankInfo, Constant.SUBBANKNAME, Constant.SUBBANKNODENAME);
+            this.QueryPage();
+        }
+
+        private void tabBank_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.QueryPage();
         }
 
         /// <summary>
-        /// 查询出入金记录的第一页并填充表格；没有应答或返回码小于0时表格不变
+        /// 设置只读、整行选中的表格，并按.ini文件中该页的节建立它的列：每个键是一列，绑定记录VO中
+        /// 同名的属性；值为 宽度;格式;排序号;数据类型;显示(0显示 1隐藏);对齐(0中 1左 2右);排序字段
         /// </summary>
-        private void QueryFundsRecords()
+        private void InitGrid(DataGridView dgv, string iniName, string nodeName)
         {
-            InoutFundsflowQueryConditionVO conditionVO = new InoutFundsflowQueryConditionVO();
-            conditionVO.CurPageNumber = "1";
-            conditionVO.RowsOfPage = Constant.PerPageNumber.ToString();
-            InoutFundsflowQueryResponseVO responseVO = this.inoutFundsflowQueryService.QueryFundsRecordsBySync(conditionVO);
-            if (responseVO != null && responseVO.Result != null && responseVO.Result.RetCode >= 0 && responseVO.ResultList != null)
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.BackgroundColor = System.Drawing.SystemColors.Control;
+            dgv.ReadOnly = true;
+            dgv.RowHeadersVisible = false;
+            dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgv.AutoGenerateColumns = false;
+            IniFile iniFile = new IniFile(AppDomain.CurrentDomain.BaseDirectory + Constant.BANKINIPATH + iniName);
+            foreach (KeyValuePair<string, string> kvp in iniFile.GetAllKeyValue(nodeName))
             {
-                this.dgvFundsRecords.DataSource = responseVO.ResultList.InoutFundsflowList;
+                string[] colInfo = kvp.Value.Split(';');
+                DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+                column.Name = kvp.Key;
+                column.HeaderText = kvp.Key;
+                column.DataPropertyName = kvp.Key;
+                column.Width = ConvertType.StrToInt(colInfo[0]);
+                column.DefaultCellStyle.Format = colInfo[1];
+                column.Visible = colInfo[4] == "0";
+                column.DefaultCellStyle.Alignment = colInfo[5] == "1" ? DataGridViewContentAlignment.MiddleLeft
+                    : colInfo[5] == "2" ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleCenter;
+                dgv.Columns.Add(column);
+            }
+        }
+
+        /// <summary>
+        /// 查询当前页的记录（每页第一页，Constant.PerPageNumber行）并填充其表格
+        /// </summary>
+        private void QueryPage()
+        {
+            if (this.tabBank.SelectedTab == this.tabInOutFund)
+            {
+                InoutFundsflowQueryConditionVO conditionVO = new InoutFundsflowQueryConditionVO();
+                conditionVO.CurPageNumber = "1";
+                conditionVO.RowsOfPage = Constant.PerPageNumber.ToString();
+                InoutFundsflowQueryResponseVO responseVO = this.inoutFundsflowQueryService.QueryFundsRecordsBySync(conditionVO);
+                this.FillGrid(this.dgvFundsRecords, responseVO?.Result, responseVO?.ResultList?.InoutFundsflowList);
+            }
+            else if (this.tabBank.SelectedTab == this.tabRegest)
+            {
+                RegestInfoQueryResponseVO responseVO = new RegestInfoQueryService().QueryRegestRecordsBySync();
+                this.FillGrid(this.dgvRegest, responseVO?.Result, responseVO?.ResultList?.RegestInfoList);
+            }
+            else if (this.tabBank.SelectedTab == this.tabTransfer)
+            {
+                TransferFundsflowQueryConditionVO conditionVO = new TransferFundsflowQueryConditionVO();
+                conditionVO.CurPageNumber = "1";
+                conditionVO.RowsOfPage = Constant.PerPageNumber.ToString();
+                TransferFundsflowQueryResponseVO responseVO = new TransferFundsflowQueryService().TransferFundsflowQueryBySync(conditionVO);
+                this.FillGrid(this.dgvTransfer, responseVO?.Result, responseVO?.ResultList?.TransferFundsRecordList);
+            }
+            else if (this.tabBank.SelectedTab == this.tabFundFlow)
+            {
+                FundsflowQueryConditionVO conditionVO = new FundsflowQueryConditionVO();
+                conditionVO.CurPageNumber = 1;
+                conditionVO.RowsOfPage = Constant.PerPageNumber;
+                FundsflowQueryResponseVO responseVO = new FundsflowQueryService().QuoteFundsflowQuerySycn(conditionVO);
+                this.FillGrid(this.dgvFundFlow, responseVO?.Result, responseVO?.ResultList?.FundsflowQueryList);
+            }
+            else
+            {
+                BanksInfoQueryResponseVO responseVO = new BanksInfoQueryService().QueryBanksInfoBySync();
+                this.FillGrid(this.dgvSubBankInfo, responseVO?.Result, responseVO?.ResultList?.BanksInfoList);
+            }
+        }
+
+        /// <summary>
+        /// 返回码不小于0时把记录显示在表格中；没有应答或返回码小于0时表格不变
+        /// </summary>
+        private void FillGrid(DataGridView dgv, ResultVO resultVO, object recordList)
+        {
+            if (resultVO != null && resultVO.RetCode >= 0 && recordList != null)
+            {
+                dgv.DataSource = recordList;
             }
         }
     }
