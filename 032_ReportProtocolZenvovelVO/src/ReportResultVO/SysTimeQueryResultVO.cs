@@ -16,6 +16,38 @@ namespace ReportProtocol.Zenvovel.VO.ReportResultVO
         private string NUM = string.Empty;
         #endregion
 
+        /// <summary>
+        /// 当前时间
+        /// </summary>
+        public string CurrentTime
+        {
+            get { return CUT; }
+        }
+
+        /// <summary>
+        /// 当前日期
+        /// </summary>
+        public string CurrentDate
+        {
+            get { return CUD; }
+        }
+
+        /// <summary>
+        /// 交易日
+        /// </summary>
+        public string TradeDate
+        {
+            get { return TD; }
+        }
+
+        /// <summary>
+        /// 消息NUM
+        /// </summary>
+        public string Number
+        {
+            get { return NUM; }
+        }
+
         public override string ToString()
         {
             StringBuilder Message = new StringBuilder();

@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using ReportProtocol.Zenvovel.VO.ReportResponseVO;
 using ReportService;
@@ -52,21 +53,28 @@ namespace Client.Tests.Report
         }
 
         [Fact]
-        public void SpecassignReportSucceeds()
+        public void SpecassignReportListsTheUsersRows()
         {
-            Assert.Equal(0, new SpecassignReportService().QuoteSpecassignReportQuerySycn(new SpecassignReportConditionVO()).Result.RetCode);
+            SpecassignReportQueryResponseVO response = new SpecassignReportService().QuoteSpecassignReportQuerySycn(new SpecassignReportConditionVO());
+            Assert.Equal(1, response.Result.RecordCount);
+            Assert.Equal("3W01", Assert.Single(response.ResultList.SpecReportQueryList).CommodityName);
         }
 
         [Fact]
-        public void SpectradeReportSucceeds()
+        public void SpectradeReportListsTheUsersRows()
         {
-            Assert.Equal(0, new SpectradeReportService().QuoteSpectradeReportQuerySycn(new SpectradeReportConditionVO()).Result.RetCode);
+            SpectradeReportQueryResponseVO response = new SpectradeReportService().QuoteSpectradeReportQuerySycn(new SpectradeReportConditionVO());
+            Assert.Equal(1, response.Result.RecordCount);
+            Assert.Equal(10, Assert.Single(response.ResultList.SpecReportQueryList).Quty);
         }
 
         [Fact]
-        public void SysTimeQuerySucceeds()
+        public void SysTimeQueryGivesTheServersDateAndTime()
         {
-            Assert.Equal(0, new SysTimeQueryService().QuerySysTimeBySync().Result.RetCode);
+            SysTimeQueryResponseVO response = new SysTimeQueryService().QuerySysTimeBySync();
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), response.Result.CurrentDate);
+            Assert.Equal(response.Result.CurrentDate, response.Result.TradeDate);
+            Assert.NotEmpty(response.Result.CurrentTime);
         }
 
         [Fact]
