@@ -1,17 +1,17 @@
-using System.Windows.Forms;
+using CydeMex;
 
 namespace UserMessageView
 {
     /// <summary>
-    /// 用户消息窗体。第一次提交中没有任何代码说明用户消息是什么，所以这里只是一个空白窗口。
+    /// 用户消息窗体：带标题栏的空白窗口，不显示任何消息内容。
     /// </summary>
-    public class UserMessageForm : Form
+    public class UserMessageForm : MyForm
     {
         public UserMessageForm()
         {
             this.Name = "UserMessageForm";
             this.Text = "用户消息";
-            this.ClientSize = new System.Drawing.Size(600, 400);
+            this.ClientSize = new System.Drawing.Size(800, 500);
         }
     }
 }
