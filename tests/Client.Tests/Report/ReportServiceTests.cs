@@ -28,6 +28,7 @@ namespace Client.Tests.Report
             SaleRationReportQueryResponseVO response = new SaleRationReportQueryService().QuoteSaleRationReportQuerySycn(condition);
             Assert.Equal(0, response.Result.RetCode);
             Assert.Equal(1, response.Result.RecordCount);
+            Assert.Equal(20, response.Result.TotalRationQty);
             Assert.Equal("2", Assert.Single(response.ResultList.SaleRationReportQueryQueryList).CommodityID);
         }
 
@@ -73,7 +74,7 @@ namespace Client.Tests.Report
         {
             SysTimeQueryResponseVO response = new SysTimeQueryService().QuerySysTimeBySync();
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), response.Result.CurrentDate);
-            Assert.Equal(response.Result.CurrentDate, response.Result.TradeDate);
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), response.Result.TradeDate);
             Assert.NotEmpty(response.Result.CurrentTime);
         }
 
