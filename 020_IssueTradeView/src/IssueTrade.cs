@@ -72,6 +72,7 @@ namespace IssueTradeView
             // Node names from the designer tree are looked up in this file-based resource set
             // ("Issue.ch" under ISSUEModule/Config/) to get their display texts.
             IssueService.IssueMemoryData.GetInstance().IssueResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Issue.ch", UtilCommon.EnvironmentUtil.GetFullPath("ISSUEModule/Config/"), null);
+            IssueService.IssueMemoryData.GetInstance().IssueResourceManager.IgnoreCase = true;
             Library.ResourceFields.SetText();
             Library.IssueSetInfo.InitIssueSetInfo();
             Config.InitConfigInfo();
@@ -1259,6 +1260,8 @@ namespace IssueTradeView
                 kvp.Value.InitFilter();
             }
 
+            // HoldSum queried before the commodities arrived; the node click below refreshes it with their names.
+            this.dataOrderQueryWindows["HoldSum"].LastFreshTime = DateTime.MinValue;
             // initGUI is an index into the top-level tree nodes, not a node name.
             TreeNode node = this.treeView.Nodes[(int)Library.IssueSetInfo.initGUI];
             TreeNodeMouseClickEventArgs node_e = new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0);

@@ -82,7 +82,7 @@ namespace IssueTradeView.Library
             CommodityQtyLabel = GetText("OrderQuantity");
             BuySellLabel = GetText("lbBuySell");
 
-            BuySell = GetTexts("BuySellText");
+            BuySell = GetTexts("BuySellFlag");
             OrderStates = GetTexts("OrderStates");
             SysStatus = GetTexts("SysStatus");
             TradeType = GetTexts("TradeTypeText");
