@@ -131,6 +131,8 @@ namespace IssueTradeView.IssueTradeControl
             this.dgvUntrade.Size = new System.Drawing.Size(1197, 184);
             this.dgvUntrade.TabIndex = 2;
             this.dgvUntrade.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvUntrade_CellPainting);
+            this.dgvUntrade.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvUntrade_CellMouseDoubleClick);
+            this.dgvUntrade.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvUntrade_ColumnHeaderMouseClick);
             // 
             // pnlFilter
             // 
