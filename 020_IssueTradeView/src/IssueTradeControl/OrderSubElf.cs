@@ -374,7 +374,7 @@ namespace IssueTradeView.IssueTradeControl
             ControlColorSet.SetColor(numNum);
             ControlColorSet.SetColor(btnReset);
             ControlColorSet.SetColor(btnOK);
-            lbCommodityID.ForeColor = lbCommodityName.ForeColor = lbBuySell.ForeColor = lbPrice.ForeColor = lbNum.ForeColor = SysColors.TreeViewNodeForColor;
+            lbCommodityID.ForeColor = lbCommodityName.ForeColor = lbBuySell.ForeColor = lbPrice.ForeColor = lbNum.ForeColor = radioB.ForeColor = radioS.ForeColor = SysColors.TreeViewNodeForColor;
             lbMaxNum.ForeColor = Color.Red;
             btnReset.BackColor = SysColors.SureButtonBackColor;
             btnReset.FlatAppearance.MouseOverBackColor = SysColors.SureButtonMouseMoveColor;

@@ -446,19 +446,19 @@ namespace IssueTradeView.IssueTradeControl
             // 
             // radioB
             // 
-            this.radioB.AutoSize = true;
             this.radioB.Checked = true;
             this.radioB.Location = new Point(82, 100);
             this.radioB.Name = "radioB";
+            this.radioB.Size = new Size(50, 24);
             this.radioB.TabIndex = 3;
             this.radioB.Text = "买";
             this.radioB.CheckedChanged += new EventHandler(this.radio_CheckedChanged);
             // 
             // radioS
             // 
-            this.radioS.AutoSize = true;
             this.radioS.Location = new Point(140, 100);
             this.radioS.Name = "radioS";
+            this.radioS.Size = new Size(50, 24);
             this.radioS.TabIndex = 4;
             this.radioS.Text = "卖";
             this.radioS.CheckedChanged += new EventHandler(this.radio_CheckedChanged);
