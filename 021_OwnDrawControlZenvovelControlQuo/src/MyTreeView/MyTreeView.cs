@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -47,6 +48,8 @@ namespace OwnDrawControl.Zenvovel.Control.MyTreeView
             {
                 return;
             }
+            // e.Bounds can be narrower than the text in the node's font, so the text is drawn up to the client edge.
+            bounds.Width = Math.Max(bounds.Width, ClientSize.Width - bounds.X);
             bool selected = (e.State & TreeNodeStates.Selected) == TreeNodeStates.Selected;
             Color back = selected ? nodeSelectedBackColor : (nodeBackColor.IsEmpty ? BackColor : nodeBackColor);
             using (SolidBrush brush = new SolidBrush(back))
