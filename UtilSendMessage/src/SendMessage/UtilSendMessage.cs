@@ -11,14 +11,14 @@ namespace UtilSendMessage.SendMessage
     /// <summary>
     /// 本进程内各模块窗口之间的消息：接收窗口用 AddHwnd 登记句柄，发送方用 SendMessage 发给登记的窗口。
     /// 消息同步送到接收窗口的 UI 线程：MessageInfoVO 复制到非托管内存作为 LParam，Msg 为 MessageType，
-    /// 交给窗口的 WndProc，未处理的消息由它转到 DefWndProc（各窗体在 DefWndProc 里处理）。
-    /// 不经过 user32，所以在 Mono 下同样可用。没有登记或已关闭的窗口收不到，消息被丢弃。
+    /// 直接交给窗口的 DefWndProc（各窗体在 DefWndProc 里处理），不经过 user32 和窗口的 WndProc。
+    /// 没有登记或已关闭的窗口收不到，消息被丢弃。
     /// </summary>
     public static class UtilSendMessage
     {
         private static readonly object locker = new object();
         private static readonly Dictionary<EFormName, IntPtr> hwnds = new Dictionary<EFormName, IntPtr>();
-        private static readonly MethodInfo wndProc = typeof(Control).GetMethod("WndProc",
+        private static readonly MethodInfo defWndProc = typeof(Control).GetMethod("DefWndProc",
             BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { typeof(Message).MakeByRefType() }, null);
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace UtilSendMessage.SendMessage
         }
 
         /// <summary>
-        /// 在接收窗口的线程上把消息交给它的 WndProc
+        /// 在接收窗口的线程上把消息交给它的 DefWndProc
         /// </summary>
         private static void Deliver(Control target, MessageInfoVO messageInfo)
         {
@@ -79,7 +79,7 @@ namespace UtilSendMessage.SendMessage
                 try
                 {
                     object[] args = { Message.Create(target.Handle, messageInfo.MessageType, IntPtr.Zero, lParam) };
-                    wndProc.Invoke(target, args);
+                    defWndProc.Invoke(target, args);
                 }
                 finally
                 {

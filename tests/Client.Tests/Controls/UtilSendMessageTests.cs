@@ -11,7 +11,7 @@ namespace Client.Tests.Controls
     [Collection("WinForms")]
     public class UtilSendMessageTests
     {
-        /// <summary>A module window that handles its messages in DefWndProc, as 020 IssueTrade and 027 MainForm do.</summary>
+        /// <summary>A module window that handles its messages in DefWndProc, as 020 IssueTrade and 027 MainForm do (1025: a commodity picked in the quote window).</summary>
         private class ReceiverForm : Form
         {
             internal string Content;
@@ -22,7 +22,7 @@ namespace Client.Tests.Controls
             {
                 switch (m.Msg)
                 {
-                    case (int)EMessageType.TradeSuccess:
+                    case 1025:
                         MessageInfoVO vo = (MessageInfoVO)m.GetLParam(typeof(MessageInfoVO));
                         Content = vo.MessageContent;
                         Msg = m.Msg;
@@ -59,9 +59,9 @@ namespace Client.Tests.Controls
                                 {
                                     SendFormName = EFormName.MainForm,
                                     FormName = EFormName.MainView,
-                                    MessageType = (int)EMessageType.TradeSuccess,
+                                    MessageType = 1025,
                                     MessageFormat = EMessageFormat.String,
-                                    MessageContent = "成交:IF1202;10"
+                                    MessageContent = "I002"
                                 });
                             }
                             catch (Exception ex)
@@ -78,8 +78,8 @@ namespace Client.Tests.Controls
                 }
             });
             Assert.Null(sendError);
-            Assert.Equal("成交:IF1202;10", content);
-            Assert.Equal(1029, msg);
+            Assert.Equal("I002", content);
+            Assert.Equal(1025, msg);
             Assert.Equal(uiThread, receivedOn);
         }
     }
