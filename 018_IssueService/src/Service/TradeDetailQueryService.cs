@@ -218,7 +218,7 @@ namespace IssueService.Service
                     BindingFlags BindFlags = BindingFlags.
                          Instance | BindingFlags.NonPublic;
                     // Every non-public string field is filled in the order reflection returns it,
-                    // which must match the thirteen-value order written by WriteTradeBufferInfo.
+                    // which is the order WriteTradeBufferInfo writes them in.
                     FieldInfo[] fieldInfos = tradeDetailResultCol.GetType().GetFields(BindFlags);
                     foreach (FieldInfo field in fieldInfos)
                     {
@@ -324,8 +324,8 @@ namespace IssueService.Service
 
             foreach (TradeDetailResultCollectionVO tradeDetailResultCol in tradeInfoList)
             {
-                // This order is the file format: thirteen encrypted strings per record, read back
-                // positionally by ReadInfo.
+                // This order is the file format: one encrypted string per string field of the
+                // result VO, in the declaration order ReadInfo reads them back in.
                 string[] objInfoArryay ={tradeDetailResultCol.TradeNo.ToString(),
                     tradeDetailResultCol.OrderNo.ToString(),
                     tradeDetailResultCol.TradeTime,
@@ -333,11 +333,15 @@ namespace IssueService.Service
                     tradeDetailResultCol.CommodityID.ToString(),
                     tradeDetailResultCol.TradePrice.ToString(),
                     tradeDetailResultCol.TradeQty.ToString(),
+                    tradeDetailResultCol.TradePayment.ToString(),
                     tradeDetailResultCol.TransferPrice.ToString(),
                     tradeDetailResultCol.Close_PL.ToString(),
                     tradeDetailResultCol.CloseAddedTax.ToString(),
                     tradeDetailResultCol.TradeFee.ToString(),
                     tradeDetailResultCol.AddCommFee.ToString(),
+                    tradeDetailResultCol.StorageFee,
+                    tradeDetailResultCol.InsuranceFee,
+                    tradeDetailResultCol.TrusteeFee,
                     tradeDetailResultCol.TradeType.ToString()};
 
                 for (int i = 0; i < objInfoArryay.Length; i++)
