@@ -136,6 +136,11 @@ namespace TradeServer
             {
                 TradeServer.Result(reply).Add(new XElement(term[0], Text(matched.Sum(r => Number((string)r.Attribute(term[2]))))));
             }
+            // join="TAG=field": RESULT gets TAG = that field of every matched record, joined by ",".
+            foreach (string[] term in Terms(Attr(step, "join")))
+            {
+                TradeServer.Result(reply).Add(new XElement(term[0], string.Join(",", matched.Select(r => (string)r.Attribute(term[2])))));
+            }
             // carry="NAME=field,...": the first matched record's fields become request fields for the later steps.
             foreach (string[] term in Terms(Attr(step, "carry")))
             {
