@@ -11,26 +11,34 @@ namespace Client.Tests.Controls
     [Collection("WinForms")]
     public class UtilSendMessageTests
     {
-        /// <summary>A module window that handles its messages in DefWndProc, as 020 IssueTrade and 027 MainForm do (1025: a commodity picked in the quote window).</summary>
-        private class ReceiverForm : Form
+        /// <summary>
+        /// A window that handles one of the modules' messages in DefWndProc, as 020 IssueTrade and
+        /// 027 MainForm do, keeping the last one.
+        /// </summary>
+        internal class ReceiverForm : Form
         {
+            private readonly int wanted;
             internal string Content;
             internal int Msg;
             internal int Thread;
 
+            internal ReceiverForm(int wanted)
+            {
+                this.wanted = wanted;
+            }
+
             protected override void DefWndProc(ref Message m)
             {
-                switch (m.Msg)
+                if (m.Msg == wanted)
                 {
-                    case 1025:
-                        MessageInfoVO vo = (MessageInfoVO)m.GetLParam(typeof(MessageInfoVO));
-                        Content = vo.MessageContent;
-                        Msg = m.Msg;
-                        Thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                        break;
-                    default:
-                        base.DefWndProc(ref m);
-                        break;
+                    MessageInfoVO vo = (MessageInfoVO)m.GetLParam(typeof(MessageInfoVO));
+                    Content = vo.MessageContent;
+                    Msg = m.Msg;
+                    Thread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                }
+                else
+                {
+                    base.DefWndProc(ref m);
                 }
             }
         }
@@ -46,7 +54,8 @@ namespace Client.Tests.Controls
             UiThread.Run(() =>
             {
                 uiThread = Thread.CurrentThread.ManagedThreadId;
-                using (ReceiverForm form = new ReceiverForm())
+                // 1025: a commodity picked in the quote window.
+                using (ReceiverForm form = new ReceiverForm(1025))
                 {
                     form.Shown += delegate
                     {

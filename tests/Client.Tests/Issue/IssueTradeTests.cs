@@ -71,7 +71,7 @@ namespace Client.Tests.Issue
         }
 
         [Fact]
-        public void BuyOrderIsListedUntradedAndCanBeWithdrawn()
+        public void BuyOrderIsListedUntradedAndRevokeAllWithdrawsItWithTheOpenSellOrder()
         {
             OrderVertical panel = OrderPanel;
             panel.Controls["cboCommodityID"].Text = "I001";
@@ -90,12 +90,16 @@ namespace Client.Tests.Issue
             DataQueryAbstract untraded = Window("UnTradeOrderQuery");
             Assert.Contains(orderNo, Refreshed(untraded, "dgvUntrade", "OrderNo"));
 
-            DataGridView grid = Grid(untraded, "dgvUntrade");
-            grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["OrderNo"].Value.ToString() == orderNo).Cells[0].Value = true;
-            Call(untraded, "BtnRevoke_Click", null, EventArgs.Empty);
-            Pump(() => (string)order.Attribute("OS") == "4");
-            Assert.DoesNotContain(orderNo, Refreshed(untraded, "dgvUntrade", "OrderNo"));
+            // 全撤 sends both open orders (this one and the seeded 6003) in one withdraw; the result
+            // goes to the shell's status bar (1033), since this user's settings show no dialogs.
+            Controls.UtilSendMessageTests.ReceiverForm shell = new Controls.UtilSendMessageTests.ReceiverForm(1033);
+            global::UtilSendMessage.SendMessage.UtilSendMessage.AddHwnd(global::UtilSendMessage.Enum.EFormName.Main, shell.Handle);
+            Call(untraded, "BtnRevokeAll_Click", Find<Control>(untraded, "btnRevokeAll"), EventArgs.Empty);
+            Pump(() => shell.Content != null && shell.Content.EndsWith("撤单申请成功"));
+            Assert.Equal(orderNo + " 6003 撤单申请成功", shell.Content);
+            Assert.Equal(new[] { "4", "4" }, fixture.Server.Records("Issue", "Orders").Where(r => (string)r.Attribute("BAL") != "0").Select(r => (string)r.Attribute("OS")));
             Assert.Contains(orderNo, Refreshed(Window("Revoked"), "dgvOrder", "OrderNo"));
+            shell.Dispose();
         }
 
         [Fact]
