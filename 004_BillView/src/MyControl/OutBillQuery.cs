@@ -371,6 +371,7 @@ namespace BillView.MyControl
         private void UpdatecbOutBillMode()
         {
             OutBillModeIDs.Clear();
+            dicWhi.Clear();
             OutBillModeIDs.Add("自提");
             OutBillModeIDs.Add("配送");
             dicWhi.Add("1", "自提");

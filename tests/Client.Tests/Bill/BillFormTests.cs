@@ -49,13 +49,13 @@ namespace Client.Tests.Bill
         }
 
         [Fact]
-        public void RevokingAPendingDeliveryApplicationMarksItRevoked()
+        public void ClickingTheOperationCellRevokesAPendingDeliveryApplication()
         {
             WithBillForm(form =>
             {
                 DataGridView grid = Open(form, "PickupApply", "issueDeliveryQuery");
                 Pump(() => Values(grid, "DeliveryApplyID").Contains("4001"));
-                ClickLastCell(Field(form, "issueDeliveryQuery"), "dgvData_CellMouseClick", grid, Row(grid, "DeliveryApplyID", "4001"), 0);
+                MouseClickLastCell(grid, Row(grid, "DeliveryApplyID", "4001"));
                 Pump(() => Held("Deliveries", "DAI", "4001").Attribute("DS").Value == "2");
                 Pump(() => grid.Rows[Row(grid, "DeliveryApplyID", "4001")].Cells["Status"].Value.ToString() == "已撤销");
                 Assert.Contains("撤销成功", answered);
@@ -87,6 +87,22 @@ namespace Client.Tests.Bill
                 ClickLastCell(Field(form, "outBillQuery"), "dgvOutBillApply_CellMouseClick", grid, Row(grid, "OutBillID", "3002"), grid.Columns[grid.ColumnCount - 1].Width - 1);
                 Pump(() => Held("OutBillApply", "OBI", "3002").Attribute("ST").Value == "2");
                 Pump(() => grid.Rows[Row(grid, "OutBillID", "3002")].Cells["State"].Value.ToString() == "已确认配送费用");
+            });
+        }
+
+        [Fact]
+        public void RefreshingTheOutBillApplicationsAgainRebuildsTheModeChoice()
+        {
+            WithBillForm(form =>
+            {
+                DataGridView grid = Open(form, "OutBillApply", "outBillQuery");
+                ComboBox mode = Find<ComboBox>((Control)Field(form, "outBillQuery"), "cbOutBillMode");
+                Pump(() => grid.Rows.Count == 3 && mode.Items.Count == 3);
+                // The chosen mode filters the next refresh, which then sets the choice back.
+                mode.SelectedIndex = 2;
+                ((Button)Field(form, "OutBillApply")).PerformClick();
+                Pump(() => string.Join(",", Values(grid, "OutBillID").OrderBy(v => v)) == "3002,3003" && mode.SelectedIndex == 0);
+                Assert.Equal(new[] { "请选择", "自提", "配送" }, mode.Items.Cast<string>());
             });
         }
 
@@ -213,6 +229,20 @@ namespace Client.Tests.Bill
         private static void ClickLastCell(object page, string handler, DataGridView grid, int row, int x)
         {
             Call(page, handler, grid, new DataGridViewCellMouseEventArgs(grid.ColumnCount - 1, row, x, 5, new MouseEventArgs(MouseButtons.Left, 1, x, 5, 0)));
+        }
+
+        /// <summary>
+        /// Widens the window until the grid shows its last column, as a user does, and clicks that
+        /// column's cell in the row with the left button, sent as a mouse click's window messages.
+        /// </summary>
+        private static void MouseClickLastCell(DataGridView grid, int row)
+        {
+            grid.FindForm().Width += Math.Max(0, grid.GetCellDisplayRectangle(grid.ColumnCount - 1, row, false).Right - grid.ClientSize.Width);
+            Pump(() => grid.GetCellDisplayRectangle(grid.ColumnCount - 1, row, false).Right <= grid.ClientSize.Width, "last column shown");
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.ColumnCount - 1, row, false);
+            IntPtr at = (IntPtr)(((cell.Y + cell.Height / 2) << 16) | (cell.X + cell.Width / 2));
+            Call(grid, "WndProc", Message.Create(grid.Handle, 0x201, (IntPtr)1, at));
+            Call(grid, "WndProc", Message.Create(grid.Handle, 0x202, IntPtr.Zero, at));
         }
 
         private XElement Held(string table, string key, string value)
