@@ -8,7 +8,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
     /// <summary>
     /// 自绘按钮：圆角（FilletRadius）、按 Angle 方向从 BrushColorTop 到 BrushColorBottom 的渐变，
     /// 圆角外侧填 FilletBackColor。未设置的渐变颜色取 Style 的预设颜色；Custom 一类风格
-    /// 又没有设置颜色时按普通按钮绘制。IsSpecialBackColor 为 true 时用 BackColor 单色填充。
+    /// 又没有设置颜色时按普通按钮绘制。设置过 BackColor 或 IsSpecialBackColor 为 true 时用 BackColor 单色填充。
     /// 鼠标悬停、按下时用 FlatAppearance.MouseOverBackColor / MouseDownBackColor（已设置时）。
     /// </summary>
     public class ZenvovelButton : Button
@@ -19,6 +19,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
         private Color brushColorBottom = Color.Empty;
         private Color filletBackColor = Color.Empty;
         private bool isSpecialBackColor;
+        private bool isBackColorSet;
         private ControlStyleEnum style = ControlStyleEnum.Default;
 
         private bool mouseOver;
@@ -72,6 +73,13 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             set { isSpecialBackColor = value; Invalidate(); }
         }
 
+        /// <summary>背景色；设置后按钮用它单色填充，不用渐变</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value; isBackColorSet = true; }
+        }
+
         /// <summary>风格</summary>
         public ControlStyleEnum Style
         {
@@ -119,7 +127,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyButton
             StyleColors preset = StylePalette.Get(style);
             Color top;
             Color bottom;
-            if (isSpecialBackColor)
+            if (isSpecialBackColor || isBackColorSet)
             {
                 top = bottom = BackColor;
             }
