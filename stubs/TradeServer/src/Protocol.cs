@@ -58,6 +58,11 @@ namespace TradeServer
         {
             string op = Attr(step, "op");
             List<XElement> table = Attr(step, "table") == null ? new List<XElement>() : module.Table(Attr(step, "table"));
+            // insert and echo have no record yet: their require is tested on the request's own fields.
+            if ((op == "insert" || op == "echo") && !Matches(server, AsRecord(fields), Attr(step, "require"), fields))
+            {
+                return TradeServer.NotEnough;
+            }
             if (op == "insert")
             {
                 XElement record = new XElement("R");

@@ -98,10 +98,10 @@ namespace Client.Tests.Sale
         public void AddressIsAddedChangedAndDeleted()
         {
             PersonalDeliveryAddressOpService op = new PersonalDeliveryAddressOpService();
-            Assert.Equal(0, op.QueryServiceBySync(new PersonalDeliveryAddressOpConditionVO { OperateType = "C", DeliveryPerson = "王五", DetailAddress = "一号", IsDefault = "0" }).Result.RetCode);
+            Assert.Equal(0, op.QueryServiceBySync(new PersonalDeliveryAddressOpConditionVO { OperateType = "C", DeliveryPerson = "王五", Telephone = "13700000003", DetailAddress = "一号", IsDefault = "0" }).Result.RetCode);
             PersonalDeliveryAddressQueryResultlistCollectionVO added = QueryAddresses().Single(a => a.DeliveryPerson == "王五");
 
-            op.QueryServiceBySync(new PersonalDeliveryAddressOpConditionVO { OperateType = "U", AddressID = added.ReceiveID, DeliveryPerson = "王五", DetailAddress = "二号", IsDefault = "0" });
+            op.QueryServiceBySync(new PersonalDeliveryAddressOpConditionVO { OperateType = "U", AddressID = added.ReceiveID, DeliveryPerson = "王五", Telephone = "13700000003", DetailAddress = "二号", IsDefault = "0" });
             Assert.Equal("二号", QueryAddresses().Single(a => a.ReceiveID == added.ReceiveID).DetailAddress);
 
             op.QueryServiceBySync(new PersonalDeliveryAddressOpConditionVO { OperateType = "D", AddressID = added.ReceiveID });
