@@ -10,8 +10,6 @@ using UserInfoService.Service;
 using CydeMex;
 using OwnDrawControl.Zenvovel.Control;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox;
-using DataGridViewHandle = UserInfoView.Handle.DataGridViewCommon;
-using ColItemInfoVO = UserInfoView.VO.ColItemInfo;
 using System.Management;
 using System.Data;
 
