@@ -23,7 +23,7 @@ namespace CydeMex
 
         private bool diyMaximizeBox = true;
         private bool diyMinimizeBox = true;
-        private Color titleFontColor = Color.White;
+        private Color titleFontColor = SystemColors.ControlText;
         private Color mouseEnterBoxBackColor = Color.FromArgb(90, 90, 90);
         private int borderSize = 1;
 
@@ -59,7 +59,7 @@ namespace CydeMex
             set { diyMinimizeBox = value; Invalidate(); }
         }
 
-        /// <summary>标题文字和按钮符号的颜色</summary>
+        /// <summary>标题文字和按钮符号的颜色，默认同窗体默认底色上的文字</summary>
         public Color TitleFontColor
         {
             get { return titleFontColor; }
