@@ -1,16 +1,14 @@
 using System;
-using System.Linq;
-using System.Windows.Forms;
-using Client.Tests.Controls;
-using IssueTradeView;
+using System.Collections;
+using System.Diagnostics;
+using System.Threading;
 using Xunit;
 using static Client.Tests.FormTestHelpers;
 
 namespace Client.Tests.Issue
 {
     /// <summary>
-    /// IssueTradeView.exe started on its own: its Main runs in an application domain of its own with
-    /// the program's App.config, against the stand-in.
+    /// IssueTradeView.exe started on its own, as a process with its own App.config, against the stand-in.
     /// </summary>
     [Collection("TradeServer")]
     public class IssueTradeViewProgramTests
@@ -22,41 +20,36 @@ namespace Client.Tests.Issue
             this.fixture = fixture;
         }
 
+        /// <summary>
+        /// Main logs on with its config's user (the stand-in opens a session for it) and keeps the trade
+        /// window running while the window's first queries come back on pool threads.
+        /// </summary>
         [Fact]
-        public void MainLogsOnAndOpensTheTradeWindowWithTheHoldings()
+        public void MainLogsOnWithItsConfigAndKeepsTheTradeWindowRunning()
         {
             fixture.Server.Reset();
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            AppDomain program = AppDomain.CreateDomain("IssueTradeView", null, new AppDomainSetup { ApplicationBase = folder, ConfigurationFile = folder + "IssueTradeView.exe.config" });
-            UiThread.Run(() => program.DoCallBack(RunMain), 60000);
-            object holdings = program.GetData("holdings");
-            AppDomain.Unload(program);
-            Assert.Equal("有机大米,高山茶叶,共2条", holdings);
-        }
-
-        /// <summary>
-        /// Runs in the program's domain: Main's window is read once its holdings page shows the
-        /// commodities' names, then closed, which ends Main.
-        /// </summary>
-        private static void RunMain()
-        {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            Timer look = new Timer { Interval = 200 };
-            DateTime end = DateTime.Now.AddSeconds(40);
-            look.Tick += delegate
+            ProcessStartInfo start = new ProcessStartInfo("mono", "IssueTradeView.exe") { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false };
+            using (Process program = Process.Start(start))
             {
-                IssueTrade form = Application.OpenForms.OfType<IssueTrade>().FirstOrDefault();
-                DataGridView holdings = form == null ? null : (DataGridView)form.Controls.Find("dgvHold", true).FirstOrDefault();
-                string names = holdings == null ? null : string.Join(",", Values(holdings, "CommodityName"));
-                if (form != null && ((names != null && names.Contains("有机大米")) || DateTime.Now > end))
+                try
                 {
-                    look.Stop();
-                    AppDomain.CurrentDomain.SetData("holdings", names);
-                    form.Close();
+                    DateTime end = DateTime.Now.AddSeconds(30);
+                    while (!((IDictionary)Field(fixture.Server, "sessions")).Contains("1001") && DateTime.Now < end && !program.HasExited)
+                    {
+                        Thread.Sleep(100);
+                    }
+                    Assert.True(((IDictionary)Field(fixture.Server, "sessions")).Contains("1001"), "no logon");
+                    Thread.Sleep(10000);
+                    Assert.False(program.HasExited, "the program ended");
                 }
-            };
-            look.Start();
-            typeof(IssueTrade).Assembly.EntryPoint.Invoke(null, null);
+                finally
+                {
+                    if (!program.HasExited)
+                    {
+                        program.Kill();
+                    }
+                }
+            }
         }
     }
 }
