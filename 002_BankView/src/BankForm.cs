@@ -36,6 +36,8 @@ namespace BankView
             {
                 BankMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, new UserDataVO());
             }
+            BankMemoryData.GetInstance().BankResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager(
+                Constant.RESOURCEFILENAME.Replace(".resources", string.Empty), EnvironmentUtil.GetFullPath(Constant.CONFIGPATH), null);
             this.InitGrid(this.dgvFundsRecords, Constant.INOUTFUNDNAME, Constant.INOUTFUNDNODENAME);
             this.InitGrid(this.dgvRegest, Constant.REGESTNAME, Constant.REGESTNODENAME);
             this.InitGrid(this.dgvTransfer, Constant.TRANSFERNAME, Constant.TRANSFERNODENAME);
@@ -51,7 +53,7 @@ namespace BankView
 
         /// <summary>
         /// 设置只读、整行选中的表格，并按.ini文件中该页的节建立它的列：每个键是一列，绑定记录VO中
-        /// 同名的属性；值为 宽度;格式;排序号;数据类型;显示(0显示 1隐藏);对齐(0中 1左 2右);排序字段
+        /// 同名的属性，列名取自资源文件；值为 宽度;格式;排序号;数据类型;显示(0显示 1隐藏);对齐(0中 1左 2右);排序字段
         /// </summary>
         private void InitGrid(DataGridView dgv, string iniName, string nodeName)
         {
@@ -68,7 +70,7 @@ namespace BankView
                 string[] colInfo = kvp.Value.Split(';');
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
                 column.Name = kvp.Key;
-                column.HeaderText = kvp.Key;
+                column.HeaderText = BankMemoryData.GetInstance().BankResourceManager.GetString(kvp.Key);
                 column.DataPropertyName = kvp.Key;
                 column.Width = ConvertType.StrToInt(colInfo[0]);
                 column.DefaultCellStyle.Format = colInfo[1];
