@@ -139,7 +139,7 @@ namespace TradeServer
             WriteResult(server, step, matched.FirstOrDefault(), fields, reply);
             foreach (string[] term in Terms(Attr(step, "sum")))
             {
-                TradeServer.Result(reply).Add(new XElement(term[0], Text(matched.Sum(r => Number((string)r.Attribute(term[2]))))));
+                TradeServer.Result(reply).Add(new XElement(term[0], Text(Sum(matched, term[2]))));
             }
             // join="TAG=field": RESULT gets TAG = that field of every matched record, joined by ",".
             foreach (string[] term in Terms(Attr(step, "join")))
@@ -167,11 +167,11 @@ namespace TradeServer
             XElement first = new XElement(records[0]);
             foreach (string field in Split(Attr(step, "groupsum"), ','))
             {
-                first.SetAttributeValue(field, Text(records.Sum(r => Number((string)r.Attribute(field)))));
+                first.SetAttributeValue(field, Text(Sum(records, field)));
             }
             foreach (string[] pair in Split(Attr(step, "groupavg"), ',').Select(p => p.Split(':')))
             {
-                double weight = records.Sum(r => Number((string)r.Attribute(pair[1])));
+                double weight = Sum(records, pair[1]);
                 first.SetAttributeValue(pair[0], Text(records.Sum(r => Number((string)r.Attribute(pair[0])) * Number((string)r.Attribute(pair[1]))) / weight));
             }
             return first;
@@ -308,6 +308,12 @@ namespace TradeServer
         {
             double value;
             return double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0;
+        }
+
+        /// <summary>The sum of a numeric field over records (a missing or non-numeric value counts 0).</summary>
+        private static double Sum(IEnumerable<XElement> records, string field)
+        {
+            return records.Sum(r => Number((string)r.Attribute(field)));
         }
 
         private static string Text(double number)
