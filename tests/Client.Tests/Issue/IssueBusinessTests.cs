@@ -151,6 +151,7 @@ namespace Client.Tests.Issue
                 // 一号仓库 holds no 野生菌菇: the server refuses and the dialog stays open.
                 Pump(() => shown.Count == 2);
                 Enter(d, "tbWarehouseID", "W02");
+                Enter(d, "tbBillID", "B1002");
                 Click(d, "btnOK");
             };
             ClickCell("IssueTrustplanQuery", "dgvTrustplan_CellMouseClick", plans, Row(plans, "TrustPlanID", "302"));
