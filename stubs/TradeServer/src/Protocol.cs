@@ -77,10 +77,10 @@ namespace TradeServer
         {
             string op = Attr(step, "op");
             List<XElement> table = Attr(step, "table") == null ? new List<XElement>() : module.Table(Attr(step, "table"));
-            // insert and echo have no record yet: their require is tested on the request's own fields.
+            // insert and echo have no record yet: their require is tested on the request's own fields, so failing it means a field is missing.
             if ((op == "insert" || op == "echo") && !Matches(server, AsRecord(fields), Attr(step, "require"), fields))
             {
-                return TradeServer.NotEnough;
+                return TradeServer.MissingField;
             }
             if (op == "insert")
             {

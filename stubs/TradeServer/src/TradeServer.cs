@@ -23,7 +23,7 @@ namespace TradeServer
     public class TradeServer
     {
         /// <summary>Return codes the stand-in answers with; texts are in SYSCommon's SysErrorCode.xml.</summary>
-        public const long Failed = -1, BadLogon = -2, BadSession = -3, UnknownProtocol = -4, NoRecord = -5, BadPassword = -6, NotEnough = -7;
+        public const long Failed = -1, BadLogon = -2, BadSession = -3, UnknownProtocol = -4, NoRecord = -5, BadPassword = -6, NotEnough = -7, MissingField = -8;
 
         private readonly int port;
         private readonly string dataPath;
