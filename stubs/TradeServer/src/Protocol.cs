@@ -100,12 +100,13 @@ namespace TradeServer
                 WriteResult(server, step, null, fields, reply);
                 return 0;
             }
-            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields, op == "update" || op == "delete")).ToList();
+            // A query with result or carry guards a write: like update and delete, an empty key matches nothing.
+            bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
+            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields, op == "update" || op == "delete" || keyed)).ToList();
             if (Attr(step, "group") != null)
             {
                 matched = matched.GroupBy(r => string.Join(",", Split(Attr(step, "group"), ',').Select(f => (string)r.Attribute(f)))).Select(g => Group(step, g.ToList())).ToList();
             }
-            bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
             if (matched.Count == 0 && (op != "query" || keyed))
             {
                 return TradeServer.NoRecord;
@@ -227,7 +228,7 @@ namespace TradeServer
         /// <summary>
         /// match/check/require="field OP source,...": OP is =, !=, &gt;= or &lt;=; source is a request
         /// field, a 'literal' or a $var. A term whose request field is absent or empty is no filter, or,
-        /// when exact (update and delete), matches nothing.
+        /// when exact (update, delete, a query with result or carry), matches nothing.
         /// </summary>
         internal static bool Matches(TradeServer server, XElement record, string terms, Dictionary<string, string> fields, bool exact = false)
         {
