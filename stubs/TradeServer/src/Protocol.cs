@@ -93,6 +93,7 @@ namespace TradeServer
                 Assign(server, record, Attr(step, "set"), fields);
                 table.Add(record);
                 WriteResult(server, step, record, fields, reply);
+                Carry(step, record, fields);
                 return 0;
             }
             if (op == "echo")
@@ -103,6 +104,10 @@ namespace TradeServer
             // A query with result or carry guards a write: like update and delete, an empty key matches nothing.
             bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
             List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields, op == "update" || op == "delete" || keyed)).ToList();
+            if (Attr(step, "desc") != null)
+            {
+                matched = matched.OrderByDescending(r => Number((string)r.Attribute(Attr(step, "desc")))).ToList();
+            }
             if (Attr(step, "group") != null)
             {
                 matched = matched.GroupBy(r => string.Join(",", Split(Attr(step, "group"), ',').Select(f => (string)r.Attribute(f)))).Select(g => Group(step, g.ToList())).ToList();
@@ -147,16 +152,21 @@ namespace TradeServer
             {
                 TradeServer.Result(reply).Add(new XElement(term[0], string.Join(",", matched.Select(r => (string)r.Attribute(term[2])))));
             }
-            // carry="NAME=field,...": the first matched record's fields become request fields for the later steps.
-            foreach (string[] term in Terms(Attr(step, "carry")))
-            {
-                fields[term[0]] = (string)matched[0].Attribute(term[2]) ?? string.Empty;
-            }
+            Carry(step, matched.FirstOrDefault(), fields);
             if (op == "query" && (Attr(step, "list") != null || !keyed))
             {
                 WriteList(step, matched, fields, reply);
             }
             return 0;
+        }
+
+        /// <summary>carry="NAME=field,...": the record's (first matched or inserted) fields become request fields for the later steps.</summary>
+        private static void Carry(XElement step, XElement record, Dictionary<string, string> fields)
+        {
+            foreach (string[] term in Terms(Attr(step, "carry")))
+            {
+                fields[term[0]] = (string)record.Attribute(term[2]) ?? string.Empty;
+            }
         }
 
         /// <summary>

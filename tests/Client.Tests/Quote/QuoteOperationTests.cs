@@ -35,8 +35,15 @@ namespace Client.Tests.Quote
         {
             OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AG", BuySell = 1, OrderPrice = 4821, OrderQuantity = 3, OrderType = 1 };
             Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
-            Assert.Equal(2, new HoldDetailQueryService().QueryHoldDetailBySync().Count);
+            var holds = new HoldDetailQueryService().QueryHoldDetailBySync();
+            Assert.Equal(2, holds.Count);
             Assert.Equal(2, fixture.Server.Records("Quote", "Trades").Count);
+
+            // The trade (newest first) carries the filled market order it belongs to and the holding it opened.
+            var trade = new TradeQueryService().QueryTradeSync()[0];
+            Assert.Equal("AG", trade.CommodityID);
+            Assert.Equal(new AllOrderQueryService().QueryAllOrderSync().Single(o => o.CommissionType == 1).OrderNO, trade.OrderNO);
+            Assert.Equal(holds.Single(h => h.CommodityID == "AG").HoldNO, trade.HoldNO);
         }
 
         [Fact]

@@ -94,7 +94,7 @@ namespace Client.Tests.QuoteView
             Assert.Contains(Records("Holds"), r => (string)r.Attribute("COI") == "AU" && (string)r.Attribute("BS") == "1" && (string)r.Attribute("HQ") == "3");
             Assert.Equal(2, Records("Trades").Count);
 
-            Drive(() => Get<Button>("btnOpenWarehouse").PerformClick(), () => Records("Orders").Count == 2, dialog => FillOpenOrder(dialog, "2", 2, "labXBuyHQ"));
+            Drive(() => Get<Button>("btnOpenWarehouse").PerformClick(), () => Records("Orders").Count == 3, dialog => FillOpenOrder(dialog, "2", 2, "labXBuyHQ"));
             Assert.Contains(Records("Orders"), r => (string)r.Attribute("COI") == "AU" && (string)r.Attribute("OQ") == "2" && (string)r.Attribute("OTY") == "2");
         }
 
