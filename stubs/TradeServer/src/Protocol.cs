@@ -77,10 +77,10 @@ namespace TradeServer
         {
             string op = Attr(step, "op");
             List<XElement> table = Attr(step, "table") == null ? new List<XElement>() : module.Table(Attr(step, "table"));
-            // insert and echo have no record yet: their require is tested on the request's own fields.
+            // insert and echo have no record yet: their require is tested on the request's own fields, so failing it means a field is missing.
             if ((op == "insert" || op == "echo") && !Matches(server, AsRecord(fields), Attr(step, "require"), fields))
             {
-                return TradeServer.NotEnough;
+                return TradeServer.MissingField;
             }
             if (op == "insert")
             {
@@ -93,6 +93,7 @@ namespace TradeServer
                 Assign(server, record, Attr(step, "set"), fields);
                 table.Add(record);
                 WriteResult(server, step, record, fields, reply);
+                Carry(step, record, fields);
                 return 0;
             }
             if (op == "echo")
@@ -100,12 +101,17 @@ namespace TradeServer
                 WriteResult(server, step, null, fields, reply);
                 return 0;
             }
-            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields, op == "update" || op == "delete")).ToList();
+            // A query with result or carry guards a write: like update and delete, an empty key matches nothing.
+            bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
+            List<XElement> matched = table.Where(r => Matches(server, r, Attr(step, "match"), fields, op == "update" || op == "delete" || keyed)).ToList();
+            if (Attr(step, "desc") != null)
+            {
+                matched = matched.OrderByDescending(r => Number((string)r.Attribute(Attr(step, "desc")))).ToList();
+            }
             if (Attr(step, "group") != null)
             {
                 matched = matched.GroupBy(r => string.Join(",", Split(Attr(step, "group"), ',').Select(f => (string)r.Attribute(f)))).Select(g => Group(step, g.ToList())).ToList();
             }
-            bool keyed = Attr(step, "result") != null || Attr(step, "carry") != null;
             if (matched.Count == 0 && (op != "query" || keyed))
             {
                 return TradeServer.NoRecord;
@@ -146,16 +152,21 @@ namespace TradeServer
             {
                 TradeServer.Result(reply).Add(new XElement(term[0], string.Join(",", matched.Select(r => (string)r.Attribute(term[2])))));
             }
-            // carry="NAME=field,...": the first matched record's fields become request fields for the later steps.
-            foreach (string[] term in Terms(Attr(step, "carry")))
-            {
-                fields[term[0]] = (string)matched[0].Attribute(term[2]) ?? string.Empty;
-            }
+            Carry(step, matched.FirstOrDefault(), fields);
             if (op == "query" && (Attr(step, "list") != null || !keyed))
             {
                 WriteList(step, matched, fields, reply);
             }
             return 0;
+        }
+
+        /// <summary>carry="NAME=field,...": the record's (first matched or inserted) fields become request fields for the later steps.</summary>
+        private static void Carry(XElement step, XElement record, Dictionary<string, string> fields)
+        {
+            foreach (string[] term in Terms(Attr(step, "carry")))
+            {
+                fields[term[0]] = (string)record.Attribute(term[2]) ?? string.Empty;
+            }
         }
 
         /// <summary>
@@ -227,7 +238,7 @@ namespace TradeServer
         /// <summary>
         /// match/check/require="field OP source,...": OP is =, !=, &gt;= or &lt;=; source is a request
         /// field, a 'literal' or a $var. A term whose request field is absent or empty is no filter, or,
-        /// when exact (update and delete), matches nothing.
+        /// when exact (update, delete, a query with result or carry), matches nothing.
         /// </summary>
         internal static bool Matches(TradeServer server, XElement record, string terms, Dictionary<string, string> fields, bool exact = false)
         {
