@@ -212,21 +212,21 @@ namespace QuoteTradeView
                             if (identityType == EIdentity.Client)
                             {
                                 var dicCommDataInfo =(Dictionary<string, CommDataCollectionVO>) CommDataCollectionHandle.GetCommDataCollection();
-                                // A sell position takes the collection's SellPrice and a buy
-                                // position takes its BuyPrice. Products missing from the
-                                // collection keep their old ClosePrice.
+                                // A sell position takes the collection's BuyPrice and a buy
+                                // position takes its SellPrice, the price it closes at. Products
+                                // missing from the collection keep their old ClosePrice.
                                 if (buySell == EBuySell.Sell.ToString("d"))
                                 {
                                     if (dicCommDataInfo != null && dicCommDataInfo.ContainsKey(comID))
                                     {
-                                        dr["ClosePrice"] = dicCommDataInfo[comID].SellPrice;
+                                        dr["ClosePrice"] = dicCommDataInfo[comID].BuyPrice;
                                     }
                                 }
                                 else if (buySell == EBuySell.Buy.ToString("d"))
                                 {
                                     if (dicCommDataInfo != null && dicCommDataInfo.ContainsKey(comID))
                                     {
-                                        dr["ClosePrice"] = dicCommDataInfo[comID].BuyPrice;
+                                        dr["ClosePrice"] = dicCommDataInfo[comID].SellPrice;
                                     }
                                 }
 
@@ -239,14 +239,14 @@ namespace QuoteTradeView
                                 {
                                     if (dicCommDataMemberInfo != null && dicCommDataMemberInfo.ContainsKey(comID))
                                     {
-                                        dr["ClosePrice"] = dicCommDataMemberInfo[comID].SellPrice;
+                                        dr["ClosePrice"] = dicCommDataMemberInfo[comID].BuyPrice;
                                     }
                                 }
                                 else if (buySell == EBuySell.Buy.ToString("d"))
                                 {
                                     if (dicCommDataMemberInfo != null && dicCommDataMemberInfo.ContainsKey(comID))
                                     {
-                                        dr["ClosePrice"] = dicCommDataMemberInfo[comID].BuyPrice;
+                                        dr["ClosePrice"] = dicCommDataMemberInfo[comID].SellPrice;
                                     }
                                 }
                             }
