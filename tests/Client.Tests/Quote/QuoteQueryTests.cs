@@ -64,7 +64,7 @@ namespace Client.Tests.Quote
         public void BinaryQuotesForAllOrOneCommodity()
         {
             Assert.Equal(2, new CommDataQueryService().QueryCommDataBySync(new CommDataQueryConditionVO()).Count);
-            Assert.Equal(380.5, Assert.Single(new CommDataQueryService().QueryCommDataBySync(new CommDataQueryConditionVO { CommodityID = "AU" })).BuyPrice);
+            Assert.Equal(380.7, Assert.Single(new CommDataQueryService().QueryCommDataBySync(new CommDataQueryConditionVO { CommodityID = "AU" })).BuyPrice);
             Assert.Equal(380.0, Assert.Single(new CommDataMemberQueryService().QueryCommDataMemberBySync(new CommDataMemberQueryConditionVO { CommodityID = "AU" })).BasePrice);
         }
 

@@ -212,7 +212,7 @@ namespace Client.Tests.QuoteView
             });
             WaitFor(() => Cells("dgvAlertInfo", "AlertOption").Contains("黄金"));
 
-            // The quote refresh (buy price 380.50 > 300) triggers it: the trigger time is written back and
+            // The quote refresh (buy price 380.70 > 300) triggers it: the trigger time is written back and
             // the message goes to the alert message list that AlertMessage shows.
             WaitFor(() => Cells("dgvAlertInfo", "TriggedTime").Any(t => t.Length > 0));
             Assert.NotNull(typeof(MainForm).GetField("alertMessageForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
