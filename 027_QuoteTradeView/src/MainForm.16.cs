@@ -53,8 +53,8 @@ namespace QuoteTradeView
                                     var commDataCollectionVO =
                                         (System.Collections.Generic.Dictionary<string, QuoteProtocol.Zenvovel.VO.QuoteResultCollectionVO.CommDataCollectionVO>)QuoteService.Handle.CommDataCollectionHandle
                                             .GetCommDataCollection();
-                                    // A sell position closes at the quote's SellPrice and a buy
-                                    // position at its BuyPrice. The side is matched as the enum's
+                                    // A sell position closes at the quote's BuyPrice and a buy
+                                    // position at its SellPrice. The side is matched as the enum's
                                     // integer text, so other BuySell values are skipped.
                                     if (m_strBuySell ==
                                         ((int) QuoteService.Enum.EBuySell.Sell).ToString("d"))
@@ -64,7 +64,7 @@ namespace QuoteTradeView
                                         if (commDataCollectionVO != null &&
                                             commDataCollectionVO.ContainsKey(m_strCommodityID))
                                         {
-                                            r["ClosePrice"] = commDataCollectionVO[m_strCommodityID].SellPrice;
+                                            r["ClosePrice"] = commDataCollectionVO[m_strCommodityID].BuyPrice;
                                         }
                                     }
                                     else if (m_strBuySell ==
@@ -73,7 +73,7 @@ namespace QuoteTradeView
                                         if (commDataCollectionVO != null &&
                                             commDataCollectionVO.ContainsKey(m_strCommodityID))
                                         {
-                                            r["ClosePrice"] = commDataCollectionVO[m_strCommodityID].BuyPrice;
+                                            r["ClosePrice"] = commDataCollectionVO[m_strCommodityID].SellPrice;
                                         }
                                     }
 
@@ -95,7 +95,7 @@ namespace QuoteTradeView
                                         if (commDataMemberCollectionVO != null &&
                                             commDataMemberCollectionVO.ContainsKey(m_strCommodityID))
                                         {
-                                            r["ClosePrice"] = commDataMemberCollectionVO[m_strCommodityID].SellPrice;
+                                            r["ClosePrice"] = commDataMemberCollectionVO[m_strCommodityID].BuyPrice;
                                         }
                                     }
                                     else if (m_strBuySell ==
@@ -104,7 +104,7 @@ namespace QuoteTradeView
                                         if (commDataMemberCollectionVO != null &&
                                             commDataMemberCollectionVO.ContainsKey(m_strCommodityID))
                                         {
-                                            r["ClosePrice"] = commDataMemberCollectionVO[m_strCommodityID].BuyPrice;
+                                            r["ClosePrice"] = commDataMemberCollectionVO[m_strCommodityID].SellPrice;
                                         }
                                     }
                                     break;
