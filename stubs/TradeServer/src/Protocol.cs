@@ -77,10 +77,10 @@ namespace TradeServer
         {
             string op = Attr(step, "op");
             List<XElement> table = Attr(step, "table") == null ? new List<XElement>() : module.Table(Attr(step, "table"));
-            // insert and echo have no record yet: their require is tested on the request's own fields, so failing it means a field is missing.
+            // insert and echo have no record yet: their require is tested on the request's own fields; failing it on an absent or empty field means that field is missing.
             if ((op == "insert" || op == "echo") && !Matches(server, AsRecord(fields), Attr(step, "require"), fields))
             {
-                return TradeServer.MissingField;
+                return Terms(Attr(step, "require")).Any(t => !fields.ContainsKey(t[0]) || fields[t[0]] == string.Empty) ? TradeServer.MissingField : TradeServer.NotEnough;
             }
             if (op == "insert")
             {
