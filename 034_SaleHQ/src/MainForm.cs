@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using CydeMex;
@@ -57,6 +58,8 @@ namespace SaleHQ
                 return;
             }
             List<string> myCommodityIDs = this.GetMyCommodityIDs();
+            //卡片右上角自选、详情、行情按钮的图片
+            Image topLeftImage = new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/QuoteCardButton.png");
             foreach (CommDataResultCollectionVO commData in commDataList)
             {
                 QuoteCardHQ card = new QuoteCardHQ();
@@ -64,6 +67,9 @@ namespace SaleHQ
                 card.CommodityName = commData.CommodityName;
                 card.Tag = commData;
                 card.TopRightState = (short)(myCommodityIDs.Contains(commData.CommodityID) ? 1 : 0);
+                card.TopLeftBackgroundImage = card.TopLeftMouseMoveImage = topLeftImage;
+                card.TopLeftDetailBackgroundImage = card.TopLeftDetailMouseMoveImage = topLeftImage;
+                card.TopLeftPopHQBackgroundImage = card.TopLeftPopHQMouseMoveImage = topLeftImage;
                 if (commData.BSPQ != null && commData.BSPQ.BuySellPriceQtyVOList != null && commData.BSPQ.BuySellPriceQtyVOList.Count > 0)
                 {
                     BuySellPriceQtyVO first = commData.BSPQ.BuySellPriceQtyVOList[0];
