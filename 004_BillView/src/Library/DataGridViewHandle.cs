@@ -260,8 +260,6 @@ namespace BillView.Library
                     dgvColumn.HeaderText = ReaderResourceObject.GetResourceString(kvp.Key);
                     //列显示的宽度
                     dgvColumn.FillWeight = info.Width;
-                    //列最小宽度
-                    dgvColumn.MinimumWidth = info.Width;
                     //列数据格式
                     dgvColumn.DefaultCellStyle.Format = GetColumnFormat(info.Format);
                     //列标题居中
