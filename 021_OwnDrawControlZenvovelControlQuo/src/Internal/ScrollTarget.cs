@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace OwnDrawControl
@@ -145,6 +146,10 @@ namespace OwnDrawControl
             grid.ColumnWidthChanged += delegate { RaiseChanged(); };
             grid.ColumnStateChanged += delegate { RaiseChanged(); };
             grid.DataBindingComplete += delegate { RaiseChanged(); };
+            // Mono 按下时把没全显示的列整列滚进来，抬起时就落到别的列：滚回按下前的位置
+            int downPosition = 0;
+            grid.MouseDown += delegate { downPosition = Position; };
+            grid.CellMouseDown += delegate { ScrollTo(downPosition); };
         }
 
         internal override DataGridView Grid
@@ -192,6 +197,21 @@ namespace OwnDrawControl
             {
                 try
                 {
+                    // Mono 的 HorizontalScrollingOffset 只记下数值，列只随内部横向滚动条的 Scroll 事件整列移动（其位置把隐藏列的宽也算上）：从离 value 最近的列边起显示
+                    int start = 0, shown = 0;
+                    foreach (DataGridViewColumn column in grid.Columns)
+                    {
+                        if (column.Visible && shown + column.Width / 2 >= value) break;
+                        start += column.Width;
+                        if (column.Visible) shown += column.Width;
+                    }
+                    foreach (System.Windows.Forms.Control child in grid.Controls)
+                    {
+                        ScrollBar bar = child as HScrollBar;
+                        if (bar == null) continue;
+                        bar.Value = Math.Min(start, bar.Maximum);
+                        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, start) });
+                    }
                     grid.HorizontalScrollingOffset = value;
                 }
                 catch (ArgumentOutOfRangeException)
