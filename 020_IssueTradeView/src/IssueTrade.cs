@@ -322,7 +322,9 @@ namespace IssueTradeView
             // duplicate key.
             if (!IssueService.IssueMemoryData.GetInstance().HtUserDataInfo.ContainsKey(SYSCommon.CommonMemoryData.GetInstance().CurUserID))
             {
-                IssueService.IssueMemoryData.GetInstance().HtUserDataInfo.Add(SYSCommon.CommonMemoryData.GetInstance().CurUserID, new IssueService.VO.UserDataVO());
+                IssueService.VO.UserDataVO userDataVO = new IssueService.VO.UserDataVO();
+                userDataVO.UserID = SYSCommon.CommonMemoryData.GetInstance().CurUserID;
+                IssueService.IssueMemoryData.GetInstance().HtUserDataInfo.Add(SYSCommon.CommonMemoryData.GetInstance().CurUserID, userDataVO);
             }
         }
 

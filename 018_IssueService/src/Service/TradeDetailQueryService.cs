@@ -121,6 +121,8 @@ namespace IssueService.Service
                 {
                     //将读取的缓存文件的数据写入内存
                     userData.HtDataInfo.Add(EUserDataName.TradeData.ToString(), tradeBufferList);
+                    //缓存文件已有这些成交，之后只追加新的成交
+                    userData.IsWriteTradeFile = true;
                 }
                 else
                 {

@@ -45,6 +45,7 @@ namespace IssueTradeView.Handle
 					// to hold it. Two threads reaching this point for the same user would both
 					// call Add, and the second would throw and be swallowed.
 					IssueService.VO.UserDataVO userDataVO=new IssueService.VO.UserDataVO();
+					userDataVO.UserID=SYSCommon.CommonMemoryData.GetInstance().CurUserID;
 					userDataVO.HtDataInfo.Add(IssueService.Enum.EUserDataName.CommodityData,commodityData);
 					IssueService.IssueMemoryData.GetInstance().HtUserDataInfo.Add(SYSCommon.CommonMemoryData.GetInstance().CurUserID,userDataVO);
 				}

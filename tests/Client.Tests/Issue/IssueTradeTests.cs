@@ -38,13 +38,20 @@ namespace Client.Tests.Issue
             File.Delete(EnvironmentUtil.GetFullPath("ISSUEModule/Config/1001ISSUE_PreDelegate.xml"));
             IssueMemoryData.GetInstance().HtUserDataInfo.Clear();
 
-            PluginService.ISSUETradePlugin plugin = new PluginService.ISSUETradePlugin();
-            plugin.Initialize();
-            form = (IssueTrade)plugin.GetForm(true);
-            Assert.Same(plugin.HttpCommunicates, IssueMemoryData.GetInstance().IssueCommunicates);
-            form.Show();
+            form = Open();
             // Shown loads the windows and the commodities; the first tree node (买入) is then selected.
             Pump(() => OrderPanel.Controls["cboCommodityID"] is ComboBox && ((ComboBox)OrderPanel.Controls["cboCommodityID"]).Items.Count == 3);
+        }
+
+        /// <summary>Opens the trade window as the Launcher does after a logon.</summary>
+        private static IssueTrade Open()
+        {
+            PluginService.ISSUETradePlugin plugin = new PluginService.ISSUETradePlugin();
+            plugin.Initialize();
+            IssueTrade opened = (IssueTrade)plugin.GetForm(true);
+            Assert.Same(plugin.HttpCommunicates, IssueMemoryData.GetInstance().IssueCommunicates);
+            opened.Show();
+            return opened;
         }
 
         public void Dispose()
@@ -142,6 +149,41 @@ namespace Client.Tests.Issue
             foreach (KeyValuePair<string, string[]> page in pages)
             {
                 Assert.Contains(page.Value[2], Refreshed(Window(page.Key), page.Value[0], page.Value[1]));
+            }
+        }
+
+        [Fact]
+        public void LaterLogonsReadTheTradeCacheBackWithoutDuplicates()
+        {
+            // The trades are written to the cache once the user has more than 500 of them.
+            string cache = IssueMemoryData.GetInstance().TradeDay + "_1001_tradeBuffer.buf";
+            File.Delete(cache);
+            fixture.Hold("Issue", "Trades", Enumerable.Range(1, 500).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("TN", 10000 + i), new XAttribute("ON", 20000 + i),
+                new XAttribute("TI", new DateTime(2026, 12, 1, 11, 0, 0).AddSeconds(i).ToString("yyyy-MM-dd HH:mm:ss")), new XAttribute("TY", "1"), new XAttribute("COI", "I001"), new XAttribute("TQ", i), new XAttribute("TT", "2"))));
+            try
+            {
+                List<string> first = Refreshed(Window("TradeDetailQuery"), "dgvTradeDetail", "TradeNo");
+                Assert.Equal(502, first.Distinct().Count(n => n != ""));
+                long length = new FileInfo(cache).Length;
+
+                // Each later logon starts with no user data, reads the cache and merges the server's trades into it.
+                for (int logon = 2; logon <= 3; logon++)
+                {
+                    IssueMemoryData.GetInstance().HtUserDataInfo.Clear();
+                    Assert.Null(Launcher.Program.Logon(fixture.Communicate("Issue"), "1001", "111111"));
+                    using (IssueTrade again = Open())
+                    {
+                        Dictionary<string, DataQueryAbstract> windows = (Dictionary<string, DataQueryAbstract>)Field(again, "dataOrderQueryWindows");
+                        Func<DataGridView> view = () => Grid(windows["TradeDetailQuery"], "dgvTradeDetail");
+                        Pump(() => windows.ContainsKey("TradeDetailQuery") && view().Rows.Count >= first.Count, "trades of logon " + logon);
+                        Assert.Equal(first, Values(view(), "TradeNo"));
+                    }
+                    Assert.Equal(length, new FileInfo(cache).Length);
+                }
+            }
+            finally
+            {
+                File.Delete(cache);
             }
         }
 
