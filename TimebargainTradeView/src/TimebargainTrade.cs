@@ -5,6 +5,7 @@ using TimebargainService;
 using TimebargainService.Service.TimebargainTradeService;
 using TimebargainService.VO;
 using TimebargainService.VO.TimebargainTradeVO;
+using TimebargainProtocol.Zenvovel.VO.TimebargainResponseVO.TimebargainTradeResponseVO;
 
 namespace TimebargainTradeView
 {
@@ -19,7 +20,8 @@ namespace TimebargainTradeView
         }
 
         /// <summary>
-        /// 先为当前用户建立内存数据（委托、持仓、成交等查询要用），再查询全部商品（条件中商品代码为空）；
+        /// 先为当前用户建立内存数据（委托、持仓、成交等查询要用），从系统时间得到交易日（成交缓存文件以它命名），
+        /// 再查询全部商品（条件中商品代码为空）；
         /// 查询失败时服务返回 null 或空表，表格为空。
         /// </summary>
         private void TimebargainTrade_Load(object sender, EventArgs e)
@@ -30,6 +32,11 @@ namespace TimebargainTradeView
                 UserDataVO userData = new UserDataVO();
                 userData.UserID = userID;
                 TimebargainMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
+            }
+            SysTimeQueryResponseVO sysTime = new SysTimeQueryService().QuerySysTimeBySync();
+            if (sysTime != null && sysTime.Result != null && sysTime.Result.RetCode >= 0)
+            {
+                TimebargainMemoryData.GetInstance().TradeDay = sysTime.Result.TradeDate;
             }
             this.dgvCommodity.DataSource = new CommodityInfoQueryService().QueryCommodityInfoBySync(new CommodityInfoQueryConditionVO());
         }

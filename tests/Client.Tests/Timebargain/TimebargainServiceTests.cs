@@ -160,7 +160,7 @@ namespace Client.Tests.Timebargain
         [Fact]
         public void ListenerWritesTheOrderCacheOnceMoreThan500OrdersChanged()
         {
-            string cache = Path.Combine(System.Environment.CurrentDirectory, "TimebargainModule", "Config", "_1001_orderBuffer.buf");
+            string cache = Path.Combine(System.Environment.CurrentDirectory, "TimebargainModule", "Config", TimebargainMemoryData.GetInstance().TradeDay + "_1001_orderBuffer.buf");
             File.Delete(cache);
             // 501 more orders of the user on the server, beside the one it holds.
             fixture.Hold("Timebargain", "Orders", Enumerable.Range(1, 501).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("ON", 10000 + i), new XAttribute("COI", "T001"))));

@@ -135,6 +135,8 @@ namespace TimebargainService.Service.TimebargainTradeService
                     // The cached trades become the in-memory trade list. HandleTradeInfo then
                     // merges server results into this same list.
                     userData.HtDataInfo.Add(TimebargainService.Enum.EUserDataName.TradeData.ToString(), tradeBufferList);
+                    //缓存文件已有这些成交，之后只追加新的成交
+                    userData.IsWriteTradeFile = true;
                 }
                 else
                 {
