@@ -88,8 +88,8 @@ namespace IssueTradeView.Library
             TradeType = GetTexts("TradeTypeText");
             PurchaseStatus = GetTexts("PurchaseStatus");
             TrustApplyQueryStatue = GetTexts("TrustApplyQueryStatue");
-            BackPaymentStatus = GetTexts("BackPaymentStatus");
-            TrustFeePayStatus = GetTexts("TrustFeePayStatus");
+            BackPaymentStatus = GetTexts("BackPaymentStatusFlag");
+            TrustFeePayStatus = GetTexts("TrustFeePayStatusFlag");
             AssignType = GetTexts("AssignType");
             AssignStatus = GetTexts("AssignStatus");
             DeliveryStatus = GetTexts("DeliveryStatus");
