@@ -766,7 +766,7 @@ namespace IssueTradeView.IssueOperateControl
 			// so clicks and hover on the action column do nothing for them.
 			if (status != 0)
 			{
-				row["Operate"] = IssueMemoryData.GetInstance().IssueResourceManager.GetObject("Transparent.png");
+				row["Operate"] = FormStyleConfig.ResizeImage(new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/Transparent.png"));
 			}
 			else
 			{
