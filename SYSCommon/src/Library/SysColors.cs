@@ -58,7 +58,7 @@ namespace SYSCommon.Library
         public static Color TabHeaderBackColor { get { return Color.WhiteSmoke; } }
         public static Color TabHeaderForeColor { get { return Color.Black; } }
         public static Color TabHeaderMouseMoveBackColor { get { return Color.Gainsboro; } }
-        public static Color TabHeaderSelectedBackColor { get { return Color.White; } }
+        public static Color TabHeaderSelectedBackColor { get { return Color.FromArgb(9, 165, 254); } }
         public static Color TabHeaderSplitColor { get { return Color.Silver; } }
         public static Color TextBoxBackColor { get { return Color.White; } }
         public static Color TextBoxBorderColor { get { return Color.Silver; } }
