@@ -133,6 +133,7 @@ namespace OwnDrawControl
     /// </summary>
     internal sealed class GridColumnTarget : ScrollTarget
     {
+        private static readonly MethodInfo onScroll = typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic);
         private readonly DataGridView grid;
 
         internal GridColumnTarget(DataGridView grid)
@@ -210,7 +211,7 @@ namespace OwnDrawControl
                         ScrollBar bar = child as HScrollBar;
                         if (bar == null) continue;
                         bar.Value = Math.Min(start, bar.Maximum);
-                        typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, start) });
+                        onScroll.Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, start) });
                     }
                     grid.HorizontalScrollingOffset = value;
                 }

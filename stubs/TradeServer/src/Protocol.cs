@@ -80,7 +80,7 @@ namespace TradeServer
             // insert and echo have no record yet: their require is tested on the request's own fields; failing it on an absent or empty field means that field is missing.
             if ((op == "insert" || op == "echo") && !Matches(server, AsRecord(fields), Attr(step, "require"), fields))
             {
-                return Terms(Attr(step, "require")).Any(t => !fields.ContainsKey(t[0]) || fields[t[0]] == string.Empty) ? TradeServer.MissingField : TradeServer.NotEnough;
+                return Terms(Attr(step, "require")).Any(t => string.IsNullOrEmpty(TradeServer.Get(fields, t[0]))) ? TradeServer.MissingField : TradeServer.NotEnough;
             }
             if (op == "insert")
             {
