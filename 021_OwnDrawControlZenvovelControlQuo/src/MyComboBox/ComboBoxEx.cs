@@ -20,6 +20,11 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         /// </summary>
         public bool firstTextChange;
 
+        /// <summary>
+        /// 最近一次 TextChanged 发生时下拉列表正在显示（Mono 下鼠标选项在列表收起前就改 Text）
+        /// </summary>
+        private bool textChangedDropped;
+
         private Color arrowColor = Color.Empty;
         private Color mouseOverBorderColor = Color.Empty;
         private Color borderColor = Color.Empty;
@@ -132,6 +137,20 @@ namespace OwnDrawControl.Zenvovel.Control.MyComboBox
         {
             base.OnTextChanged(e);
             firstTextChange = false;
+            textChangedDropped = DroppedDown;
+        }
+
+        /// <summary>
+        /// 列表显示时改的 Text（鼠标选项、列表内方向键）在列表收起后再报一次 TextChanged，
+        /// 让等 FilterVisible() 为 false 才处理的调用方照样处理
+        /// </summary>
+        protected override void OnDropDownClosed(EventArgs e)
+        {
+            base.OnDropDownClosed(e);
+            if (textChangedDropped)
+            {
+                OnTextChanged(EventArgs.Empty);
+            }
         }
 
         protected override void OnMouseEnter(EventArgs e)
