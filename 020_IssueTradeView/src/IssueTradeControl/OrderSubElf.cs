@@ -493,24 +493,24 @@ namespace IssueTradeView.IssueTradeControl
                 // or is off the tick grid. The tick test scales both sides by 100 in decimal. For
                 // example, 12.35 with MinPriceMove 0.05 gives 1235 % 5 = 0 and passes, while 12.37
                 // gives 1237 % 5 = 2 and fails.
-                SetStateInfo("价格不符合要求", SysColors.ErrorColor);
                 numPrice.Focus();
+                SetStateInfo("价格不符合要求", SysColors.ErrorColor);
                 validate = false;
             }
             else if (quantity <= 0 || quantity % commodityInfo.MinQuantityMove != 0)
             {
                 // Quantity must be positive and a whole multiple of MinQuantityMove. With a step
                 // of 100, 300 passes and 250 fails.
-                SetStateInfo("数量不符合要求", SysColors.ErrorColor);
                 numNum.Focus();
+                SetStateInfo("数量不符合要求", SysColors.ErrorColor);
                 validate = false;
             }
             else if (IssueSetInfo.useQtyLimit == 0 && quantity > IssueSetInfo.qtyUpperLimit)
             {
                 // The single-order cap applies only when useQtyLimit is 0, the same condition
                 // numNum_ValueChanged uses.
-                SetStateInfo("数量超过了单笔委托上限", SysColors.ErrorColor);
                 numNum.Focus();
+                SetStateInfo("数量超过了单笔委托上限", SysColors.ErrorColor);
                 validate = false;
             }
             return validate;
