@@ -355,10 +355,10 @@ namespace BillView.MyControl
                     this.dgvOutBillApply.DataSource = orderDataTable.DefaultView;
                     DataGridViewHandle.SortArrows(this.dgvOutBillApply, ColumnHeaderIndex, sortDirectOutBillApply);
                 }
-                // This runs after GetOutBillApplySql has read the combo box. It rebuilds the list
-                // and sets the selection back to the placeholder on every fill, so a chosen
-                // delivery mode does not survive a refresh.
-                UpdatecbOutBillMode();
+                if (this.cbOutBillMode.Items.Count == 0)
+                {
+                    UpdatecbOutBillMode();
+                }
             }
             catch (Exception ex)
             {

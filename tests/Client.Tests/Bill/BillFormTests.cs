@@ -91,18 +91,20 @@ namespace Client.Tests.Bill
         }
 
         [Fact]
-        public void RefreshingTheOutBillApplicationsAgainRebuildsTheModeChoice()
+        public void ResettingTheDeliveryModeFilterListsEveryApplication()
         {
             WithBillForm(form =>
             {
                 DataGridView grid = Open(form, "OutBillApply", "outBillQuery");
-                ComboBox mode = Find<ComboBox>((Control)Field(form, "outBillQuery"), "cbOutBillMode");
+                Control page = (Control)Field(form, "outBillQuery");
+                ComboBox mode = Find<ComboBox>(page, "cbOutBillMode");
                 Pump(() => grid.Rows.Count == 3 && mode.Items.Count == 3);
-                // The chosen mode filters the next refresh, which then sets the choice back.
                 mode.SelectedIndex = 2;
-                ((Button)Field(form, "OutBillApply")).PerformClick();
-                Pump(() => string.Join(",", Values(grid, "OutBillID").OrderBy(v => v)) == "3002,3003" && mode.SelectedIndex == 0);
-                Assert.Equal(new[] { "请选择", "自提", "配送" }, mode.Items.Cast<string>());
+                Find<Button>(page, "btnQuery").PerformClick();
+                Pump(() => string.Join(",", Values(grid, "OutBillID")) == "3003,3002");
+                Assert.Equal("配送", mode.Text);
+                Find<Button>(page, "btnReset").PerformClick();
+                Pump(() => grid.Rows.Count == 3 && mode.SelectedIndex == 0);
             });
         }
 
