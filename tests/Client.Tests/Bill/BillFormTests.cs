@@ -168,9 +168,9 @@ namespace Client.Tests.Bill
                     (OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage)Field(page, "dgvOutBillApply");
                 pager.NumPerPage = 2;
                 Call(page, "QueryOutBillApply");
-                Pump(() => grid.Rows.Count == 2 && pager.PageCount == 2);
+                Pump(() => string.Join(",", Values(grid, "OutBillID")) == "3003,3002" && pager.PageCount == 2);
                 ((Button)pager.Controls.Find("btnNextPage", true).Single()).PerformClick();
-                Pump(() => string.Join(",", Values(grid, "OutBillID")) == "3003");
+                Pump(() => string.Join(",", Values(grid, "OutBillID")) == "3001");
                 Assert.Equal(2, pager.PageIndex);
             });
         }
