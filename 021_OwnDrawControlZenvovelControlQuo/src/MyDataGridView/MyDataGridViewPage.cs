@@ -65,6 +65,7 @@ namespace OwnDrawControl.Zenvovel.Control.MyDataGridView
             pnlPager.Name = "pnlPager";
             pnlPager.Dock = DockStyle.Bottom;
             pnlPager.Height = 30;
+            pnlPager.AutoSize = true;
             pnlPager.WrapContents = false;
             pnlPager.Padding = new Padding(2, 3, 2, 0);
 
