@@ -30,19 +30,16 @@ namespace BankView
         {
             this.tabBank = new System.Windows.Forms.TabControl();
             this.tabInOutFund = new System.Windows.Forms.TabPage();
-            this.dgvFundsRecords = new System.Windows.Forms.DataGridView();
+            this.dgvFundsRecords = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.tabRegest = new System.Windows.Forms.TabPage();
             this.dgvRegest = new System.Windows.Forms.DataGridView();
             this.tabTransfer = new System.Windows.Forms.TabPage();
-            this.dgvTransfer = new System.Windows.Forms.DataGridView();
+            this.dgvTransfer = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.tabFundFlow = new System.Windows.Forms.TabPage();
-            this.dgvFundFlow = new System.Windows.Forms.DataGridView();
+            this.dgvFundFlow = new OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage();
             this.tabSubBankInfo = new System.Windows.Forms.TabPage();
             this.dgvSubBankInfo = new System.Windows.Forms.DataGridView();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvFundsRecords)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRegest)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvTransfer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvFundFlow)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSubBankInfo)).BeginInit();
             this.tabBank.SuspendLayout();
             this.tabInOutFund.SuspendLayout();
@@ -143,10 +140,7 @@ namespace BankView
             this.Text = "银行接口";
             this.TitleFontColor = System.Drawing.Color.White;
             this.Load += new System.EventHandler(this.BankForm_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.dgvFundsRecords)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvRegest)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvTransfer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvFundFlow)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvSubBankInfo)).EndInit();
             this.tabBank.ResumeLayout(false);
             this.tabInOutFund.ResumeLayout(false);
@@ -162,13 +156,13 @@ namespace BankView
 
         private System.Windows.Forms.TabControl tabBank;
         private System.Windows.Forms.TabPage tabInOutFund;
-        private System.Windows.Forms.DataGridView dgvFundsRecords;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage dgvFundsRecords;
         private System.Windows.Forms.TabPage tabRegest;
         private System.Windows.Forms.DataGridView dgvRegest;
         private System.Windows.Forms.TabPage tabTransfer;
-        private System.Windows.Forms.DataGridView dgvTransfer;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage dgvTransfer;
         private System.Windows.Forms.TabPage tabFundFlow;
-        private System.Windows.Forms.DataGridView dgvFundFlow;
+        private OwnDrawControl.Zenvovel.Control.MyDataGridView.MyDataGridViewPage dgvFundFlow;
         private System.Windows.Forms.TabPage tabSubBankInfo;
         private System.Windows.Forms.DataGridView dgvSubBankInfo;
     }

@@ -7,6 +7,7 @@ using BankService.Service;
 using BankService.VO;
 using CommunicateInterface.Zenvovel.VO.XmlVO;
 using CydeMex;
+using OwnDrawControl.Zenvovel.Control.MyDataGridView;
 using SYSCommon;
 using UtilCommon;
 using UtilFile.INI;
@@ -15,7 +16,8 @@ namespace BankView
 {
     /// <summary>
     /// 银行接口窗体：转入转出、银证登记、银期转帐、资金流水、签约银行五页，每页一个表格，
-    /// 列由该页的.ini文件配置；显示哪一页就查询该页的记录（第一页随窗体载入）
+    /// 列由该页的.ini文件配置；显示哪一页就查询该页的记录（第一页随窗体载入）；
+    /// 转入转出、银期转帐、资金流水按翻页栏的页码每次查询Constant.PerPageNumber条
     /// </summary>
     public partial class BankForm : MyForm
     {
@@ -27,6 +29,15 @@ namespace BankView
         public BankForm()
         {
             this.InitializeComponent();
+            foreach (MyDataGridViewPage dgvPage in new MyDataGridViewPage[] { this.dgvFundsRecords, this.dgvTransfer, this.dgvFundFlow })
+            {
+                dgvPage.NumPerPage = Constant.PerPageNumber;
+                dgvPage.FirstPage_Clicks += delegate { this.TurnPage(dgvPage, 1); };
+                dgvPage.LastPage_Clicks += delegate { this.TurnPage(dgvPage, dgvPage.PageIndex - 1); };
+                dgvPage.NextPage_Clicks += delegate { this.TurnPage(dgvPage, dgvPage.PageIndex + 1); };
+                dgvPage.EndPage_Clicks += delegate { this.TurnPage(dgvPage, dgvPage.PageCount); };
+                dgvPage.Go_Clicks += delegate { this.TurnPage(dgvPage, ConvertType.StrToLong(dgvPage.SearchPage)); };
+            }
         }
 
         private void BankForm_Load(object sender, EventArgs e)
@@ -38,10 +49,10 @@ namespace BankView
             }
             BankMemoryData.GetInstance().BankResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager(
                 Constant.RESOURCEFILENAME.Replace(".resources", string.Empty), EnvironmentUtil.GetFullPath(Constant.CONFIGPATH), null);
-            this.InitGrid(this.dgvFundsRecords, Constant.INOUTFUNDNAME, Constant.INOUTFUNDNODENAME);
+            this.InitGrid(this.dgvFundsRecords.dgvDefine, Constant.INOUTFUNDNAME, Constant.INOUTFUNDNODENAME);
             this.InitGrid(this.dgvRegest, Constant.REGESTNAME, Constant.REGESTNODENAME);
-            this.InitGrid(this.dgvTransfer, Constant.TRANSFERNAME, Constant.TRANSFERNODENAME);
-            this.InitGrid(this.dgvFundFlow, Constant.FUNDFLOWNAME, Constant.FUNDFLOWNODENAME);
+            this.InitGrid(this.dgvTransfer.dgvDefine, Constant.TRANSFERNAME, Constant.TRANSFERNODENAME);
+            this.InitGrid(this.dgvFundFlow.dgvDefine, Constant.FUNDFLOWNAME, Constant.FUNDFLOWNODENAME);
             this.InitGrid(this.dgvSubBankInfo, Constant.SUBBANKNAME, Constant.SUBBANKNODENAME);
             this.QueryPage();
         }
@@ -82,17 +93,29 @@ namespace BankView
         }
 
         /// <summary>
-        /// 查询当前页的记录（每页第一页，Constant.PerPageNumber行）并填充其表格
+        /// 翻到第pageIndex页并查询；不在1到总页数之间的页（GO框中的非数字或过大的页码）不翻
+        /// </summary>
+        private void TurnPage(MyDataGridViewPage dgvPage, long pageIndex)
+        {
+            if (pageIndex >= 1 && pageIndex <= dgvPage.PageCount)
+            {
+                dgvPage.PageIndex = pageIndex;
+                this.QueryPage();
+            }
+        }
+
+        /// <summary>
+        /// 查询当前页的记录（有翻页栏的页查询其当前页码的一页）并填充其表格
         /// </summary>
         private void QueryPage()
         {
             if (this.tabBank.SelectedTab == this.tabInOutFund)
             {
                 InoutFundsflowQueryConditionVO conditionVO = new InoutFundsflowQueryConditionVO();
-                conditionVO.CurPageNumber = "1";
-                conditionVO.RowsOfPage = Constant.PerPageNumber.ToString();
+                conditionVO.CurPageNumber = this.dgvFundsRecords.PageIndex.ToString();
+                conditionVO.RowsOfPage = this.dgvFundsRecords.NumPerPage.ToString();
                 InoutFundsflowQueryResponseVO responseVO = this.inoutFundsflowQueryService.QueryFundsRecordsBySync(conditionVO);
-                this.FillGrid(this.dgvFundsRecords, responseVO?.Result, responseVO?.ResultList?.InoutFundsflowList);
+                this.FillGrid(this.dgvFundsRecords, responseVO?.Result, responseVO?.ResultList?.InoutFundsflowList, ConvertType.StrToLong(responseVO?.Result?.TotalRecordCount));
             }
             else if (this.tabBank.SelectedTab == this.tabRegest)
             {
@@ -102,18 +125,18 @@ namespace BankView
             else if (this.tabBank.SelectedTab == this.tabTransfer)
             {
                 TransferFundsflowQueryConditionVO conditionVO = new TransferFundsflowQueryConditionVO();
-                conditionVO.CurPageNumber = "1";
-                conditionVO.RowsOfPage = Constant.PerPageNumber.ToString();
+                conditionVO.CurPageNumber = this.dgvTransfer.PageIndex.ToString();
+                conditionVO.RowsOfPage = this.dgvTransfer.NumPerPage.ToString();
                 TransferFundsflowQueryResponseVO responseVO = new TransferFundsflowQueryService().TransferFundsflowQueryBySync(conditionVO);
-                this.FillGrid(this.dgvTransfer, responseVO?.Result, responseVO?.ResultList?.TransferFundsRecordList);
+                this.FillGrid(this.dgvTransfer, responseVO?.Result, responseVO?.ResultList?.TransferFundsRecordList, ConvertType.StrToLong(responseVO?.Result?.TotalRecordCount));
             }
             else if (this.tabBank.SelectedTab == this.tabFundFlow)
             {
                 FundsflowQueryConditionVO conditionVO = new FundsflowQueryConditionVO();
-                conditionVO.CurPageNumber = 1;
-                conditionVO.RowsOfPage = Constant.PerPageNumber;
+                conditionVO.CurPageNumber = this.dgvFundFlow.PageIndex;
+                conditionVO.RowsOfPage = this.dgvFundFlow.NumPerPage;
                 FundsflowQueryResponseVO responseVO = new FundsflowQueryService().QuoteFundsflowQuerySycn(conditionVO);
-                this.FillGrid(this.dgvFundFlow, responseVO?.Result, responseVO?.ResultList?.FundsflowQueryList);
+                this.FillGrid(this.dgvFundFlow, responseVO?.Result, responseVO?.ResultList?.FundsflowQueryList, responseVO?.Result?.TotalCount ?? 0);
             }
             else
             {
@@ -125,11 +148,24 @@ namespace BankView
         /// <summary>
         /// 返回码不小于0时把记录显示在表格中；没有应答或返回码小于0时表格不变
         /// </summary>
-        private void FillGrid(DataGridView dgv, ResultVO resultVO, object recordList)
+        private bool FillGrid(DataGridView dgv, ResultVO resultVO, object recordList)
         {
             if (resultVO != null && resultVO.RetCode >= 0 && recordList != null)
             {
                 dgv.DataSource = recordList;
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 同上，显示了记录时翻页栏显示应答中的记录总数
+        /// </summary>
+        private void FillGrid(MyDataGridViewPage dgvPage, ResultVO resultVO, object recordList, long totalCount)
+        {
+            if (this.FillGrid(dgvPage.dgvDefine, resultVO, recordList))
+            {
+                dgvPage.TotalCount = totalCount;
             }
         }
     }
