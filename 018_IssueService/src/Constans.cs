@@ -16,7 +16,7 @@ namespace IssueService
         /// <summary>
         /// 当前成交应答数据保存文件
         /// </summary>
-        public const string TRADEBUFFER = "tradeBuffer.buf";
+        public const string TRADEBUFFER = "issueTradeBuffer.buf";
         /// <summary>
         /// 当前委托应答数据保存文件
         /// </summary>

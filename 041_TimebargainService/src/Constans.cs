@@ -19,7 +19,7 @@ namespace TimebargainService
         ///<summary>
         ///定义成交单缓冲文件名。
         ///</summary>
-        public const string TRADEBUFFER = "tradeBuffer.buf";
+        public const string TRADEBUFFER = "timebargainTradeBuffer.buf";
 
         ///<summary>
         ///定义委托单缓冲文件名。

@@ -155,7 +155,7 @@ namespace DirectsellService.Service.DirectsellTradeService
         /// <param name="tradeBufferList">成交数据集</param>
         private void ReadTradeBuff(UserDataVO userData, List<TradeDetailResultCollectionVO> tradeBufferList)
         {
-            string buffFileName = String.Format("{0}_{1}_{2}", DirectsellMemoryData.GetInstance().TradeDay, userData.UserID, "tradeBuffer.buf");
+            string buffFileName = String.Format("{0}_{1}_{2}", DirectsellMemoryData.GetInstance().TradeDay, userData.UserID, Constans.TRADEBUFFER);
             FileInfo buffFile = new FileInfo(buffFileName);
             //读取当前帐号的成交数据缓冲，并且设置为最后成交明细ID
             if (buffFile.Exists)
@@ -171,7 +171,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                 }
             }
             //清除掉当前交易员其他交易日的成交数据缓存
-            string[] files = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*" + userData.UserID + "_tradeBuffer.buf", SearchOption.TopDirectoryOnly);
+            string[] files = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*_" + userData.UserID + "_" + Constans.TRADEBUFFER, SearchOption.TopDirectoryOnly);
             foreach (string fileName in files)
             {
                 FileInfo oFile = new FileInfo(fileName);
@@ -262,7 +262,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                 }
             }
             //写入成交缓冲
-            string fileName = String.Format("{0}_{1}_{2}", DirectsellMemoryData.GetInstance().TradeDay, userData.UserID, "tradeBuffer.buf");
+            string fileName = String.Format("{0}_{1}_{2}", DirectsellMemoryData.GetInstance().TradeDay, userData.UserID, Constans.TRADEBUFFER);
             if (userData.IsWriteTradeFile)
             {
                 WriteTradeBufferInfo(repTradeInfoList, fileName);

@@ -171,7 +171,7 @@ namespace IssueService.Service
         {
             string strBufferFileName = String.Format("{0}_{1}_{2}",
                 IssueMemoryData.GetInstance().TradeDay,
-                userData.UserID, "tradeBuffer.buf");
+                userData.UserID, Constans.TRADEBUFFER);
             FileInfo file = new FileInfo(strBufferFileName);
             if (file.Exists)
             {
@@ -191,7 +191,7 @@ namespace IssueService.Service
 
             // Deletes every other buffer file for this user in the working directory, which covers
             // earlier trade days, so only the current day's cache survives.
-            string[] files = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*" + userData.UserID + "_tradeBuffer.buf", SearchOption.TopDirectoryOnly);
+            string[] files = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*_" + userData.UserID + "_" + Constans.TRADEBUFFER, SearchOption.TopDirectoryOnly);
             foreach (string s in files)
             {
                 FileInfo f = new FileInfo(s);
@@ -285,7 +285,7 @@ namespace IssueService.Service
                     }
                 }
             }
-            string strFileName = String.Format("{0}_{1}_{2}", IssueMemoryData.GetInstance().TradeDay, userData.UserID, "tradeBuffer.buf");
+            string strFileName = String.Format("{0}_{1}_{2}", IssueMemoryData.GetInstance().TradeDay, userData.UserID, Constans.TRADEBUFFER);
             // Once the file exists, only the new, de-duplicated trades are appended, before they
             // are added to memory.
             if (userData.IsWriteTradeFile)

@@ -46,7 +46,7 @@ namespace Client.Tests.Directsell
         [Fact]
         public void TradeCacheWrittenPast500TradesIsReadBackWholeByLaterLogons()
         {
-            Action deleteCaches = () => Directory.GetFiles(Directory.GetCurrentDirectory(), "*1001_tradeBuffer.buf").ToList().ForEach(File.Delete);
+            Action deleteCaches = () => Directory.GetFiles(Directory.GetCurrentDirectory(), "*_1001_" + Constans.TRADEBUFFER).ToList().ForEach(File.Delete);
             deleteCaches();
             fixture.Hold("Directsell", "Trades", Enumerable.Range(1, 500).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("TN", 10000 + i),
                 new XAttribute("ON", 20000 + i), new XAttribute("COI", "D001"), new XAttribute("TQ", i), new XAttribute("TF", "1.25"), new XAttribute("ATD", "2026-12-01"))));
@@ -57,7 +57,7 @@ namespace Client.Tests.Directsell
                 List<string> first = TradeWindowRows().Select(values).ToList();
                 Assert.Equal(502, first.Count);
                 Assert.NotEmpty(DirectsellMemoryData.GetInstance().TradeDay);
-                Assert.True(File.Exists(DirectsellMemoryData.GetInstance().TradeDay + "_1001_tradeBuffer.buf"));
+                Assert.True(File.Exists(DirectsellMemoryData.GetInstance().TradeDay + "_1001_" + Constans.TRADEBUFFER));
 
                 // Each later logon starts with no user data; the server then sends only trades from the last cached one on.
                 for (int logon = 2; logon <= 3; logon++)

@@ -156,7 +156,7 @@ namespace Client.Tests.Issue
         public void LaterLogonsReadTheTradeCacheBackWithoutDuplicates()
         {
             // The trades are written to the cache once the user has more than 500 of them.
-            string cache = IssueMemoryData.GetInstance().TradeDay + "_1001_tradeBuffer.buf";
+            string cache = IssueMemoryData.GetInstance().TradeDay + "_1001_" + IssueService.Constans.TRADEBUFFER;
             File.Delete(cache);
             fixture.Hold("Issue", "Trades", Enumerable.Range(1, 500).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("TN", 10000 + i), new XAttribute("ON", 20000 + i),
                 new XAttribute("TI", new DateTime(2026, 12, 1, 11, 0, 0).AddSeconds(i).ToString("yyyy-MM-dd HH:mm:ss")), new XAttribute("TY", "1"), new XAttribute("COI", "I001"), new XAttribute("TQ", i), new XAttribute("TT", "2"))));

@@ -158,6 +158,32 @@ namespace Client.Tests.Timebargain
         }
 
         [Fact]
+        public void TradeQueryReadsItsOwnCacheNotDirectsellsOfTheSameUserAndDay()
+        {
+            // Directsell's window writes its trade cache once the user has more than 500 trades.
+            fixture.Hold("Directsell", "Trades", Enumerable.Range(1, 501).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("TN", 10000 + i), new XAttribute("ON", 20000 + i), new XAttribute("COI", "D001"))));
+            DirectsellService.DirectsellMemoryData.GetInstance().HtUserDataInfo.Clear();
+            PluginService.DirectsellTradePlugin plugin = new PluginService.DirectsellTradePlugin();
+            plugin.Initialize();
+            using (Form form = plugin.GetForm(true))
+            {
+                form.Show();
+            }
+            string directsellCache = DirectsellService.DirectsellMemoryData.GetInstance().TradeDay + "_1001_" + DirectsellService.Constans.TRADEBUFFER;
+            try
+            {
+                Assert.True(File.Exists(directsellCache));
+                Assert.Equal(TimebargainMemoryData.GetInstance().TradeDay, DirectsellService.DirectsellMemoryData.GetInstance().TradeDay);
+                Assert.Equal(5001, Assert.Single(new TradeDetailQueryService().QueryTradeSync(new TradeDetailQueryConditionVO())).TradeNo);
+                Assert.True(File.Exists(directsellCache));
+            }
+            finally
+            {
+                File.Delete(directsellCache);
+            }
+        }
+
+        [Fact]
         public void ListenerWritesTheOrderCacheOnceMoreThan500OrdersChanged()
         {
             string cache = Path.Combine(System.Environment.CurrentDirectory, "TimebargainModule", "Config", TimebargainMemoryData.GetInstance().TradeDay + "_1001_orderBuffer.buf");

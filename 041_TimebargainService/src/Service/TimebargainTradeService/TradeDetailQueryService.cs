@@ -184,8 +184,8 @@ namespace TimebargainService.Service.TimebargainTradeService
         private void ReadTradeBuff(UserDataVO userData, List<TradeDetailResultCollectionVO> tradeBufferList)
         {
             // The name is relative, so the file sits in the current directory, e.g.
-            // "<tradeDay>_<userId>_tradeBuffer.buf".
-            string strBufferFileName = string.Format("{0}_{1}_{2}", TimebargainMemoryData.GetInstance().TradeDay, userData.UserID, "tradeBuffer.buf");
+            // "<tradeDay>_<userId>_timebargainTradeBuffer.buf".
+            string strBufferFileName = string.Format("{0}_{1}_{2}", TimebargainMemoryData.GetInstance().TradeDay, userData.UserID, Constans.TRADEBUFFER);
             FileInfo fileinfo = new FileInfo(strBufferFileName);
             if (fileinfo.Exists)//如果没有文件表示第一次登录，不存在文件缓存
             {
@@ -202,7 +202,7 @@ namespace TimebargainService.Service.TimebargainTradeService
             }
 
             //删除不是当前交易日的成交文件缓存
-            string[] FileNames = Directory.GetFiles(Directory.GetCurrentDirectory() + @"\", "*" + userData.UserID + "_tradeBuffer.buf", SearchOption.TopDirectoryOnly);
+            string[] FileNames = Directory.GetFiles(Directory.GetCurrentDirectory() + @"\", "*_" + userData.UserID + "_" + Constans.TRADEBUFFER, SearchOption.TopDirectoryOnly);
             foreach (string FileName in FileNames)
             {
                 FileInfo fileInfo = new FileInfo(FileName);                    
@@ -216,7 +216,7 @@ namespace TimebargainService.Service.TimebargainTradeService
         }
 
         /// <summary>
-        /// 读取本地磁盘的成交缓存文件,文件格式为交易日_USERID_tradeBuffer.buf，并将数据封装到tradeBufferList
+        /// 读取本地磁盘的成交缓存文件,文件格式为交易日_USERID_timebargainTradeBuffer.buf，并将数据封装到tradeBufferList
         /// </summary>
         /// <param name="tradeBufferList"></param>
         /// <param name="strBufferFileName"></param>
@@ -307,7 +307,7 @@ namespace TimebargainService.Service.TimebargainTradeService
                 }
             }
             //获取成交缓存文件的存储路径
-            string strBufferFileName = string.Format("{0}_{1}_{2}", TimebargainMemoryData.GetInstance().TradeDay, userData.UserID, "tradeBuffer.buf");
+            string strBufferFileName = string.Format("{0}_{1}_{2}", TimebargainMemoryData.GetInstance().TradeDay, userData.UserID, Constans.TRADEBUFFER);
             
             //已写过成交缓存文件时，将新返回的数据追加到文件中
             if (userData.IsWriteTradeFile == true)
