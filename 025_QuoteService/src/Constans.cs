@@ -33,11 +33,11 @@ namespace QuoteService
         /// <summary>
         /// 委托记录缓存文件
         /// </summary>
-        public const string ORDERBUFFER = "order.buf";
+        public const string ORDERBUFFER = "quoteOrder.buf";
         /// <summary>
         /// 委托时间缓存文件
         /// </summary>
-        public const string ORDERTIMEBUFFER = "ordertime.buf";
+        public const string ORDERTIMEBUFFER = "quoteOrdertime.buf";
         /// <summary>
         /// 交割记录文件最大条数
         /// </summary>

@@ -26,9 +26,9 @@ namespace ReactService
 
         public const string TRADEBUFFER = "trade.buf";
 
-        public const string ORDERBUFFER = "order.buf";
+        public const string ORDERBUFFER = "reactOrder.buf";
 
-        public const string ORDERTIMEBUFFER = "ordertime.buf";
+        public const string ORDERTIMEBUFFER = "reactOrdertime.buf";
 
         public const int MAX_TRADECOUNT = 500;
 

@@ -314,7 +314,7 @@ namespace QuoteService.Service
                 orderList = (List<OrderInfoCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()];
             }
 
-            string strBufferFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, "order.buf");
+            string strBufferFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERBUFFER);
 
             if (repOrderInfoList != null)
             {
@@ -357,7 +357,7 @@ namespace QuoteService.Service
 
                 // The update time is saved beside the list so that a restart resumes the
                 // incremental query from the point the file reflects.
-                string strBufferTimeFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, "ordertime.buf");
+                string strBufferTimeFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERTIMEBUFFER);
 
                 WriteOrderTimeInfo(userData.WeekOrderUpdateTime, strBufferTimeFilePath);
 
@@ -436,7 +436,7 @@ namespace QuoteService.Service
         /// <param name="orderBuffer"></param>
         private void ReadOrderBuffer(UserDataVO userData, List<OrderInfoCollectionVO> orderBuffer)
         {
-            string strBufferOrderFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, "order.buf");
+            string strBufferOrderFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERBUFFER);
             FileInfo fileInfo = new FileInfo(strBufferOrderFilePath);
             if (fileInfo.Exists)
             {
@@ -446,7 +446,7 @@ namespace QuoteService.Service
 
                 ReadInfo(orderBuffer, strBufferOrderFilePath);
             }
-            string strBufferTimeFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, "ordertime.buf");
+            string strBufferTimeFilePath = string.Format("{0}_{1}_{2}", QuoteMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERTIMEBUFFER);
             FileInfo fileTimeInfo = new FileInfo(strBufferTimeFilePath);
             if (fileTimeInfo.Exists)
             {
@@ -463,7 +463,7 @@ namespace QuoteService.Service
                 }
             }
             //删除无关文件
-            string[] listFileName = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*" + QuoteMemoryData.GetInstance().TradeDay + "_order.buf", SearchOption.TopDirectoryOnly);
+            string[] listFileName = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*" + QuoteMemoryData.GetInstance().TradeDay + "_" + Constans.ORDERBUFFER, SearchOption.TopDirectoryOnly);
             foreach (string strTmp in listFileName)
             {
                 FileInfo fileInfoTemp = new FileInfo(strTmp);

@@ -334,7 +334,7 @@ namespace ReactService.Service
 
             // The file name has no directory, so it resolves against the process's current
             // directory. ReadOrderBuffer lists files in that same directory.
-            string strBufferFileName = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, "order.buf");
+            string strBufferFileName = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERBUFFER);
 
             if (repOrderInfoList != null)
             {
@@ -373,7 +373,7 @@ namespace ReactService.Service
             {
                 WriteWeekOrderInfo(weekOrderInfoList, strBufferFileName);
 
-                string strFileChcek = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, "ordertime.buf");
+                string strFileChcek = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERTIMEBUFFER);
 
                 // The update time is saved next to the orders, so a restart on the same trade day
                 // resumes incremental queries from the point the file matches.
@@ -463,12 +463,12 @@ namespace ReactService.Service
 
         /// <summary>
         /// Loads the cached orders and update time for this trade day and user, if present. It then
-        /// deletes any other "*&lt;TradeDay&gt;_order.buf" in the current directory, meaning other
+        /// deletes any other "*&lt;TradeDay&gt;_reactOrder.buf" in the current directory, meaning other
         /// users' caches for the same day.
         /// </summary>
         private void ReadOrderBuffer(UserDataVO userData, List<OrderInfoCollectionVO> orderBuffer)
         {
-            string strWeekOrderFileName = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, "order.buf");
+            string strWeekOrderFileName = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERBUFFER);
 
             FileInfo weekOrderFile = new FileInfo(strWeekOrderFileName);
 
@@ -480,7 +480,7 @@ namespace ReactService.Service
                 ReadInfo(orderBuffer, strWeekOrderFileName);
             }
 
-            string strOrderTimeFileName = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, "ordertime.buf");
+            string strOrderTimeFileName = string.Format("{0}_{1}_{2}", ReactMemoryData.GetInstance().TradeDay, userData.UserID, Constans.ORDERTIMEBUFFER);
 
             FileInfo orderTimeFile = new FileInfo(strOrderTimeFileName);
 
@@ -495,7 +495,7 @@ namespace ReactService.Service
             }
 
             //清除旧信息
-            String[] filenames = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*" + ReactMemoryData.GetInstance().TradeDay + "_order.buf");
+            String[] filenames = Directory.GetFiles(Directory.GetCurrentDirectory() + "\\", "*" + ReactMemoryData.GetInstance().TradeDay + "_" + Constans.ORDERBUFFER);
 
             foreach (String filename in filenames)
             {
