@@ -35,6 +35,7 @@ namespace QuoteTradeView.MyControl
         /// true means the sell side and false the buy side. Left halves, the sell and low labels,
         /// and the sell button set true; right halves, the buy and high labels, and the buy button
         /// set false. Context menu items use whatever value the last right-button press left.
+        /// TradeRefreashed is handed its negation, as its buySell reads true as buy.
         /// </summary>
         private bool buySell;
 
@@ -748,7 +749,7 @@ namespace QuoteTradeView.MyControl
                 this.trademenu = ETradeMenu.OpenPrice_S;
                 // Invoked without a null check. With no subscriber the call throws and the catch
                 // drops the click, so the host must subscribe before the card is used.
-                this.TradeRefreashed(trademenu, this.CommodityID, this.buySell);
+                this.TradeRefreashed(trademenu, this.CommodityID, !this.buySell);
             }
             catch (Exception ex)
             {
@@ -761,7 +762,7 @@ namespace QuoteTradeView.MyControl
             try
             {
                 this.trademenu = ETradeMenu.ClosePrice_S;
-                this.TradeRefreashed(this.trademenu, this.CommodityID, this.buySell);
+                this.TradeRefreashed(this.trademenu, this.CommodityID, !this.buySell);
             }
             catch (Exception ex)
             {
@@ -775,7 +776,7 @@ namespace QuoteTradeView.MyControl
             try
             {
                 this.trademenu = ETradeMenu.OpenPrice_L;
-                this.TradeRefreashed(this.trademenu, this.CommodityID, this.buySell);
+                this.TradeRefreashed(this.trademenu, this.CommodityID, !this.buySell);
             }
             catch (Exception ex)
             {
