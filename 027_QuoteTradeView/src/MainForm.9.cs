@@ -149,13 +149,13 @@ namespace QuoteTradeView
             //根据不同的角色，交易商资金的控件文本不同
             EIdentity Identity = (EIdentity)UtilCommon.ConvertType.StrToInt(CommonMemoryData.GetInstance().GetCurUserInfo().IdentityType);
             // The identity type is stored as a string and converted to an int before it is
-            // compared with the enum. For firm users the fund-panel labels are relabelled here, so
+            // compared with the enum. For members the fund-panel labels are relabelled here, so
             // this block must stay after the general label assignments above or its values would
             // be overwritten.
-            if (Identity == EIdentity.Client)
+            if (Identity == EIdentity.Member)
             {
                 // This overrides the labCurrentCapital text set at the top of this method, for
-                // firm users only.
+                // members only.
                 labCurrentCapital.Text = ReaderResourceObject.GetResourceString("labInitCapital");//期末资金
                 labCurDayFL.Text = ReaderResourceObject.GetResourceString("labCurrentCapital");//当前资金
                 labCurRealFund.Text = ReaderResourceObject.GetResourceString("labCurDayFLValue");//可取资金
