@@ -82,6 +82,32 @@ namespace CydeMex
         }
         #endregion
 
+        #region 自动缩放
+        /// <summary>
+        /// 自动缩放（AutoScaleMode）给窗体的比例，即运行时的 CurrentAutoScaleDimensions 对设计器的 AutoScaleDimensions。
+        /// 缩放后 AutoScaleDimensions 就改成了当前值，所以在 ScaleControl 里记下
+        /// </summary>
+        private SizeF autoScaleRatio = new SizeF(1F, 1F);
+
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            autoScaleRatio = new SizeF(autoScaleRatio.Width * factor.Width, autoScaleRatio.Height * factor.Height);
+            base.ScaleControl(factor, specified);
+        }
+
+        /// <summary>按设计尺寸写定的宽度，换算成跟已缩放的控件相符的宽度</summary>
+        protected int AutoScaleWidth(int width)
+        {
+            return (int)(width * autoScaleRatio.Width);
+        }
+
+        /// <summary>按设计尺寸写定的高度，换算成跟已缩放的控件相符的高度</summary>
+        protected int AutoScaleHeight(int height)
+        {
+            return (int)(height * autoScaleRatio.Height);
+        }
+        #endregion
+
         #region 标题栏布局
         private Rectangle BoxRect(int box)
         {

@@ -575,7 +575,8 @@ namespace QuoteTradeView.Delivery
 
             // Buy positions (BuySell 1) have no receipts to pick. The grid and the selection and
             // quantity labels are hidden, and the form and panel shrink by the same scaled 300
-            // pixels. The buttons are then pinned 80 pixels above the new bottom edge.
+            // pixels. The buttons are then pinned 80 pixels above the new bottom edge (they sit in the
+            // panel, so the panel's top is taken off).
             if (BuySell == 1)
             {
                 dgvDeliveryBill.Visible = false;
@@ -587,12 +588,12 @@ namespace QuoteTradeView.Delivery
                 labUnitValue.Visible = false;
                 labDeliveryQty.Visible = false;
                 labDeliveryQtyValue.Visible = false;
-                this.Height -= ControlLayout.ResizelHeight(300);
-                panDeliveryApply.Height = panDeliveryApply.Height - ControlLayout.ResizelHeight(300);
+                this.Height -= ControlLayout.ResizelHeight(AutoScaleHeight(300));
+                panDeliveryApply.Height = panDeliveryApply.Height - ControlLayout.ResizelHeight(AutoScaleHeight(300));
                 // The original X positions are kept while Y moves, so the horizontal button
                 // placement from the configuration survives the shrink.
-                btnApply.Location = new Point(pointApply.X, this.Height - 80);
-                btnClose.Location = new Point(pointClose.X, this.Height - 80);
+                btnApply.Location = new Point(pointApply.X, this.Height - AutoScaleHeight(80) - panDeliveryApply.Top);
+                btnClose.Location = new Point(pointClose.X, this.Height - AutoScaleHeight(80) - panDeliveryApply.Top);
             }
             if (BuySell == 2)
             {
@@ -649,8 +650,8 @@ namespace QuoteTradeView.Delivery
         {
             // The form size is reset first and then each control is moved, so re-running this
             // method (button2) reapplies the whole layout from the map.
-            this.Width = ControlLayout.ResizeWidth(468);
-            this.Height = ControlLayout.ResizelHeight(549);
+            this.Width = ControlLayout.ResizeWidth(AutoScaleWidth(468));
+            this.Height = ControlLayout.ResizelHeight(AutoScaleHeight(549));
 
             SetControl(panDeliveryApply);
 

@@ -778,10 +778,10 @@ namespace QuoteTradeView.DialogForm
 
         private void SetLocation()
         {
-            // The form size is scaled from the base 508×662 through ControlLayout. The per-control
-            // overrides are applied afterwards.
-            this.Height = ControlLayout.ResizelHeight(662);
-            this.Width = ControlLayout.ResizeWidth(508);
+            // The form size is scaled from the base 508×662 through the form's autoscale ratio and
+            // ControlLayout. The per-control overrides are applied afterwards.
+            this.Height = ControlLayout.ResizelHeight(AutoScaleHeight(662));
+            this.Width = ControlLayout.ResizeWidth(AutoScaleWidth(508));
             SetControl(panAlert);
             foreach (Control con in panAlert.Controls)
             {

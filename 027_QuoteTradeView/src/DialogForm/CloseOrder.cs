@@ -113,10 +113,10 @@ namespace QuoteTradeView.DialogForm
         private void SetLocation()
         {
             //自动大小适应不同分辨率
-            this.Height = SYSCommon.Library.ControlLayout.ResizelHeight(582);
-            this.Width = SYSCommon.Library.ControlLayout.ResizeWidth(430);
-            panClose.Height = SYSCommon.Library.ControlLayout.ResizelHeight(554);
-            panClose.Width = SYSCommon.Library.ControlLayout.ResizeWidth(430);
+            this.Height = SYSCommon.Library.ControlLayout.ResizelHeight(AutoScaleHeight(582));
+            this.Width = SYSCommon.Library.ControlLayout.ResizeWidth(AutoScaleWidth(430));
+            panClose.Height = SYSCommon.Library.ControlLayout.ResizelHeight(AutoScaleHeight(554));
+            panClose.Width = SYSCommon.Library.ControlLayout.ResizeWidth(AutoScaleWidth(430));
             
             //交易信息
             SetControl(pnlTrade);

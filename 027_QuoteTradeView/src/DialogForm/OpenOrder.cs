@@ -186,10 +186,10 @@ namespace QuoteTradeView.DialogForm
 
         private void SetLocation()
         {
-            this.Height = ControlLayout.ResizelHeight(628);
-            this.Width = ControlLayout.ResizeWidth(430);
-            this.pnlContext.Height = ControlLayout.ResizelHeight(600);
-            this.pnlContext.Width = ControlLayout.ResizeWidth(430);
+            this.Height = ControlLayout.ResizelHeight(AutoScaleHeight(628));
+            this.Width = ControlLayout.ResizeWidth(AutoScaleWidth(430));
+            this.pnlContext.Height = ControlLayout.ResizelHeight(AutoScaleHeight(600));
+            this.pnlContext.Width = ControlLayout.ResizeWidth(AutoScaleWidth(430));
 
             //交易面板
             SetControl(this.grpTrade);

@@ -289,10 +289,10 @@ namespace QuoteTradeView.DialogForm
         /// </summary>
         void SetLocation()
         {
-            Height = ControlLayout.ResizelHeight(504);
-            Width = ControlLayout.ResizeWidth(398);
-            panel1.Height = ControlLayout.ResizelHeight(476);
-            panel1.Width = ControlLayout.ResizeWidth(398);
+            Height = ControlLayout.ResizelHeight(AutoScaleHeight(504));
+            Width = ControlLayout.ResizeWidth(AutoScaleWidth(398));
+            panel1.Height = ControlLayout.ResizelHeight(AutoScaleHeight(476));
+            panel1.Width = ControlLayout.ResizeWidth(AutoScaleWidth(398));
 
             //设置Tab页相对位置
             SetControl(tabControlSet);
