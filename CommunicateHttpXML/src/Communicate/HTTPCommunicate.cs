@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Threading;
 using CommunicateInterface.Zenvovel.Interface;
 using CommunicateInterface.Zenvovel.Library;
 using CommunicateInterface.Zenvovel.VO.BinaryVO;
@@ -31,6 +32,17 @@ namespace CommunicateHttpXML.Communicate
         private string url;
         private string publishUrl;
         private Logger logger;
+
+        /// <summary>
+        /// 请求在线程池线程上同步等待，而 Mono 下同步的 HttpWebRequest 还要线程池线程完成它的异步部分；
+        /// 同时发出的请求数达到线程池的最小线程数（CPU 核数）时，请求要等线程池慢慢加线程，故先提高最小线程数。
+        /// </summary>
+        static HTTPCommunicate()
+        {
+            int workerThreads, completionPortThreads;
+            ThreadPool.GetMinThreads(out workerThreads, out completionPortThreads);
+            ThreadPool.SetMinThreads(Math.Max(workerThreads, 32), Math.Max(completionPortThreads, 32));
+        }
 
         /// <param name="url">安全交互的地址</param>
         /// <param name="publishUrl">普通交互的地址</param>
