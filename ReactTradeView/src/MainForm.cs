@@ -1,5 +1,6 @@
 using System;
 using CydeMex;
+using ReactProtocol.Zenvovel.VO.ReactResponseVO;
 using ReactService;
 using ReactService.Service;
 using ReactService.VO;
@@ -18,7 +19,8 @@ namespace ReactTradeView
         }
 
         /// <summary>
-        /// 先为当前用户建立内存数据（持仓、委托、成交等查询要用），再查询全部商品（条件中商品代码为空）；
+        /// 先为当前用户建立内存数据（持仓、委托、成交等查询要用），从系统时间得到交易日（成交、委托缓存文件以它命名），
+        /// 再查询全部商品（条件中商品代码为空）；
         /// 查询失败时服务返回空表，表格为空。
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
@@ -29,6 +31,11 @@ namespace ReactTradeView
                 UserDataVO userData = new UserDataVO();
                 userData.UserID = userID;
                 ReactMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
+            }
+            SysTimeQueryResponseVO sysTime = new SysTimeQueryService().QuerySysTimeBySync();
+            if (sysTime != null && sysTime.Result != null && sysTime.RetCode >= 0)
+            {
+                ReactMemoryData.GetInstance().TradeDay = sysTime.Result.TradeDay;
             }
             this.dgvCommodity.DataSource = new CommodityInfoQueryService().QueryCommodityBySync(new CommodityInfoQueryConditionVO());
         }
