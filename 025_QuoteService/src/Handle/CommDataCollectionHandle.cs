@@ -41,9 +41,10 @@ namespace QuoteService.Handle
             }
             else//不存在
             {
-                // A new UserDataVO is created here only with commodity data. Its UserID and flags
+                // A new UserDataVO is created here with the user's ID and commodity data. Its flags
                 // stay at their defaults.
                 UserDataVO temp = new UserDataVO();
+                temp.UserID = CommonMemoryData.GetInstance().CurUserID;
                 temp.HtDataInfo.Add(EUserDataName.CommodityData, commData);
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, temp);
             }
