@@ -579,9 +579,13 @@ namespace QuoteTradeView.MyControl
         /// </summary>
         private void SetLocation1()
         {
-            // Raised so the price labels draw above any overlapping sibling.
-            this.lbHighPrice.BringToFront();
-            this.lbLowPrice.BringToFront();
+            // Raised so the price labels draw above any overlapping sibling; only when they are not
+            // already on top, since raising them under Mono repaints this card and so calls this again.
+            if (this.Controls.GetChildIndex(this.lbLowPrice) != 0 || this.Controls.GetChildIndex(this.lbHighPrice) != 1)
+            {
+                this.lbHighPrice.BringToFront();
+                this.lbLowPrice.BringToFront();
+            }
 
             int x = ControlLayout.ResizeX(97) - lbSellPrice.Width + 4;
             int y = mainForm.ControlsRectangle["TraderControlLib"]["lbSellPrice"].Y;
