@@ -293,6 +293,14 @@ namespace QuoteTradeView
 
         private void MainWindows_Load(object sender, EventArgs e)
         {
+            // 先为当前用户建立内存数据（带用户ID，委托缓存文件以它命名），各查询的处理再往里添加数据
+            string userID = CommonMemoryData.GetInstance().CurUserID;
+            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
+            {
+                QuoteService.VO.UserDataVO userData = new QuoteService.VO.UserDataVO();
+                userData.UserID = userID;
+                QuoteMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
+            }
             WindowsLoad();
             InitDataGridViewInfo();
         }

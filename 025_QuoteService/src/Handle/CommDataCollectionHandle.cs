@@ -41,10 +41,9 @@ namespace QuoteService.Handle
             }
             else//不存在
             {
-                // A new UserDataVO is created here with the user's ID and commodity data. Its flags
-                // stay at their defaults.
+                // Reached only when the window has not yet created the user's data (it does on
+                // load, with the UserID); this one holds only commodity data, flags at defaults.
                 UserDataVO temp = new UserDataVO();
-                temp.UserID = CommonMemoryData.GetInstance().CurUserID;
                 temp.HtDataInfo.Add(EUserDataName.CommodityData, commData);
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, temp);
             }

@@ -46,10 +46,9 @@ namespace QuoteService.Handle
             }
             else
             {
-                // A first-time user gets a fresh UserDataVO with his ID, holding only the commodity list. That
+                // A first-time user gets a fresh UserDataVO holding only the commodity list. That
                 // object is then registered under the current user ID.
                 UserDataVO vo = new UserDataVO();
-                vo.UserID = CommonMemoryData.GetInstance().CurUserID;
                 vo.HtDataInfo.Add(EUserDataName.CommodityInfo, commodityData);
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, vo);
             }

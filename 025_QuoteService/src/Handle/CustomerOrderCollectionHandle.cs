@@ -37,7 +37,6 @@ namespace QuoteService.Handle
             else
             {
                 UserDataVO vo2 = new UserDataVO();
-                vo2.UserID = CommonMemoryData.GetInstance().CurUserID;
                 vo2.HtDataInfo.Add(EUserDataName.CustomerOrder, customerOrderData);
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, vo2);
             }

@@ -50,7 +50,6 @@ namespace QuoteService.Handle
                 // The first store for a user creates that user's UserDataVO with this entry
                 // already in it.
                 UserDataVO temp = new UserDataVO();
-                temp.UserID = SYSCommon.CommonMemoryData.GetInstance().CurUserID;
                 temp.HtDataInfo.Add(EUserDataName.EspecialMember, especialMember);
 
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(

@@ -51,7 +51,6 @@ namespace QuoteService.Handle
             {
                 //不存在，创建当前用户数据，添加到账户集合和当前用户数据
                 userData = new QuoteService.VO.UserDataVO();
-                userData.UserID = CommonMemoryData.GetInstance().CurUserID;
                 //添加到账户集合
                 userData.HtDataInfo.Add(QuoteService.Enum.EUserDataName.FirmInfoData, firmInfoData);
                 //添加到当前用户数据

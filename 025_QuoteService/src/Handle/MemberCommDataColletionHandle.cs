@@ -41,7 +41,6 @@ namespace QuoteService.Handle
                 // A new UserDataVO starts with its default counters and flags, plus this single
                 // entry.
                 QuoteService.VO.UserDataVO userData = new QuoteService.VO.UserDataVO();
-                userData.UserID = CommonMemoryData.GetInstance().CurUserID;
                 userData.HtDataInfo.Add(QuoteService.Enum.EUserDataName.CommDataMember, commDataMember);
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(CommonMemoryData.GetInstance().CurUserID, userData);
             }
