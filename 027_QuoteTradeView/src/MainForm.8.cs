@@ -301,6 +301,12 @@ namespace QuoteTradeView
                 userData.UserID = userID;
                 QuoteMemoryData.GetInstance().HtUserDataInfo.Add(userID, userData);
             }
+            // 先从系统时间得到交易日（成交、委托缓存文件以它命名）
+            SysTimeQueryResponseVO sysTime = new SysTimeQueryService().QuerySysTimeBySync();
+            if (sysTime != null && sysTime.Result != null && sysTime.RetCode >= 0)
+            {
+                QuoteMemoryData.GetInstance().TradeDay = sysTime.Result.TradeDay;
+            }
             WindowsLoad();
             InitDataGridViewInfo();
         }
