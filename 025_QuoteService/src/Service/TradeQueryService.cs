@@ -328,10 +328,13 @@ namespace QuoteService.Service
                 if (tradeBufferList != null && tradeBufferList.Count > 0)
                 {
                     userData.IsWriteFile = true;
-                    // The buffer file is read in write order, which is oldest-first, while this
-                    // takes the last element as the newest. The cached list keeps this
-                    // oldest-first order from the file, while new trades go in at the front.
-                    userData.LastTradeID = tradeBufferList[tradeBufferList.Count - 1].TradeNO;
+                    // The file holds each written block newest-first, so the newest trade is the
+                    // largest number read; the next query resumes after it. The cached list keeps
+                    // the file's order, while new trades go in at the front.
+                    foreach (TradeInfoCollectionVO tradeInfo in tradeBufferList)
+                    {
+                        userData.LastTradeID = Math.Max(userData.LastTradeID, tradeInfo.TradeNO);
+                    }
                 }
             }
 
