@@ -376,9 +376,12 @@ namespace ReactService.Service
                 if (tradeBufferList != null && tradeBufferList.Count > 0)
                 {
                     userData.IsWriteFile = true;
-                    // The file's last record is taken as the newest trade. This only holds if the
-                    // file's order matches how it was written.
-                    userData.LastTradeID = tradeBufferList[tradeBufferList.Count - 1].TradeNO;
+                    // The file holds each written block newest-first, so the newest trade is the
+                    // largest number read; the next query resumes after it.
+                    foreach (TradeInfoCollectionVO tradeInfo in tradeBufferList)
+                    {
+                        userData.LastTradeID = Math.Max(userData.LastTradeID, tradeInfo.TradeNO);
+                    }
                 }
             }
 
