@@ -55,7 +55,11 @@ namespace Client.Tests.QuoteView
                 }
             };
             answerer.Start();
-            WaitFor(() => Get<DataGridView>("dgvHQ").Rows.Count == 2 && Get<DataGridView>("dgvHoldDetailF2").Rows.Count > 0);
+            // The order dialogs need the account too (IdentityStatus; else 账户信息异常), and OpenOrder takes its
+            // counterparty from the member list once, on load.
+            WaitFor(() => Get<DataGridView>("dgvHQ").Rows.Count == 2 && Get<DataGridView>("dgvHoldDetailF2").Rows.Count > 0
+                && QuoteService.Handle.FirmInfoCollectionHandle.GetFirmInfoCollection() != null
+                && QuoteService.Handle.EspecialMemberCollectionHandle.GetEspecialMemberCollection() != null);
         }
 
         public void Dispose()
