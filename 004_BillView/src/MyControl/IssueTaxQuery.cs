@@ -346,6 +346,10 @@ namespace BillView.MyControl
                     return;
                 }
                 applyOutBillDataSet = GetOutBillApplyDataSet(applyOutBillInfoList, dictOutBillApplyColumnInfo);
+                if (applyOutBillDataSet == null)
+                {
+                    return;
+                }
                 string filter = GetOutBillApplySql();
                 // The rows are filtered by the text box value and sorted by DeliveryApplyID in
                 // descending order, so the newest requests come first. The filter is read when the
