@@ -404,11 +404,16 @@ namespace BillView.MyControl
 
                 if (listCollection == null || listCollection.Count == 0)
                 {
+                    dgvData.DataSource = null;
                     return;
                 }
                 // The table is rebuilt from scratch on every response, replacing the previous data
                 // set.
                 applyOutBillDataSet = GetOutBillApplyDataSet(listCollection, dictOutBillApplyColumnInfo);
+                if (applyOutBillDataSet == null)
+                {
+                    return;
+                }
 
                 string sqlWhere = GetOutBillApplySql();
                 // The request carries no bill number. Filtering by bill number happens here, on
