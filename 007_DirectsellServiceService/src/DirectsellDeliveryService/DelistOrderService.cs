@@ -69,16 +69,23 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         /// </summary>
         private void DelistOrderState(object o)
         {
+            WaitCallStateVO newState = null;
+            bool callBackInvoked = false;
             try
             {
-                WaitCallStateVO newState = (WaitCallStateVO)o;
+                newState = (WaitCallStateVO)o;
                 DelistOrderConditionVO orderConditionVO = (DelistOrderConditionVO)newState.RequestCondition;
                 DelistOrderResponseVO result = DelistOrder(orderConditionVO);
+                callBackInvoked = true;
                 newState.CallBack(result);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!callBackInvoked && newState != null && newState.CallBack != null)
+                {
+                    newState.CallBack(null);
+                }
             }
         }
 
