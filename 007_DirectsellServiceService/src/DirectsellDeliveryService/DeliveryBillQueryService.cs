@@ -59,21 +59,27 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         }
         /// <summary>
         /// There is no null guard on the state; a bad or null state is caught below and logged, and
-        /// the callback is skipped.
+        /// the callback, when present, is invoked with null.
         /// </summary>
         private void DeliveryBillQueryState(object o)
         {
             //执行方法
+            WaitCallStateVO newState = o as WaitCallStateVO;
+            bool called = false;
             try
             {
-                WaitCallStateVO newState = (WaitCallStateVO)o;
                 DeliveryBillQueryConditionVO DeliveryBillQueryConditionVO = (DeliveryBillQueryConditionVO)newState.RequestCondition;
                 DeliveryBillQueryResponseVO result = DeliveryBillQuery(DeliveryBillQueryConditionVO);
+                called = true;
                 newState.CallBack(result);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!called && newState != null && newState.CallBack != null)
+                {
+                    newState.CallBack(null);
+                }
             }
         }
         /// <summary>
