@@ -87,10 +87,11 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                 return;
             }
 
+            bool callbackInvoked = false;
             try
             {
-                // An exception here or inside the query is only logged, and the callback is then
-                // never invoked, so a waiting caller gets no signal.
+                // An exception here or inside the query is logged, and the callback then receives
+                // an empty list so a waiting caller still gets a signal.
                 WaitCallStateVO objWaitState = (WaitCallStateVO)o;
                 DeliveryCommDataQueryConditionVO commodityDataQueryConditionVO = 
                     (DeliveryCommDataQueryConditionVO)(objWaitState.RequestCondition);
@@ -100,11 +101,24 @@ namespace DirectsellService.Service.DirectsellDeliveryService
 
                 // The callback receives the list as an object and must cast it back to List of
                 // DeliveryCommDataResultCollectionVO.
+                callbackInvoked = true;
                 objWaitState.CallBack(ListCommodityDataResult);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                WaitCallStateVO objFailState = o as WaitCallStateVO;
+                if (!callbackInvoked && objFailState != null && objFailState.CallBack != null)
+                {
+                    try
+                    {
+                        objFailState.CallBack(new List<DeliveryCommDataResultCollectionVO>());
+                    }
+                    catch (Exception cbEx)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
