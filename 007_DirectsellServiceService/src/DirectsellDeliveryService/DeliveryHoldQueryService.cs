@@ -65,6 +65,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         /// <param name="o">等待回调状态</param>
         private void DeliveryHoldQueryState(object o)
         {
+            bool blnCallbackInvoked = false;
             try
             {
                 // A null or wrong-type state throws here and is swallowed by the catch, so the
@@ -78,11 +79,16 @@ namespace DirectsellService.Service.DirectsellDeliveryService
 
                 // The callback may receive null, and may also receive a response whose RetCode is
                 // negative; it must check both.
+                blnCallbackInvoked = true;
                 objWaitState.CallBack(objDeliveryHoldResponseVO);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!blnCallbackInvoked && o is WaitCallStateVO && ((WaitCallStateVO)o).CallBack != null)
+                {
+                    ((WaitCallStateVO)o).CallBack(null);
+                }
             }
         }
 
