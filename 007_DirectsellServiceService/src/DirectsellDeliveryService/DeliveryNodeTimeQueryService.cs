@@ -68,9 +68,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                 return;
             }
 
+            bool blnCallbackInvoked = false;
             try
             {
-                // An exception during the query is only logged; the callback is then never called.
+                // An exception during the query is logged; the callback then gets an empty list.
                 WaitCallStateVO objWaitState = (WaitCallStateVO)o;
 
                 List<DeliveryNodeTimeResultCollectionVO> ListCommodityDataResult =
@@ -78,11 +79,17 @@ namespace DirectsellService.Service.DirectsellDeliveryService
 
                 // The callback gets a List of DeliveryNodeTimeResultCollectionVO as object and
                 // must cast it back.
+                blnCallbackInvoked = true;
                 objWaitState.CallBack(ListCommodityDataResult);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                WaitCallStateVO objFailState = o as WaitCallStateVO;
+                if (!blnCallbackInvoked && objFailState != null && objFailState.CallBack != null)
+                {
+                    objFailState.CallBack(new List<DeliveryNodeTimeResultCollectionVO>());
+                }
             }
         }
 
