@@ -105,10 +105,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             // an empty result.
             DeliverySettleapplyQueryResponseVO deliverySettleapplyQueryResponseVO = (DeliverySettleapplyQueryResponseVO)DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellDelivery"].GetRepsonseVOByRequestVO(deliverySettleapplyQueryRequestVO);
             List<DeliverySettleapplyQueryResultCollectionVO> deliverySettleapplyQueryResultCollectionVOList = new List<DeliverySettleapplyQueryResultCollectionVO>();
-            // A missing ResultList is treated like a missing response. The check comes before
-            // reading Result.RetCode, because a response without a ResultList carries no data to
-            // return.
-            if (deliverySettleapplyQueryResponseVO == null || deliverySettleapplyQueryResponseVO.ResultList == null)
+            // A missing ResultList is treated like a missing response. The check comes after
+            // reading Result.RetCode, because an error response carries no ResultList but does
+            // carry a message to show.
+            if (deliverySettleapplyQueryResponseVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("申请查看信息查询出错：返回包为空");
             }
@@ -116,6 +116,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             {
                 DirectsellMemoryData.GetInstance().SetRetMessage(deliverySettleapplyQueryResponseVO.Result);
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(String.Format("申请查看信息查询出错：{0}({1})", deliverySettleapplyQueryResponseVO.Result.RetMessage, deliverySettleapplyQueryResponseVO.Result.RetCode.ToString()));
+            }
+            else if (deliverySettleapplyQueryResponseVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("申请查看信息查询出错：返回包为空");
             }
             else
             {
