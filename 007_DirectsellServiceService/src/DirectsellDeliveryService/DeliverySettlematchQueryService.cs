@@ -69,10 +69,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             }
             try
             {
-                // Exceptions from the query or callback are logged only, and the callback may
-                // never be reached.
+                // A failed query is logged and passes an empty list to the callback. Exceptions
+                // from the callback are logged only.
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                List<DeliverySettlematchQueryResultCollectionVO> deliverySettlegoodsQueryResultCollectionVOList = QuerySettlematchInfo();
+                List<DeliverySettlematchQueryResultCollectionVO> deliverySettlegoodsQueryResultCollectionVOList = QuerySettlematchBySync();
                 waitCallState.CallBack(deliverySettlegoodsQueryResultCollectionVOList);
             }
             catch (Exception ex)
