@@ -59,15 +59,29 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         {
             // There is no null check on o. A null state fails the cast-and-call path inside the
             // try and is just logged.
+            WaitCallStateVO waitCallState = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                waitCallState = (WaitCallStateVO)o;
                 DeliveryStatusQueryResultVO deliveryStatusQueryResultVO=QueryDeliveryStatus();
+                callbackInvoked = true;
                 waitCallState.CallBack(deliveryStatusQueryResultVO);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallState.CallBack(null);
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
         #endregion 异步查询交收状态
