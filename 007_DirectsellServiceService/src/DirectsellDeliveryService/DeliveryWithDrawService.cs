@@ -76,18 +76,32 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         /// <param name="o"></param>
         private void DeliveryWithDrawState(Object o)
         {
-            // Exceptions, including from the callback, are logged only. The callback may not have
-            // been invoked.
+            // Exceptions, including from the callback, are logged. If the withdrawal itself throws,
+            // the callback is invoked with null.
+            WaitCallStateVO waitCallState = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                waitCallState = (WaitCallStateVO)o;
                 DirectsellService.VO.DirectsellDeliveryVO.DeliveryWithDrawConditionVO orderWithDrawCondition = (DirectsellService.VO.DirectsellDeliveryVO.DeliveryWithDrawConditionVO)waitCallState.RequestCondition;
                 DeliveryWithDrawResponseVO deliveryOrderWithDrawResponseVO = DeliveryWithDraw(orderWithDrawCondition);
+                callbackInvoked = true;
                 waitCallState.CallBack(deliveryOrderWithDrawResponseVO);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallState.CallBack(null);
+                    }
+                    catch (Exception cbEx)
+                    {
+                        DirectsellMemoryData.GetInstance().DirectsellLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
         #endregion 异步撤单
