@@ -146,7 +146,7 @@ namespace DirectsellService.Service.DirectsellTradeService
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("成交汇总（加强版）查询出错，用户信息为空");
                 return null;
             }
-            TradeSumQueryRequestVO tradeSumMaxQueryRequestVO = new TradeSumQueryRequestVO();
+            TradeSumMaxQueryRequestVO tradeSumMaxQueryRequestVO = new TradeSumMaxQueryRequestVO();
             tradeSumMaxQueryRequestVO.UserID = userInfoVO.UserID;
             tradeSumMaxQueryRequestVO.SessionID = userInfoVO.UserLogoedInfo.SessionID;
             List<TradeSumMaxResultCollectionVO> tradeSumMaxResultCollectionList = new List<TradeSumMaxResultCollectionVO>();
