@@ -73,18 +73,25 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步确定配送费出错，参数为空");
             }
+            WaitCallStateVO waitCallState = null;
+            bool called = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                waitCallState = (WaitCallStateVO)o;
                 BillService.VO.ConfirmDispatchFeeConditionVO m = (BillService.VO.ConfirmDispatchFeeConditionVO)waitCallState.RequestCondition;
                 ConfirmDispatchFeeResponseVO vo = this.ConfirmDispatchFee(m );
-                // The callback may receive null when the server sent no packet, and it is skipped
-                // if anything throws.
+                // The callback may receive null when the server sent no packet, and it also
+                // receives null if the confirmation throws.
+                called = true;
                 waitCallState.CallBack(vo);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                if (!called && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    waitCallState.CallBack(null);
+                }
             }
         }
 
