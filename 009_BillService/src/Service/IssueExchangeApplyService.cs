@@ -80,9 +80,18 @@ namespace BillService.Service
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
                 SaleExchangeManageRequestVO request = (SaleExchangeManageRequestVO)waitCallStateVO.RequestCondition;
 
-                SaleExchangeManageResponseVO resultCollectionVO = QueryInfo(request);
-                // The callback is skipped if QueryInfo throws; it may receive null when the
-                // response package is empty.
+                SaleExchangeManageResponseVO resultCollectionVO;
+                try
+                {
+                    resultCollectionVO = QueryInfo(request);
+                }
+                catch (Exception e)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                    resultCollectionVO = null;
+                }
+                // The callback receives null if QueryInfo throws or the response package is
+                // empty.
                 waitCallStateVO.CallBack(resultCollectionVO);
             }
             catch (Exception e)
