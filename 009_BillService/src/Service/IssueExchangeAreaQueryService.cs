@@ -73,19 +73,26 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询交收申请出错，参数为空");
             }
 
+            WaitCallback pendingCallBack = null;
             try
             {
 
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
+                pendingCallBack = waitCallStateVO.CallBack;
                 SaleExchangeAreaQueryRequestVO request = (SaleExchangeAreaQueryRequestVO)waitCallStateVO.RequestCondition;
 
                 SaleExchangeAreaQueryResponseVO resultCollectionVO = QueryInfo(request);
-                // The callback may receive null and is never invoked when the query throws.
+                // The callback may receive null, also when the query throws.
+                pendingCallBack = null;
                 waitCallStateVO.CallBack(resultCollectionVO);
             }
             catch (Exception e)
             {                
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());              
+                if (pendingCallBack != null)
+                {
+                    pendingCallBack(null);
+                }
             }                        
 
         }
