@@ -79,8 +79,17 @@ namespace BillService.Service
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
                 PresaleQueryRequestVO request = (PresaleQueryRequestVO)waitCallStateVO.RequestCondition;
 
-                PresaleQueryResponseVO resultCollectionVO = QueryInfo(request);
-                // Not reached if QueryInfo throws; the result passed may be null.
+                PresaleQueryResponseVO resultCollectionVO;
+                try
+                {
+                    resultCollectionVO = QueryInfo(request);
+                }
+                catch (Exception queryException)
+                {
+                    BillMemoryData.GetInstance().BillLogger.Error(queryException.Message.ToString());
+                    resultCollectionVO = null;
+                }
+                // The result passed may be null, also when QueryInfo throws.
                 waitCallStateVO.CallBack(resultCollectionVO);
             }
             catch (Exception e)
