@@ -73,19 +73,27 @@ namespace BillService.Service
                 // catches it.
                 throw new ArgumentException("异步查询交收申请出错，参数为空");
             }
+            WaitCallStateVO waitCallState = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)state;
+                waitCallState = (WaitCallStateVO)state;
                 SaleTaxQueryRequestVO request = (SaleTaxQueryRequestVO)waitCallState.RequestCondition;
                 SaleTaxQueryResponseVO response = this.QueryInfo(request);
                 // A null response is still passed to the callback, so the callback must handle
                 // null itself.
+                callbackInvoked = true;
                 waitCallState.CallBack(response);
             }
             catch (Exception e)
             {
-                // On an exception the callback is never invoked, and the error is only logged.
+                // On an exception before the callback runs, the error is logged and the callback
+                // gets null, as for a missing response.
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    waitCallState.CallBack(null);
+                }
             }
         }
         //查询税务信息的数据请求及返回数据
