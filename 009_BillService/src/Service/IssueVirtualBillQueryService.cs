@@ -68,19 +68,25 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询交收申请出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)state;
                 SaleVirtualBillQueryRequestVO request = (SaleVirtualBillQueryRequestVO)waitCallState.RequestCondition;
                 SaleVirtualBillQueryResponseVO response = this.QueryInfo(request);
                 // The callback can receive null when the server returned no packet.
+                callbackInvoked = true;
                 waitCallState.CallBack(response);
             }
             catch (Exception e)
             {
-                // An exception skips the callback entirely, so an async caller waiting on it is
-                // never notified.
+                // An exception before the callback passes null, as for a missing packet.
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack(null);
+                }
             }
         }
         //查询虚拟仓单的数据请求及返回数据
