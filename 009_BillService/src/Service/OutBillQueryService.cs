@@ -74,18 +74,24 @@ namespace BillService.Service
                 // Thrown on the pool thread before the try, so it is not logged here.
                 throw new ArgumentException("异步查询已出库仓单出错，参数为空");
             }
+            List<OutBillCollectionVO> vo = null;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BillService.VO.OutBillQueryConditionVO v = (BillService.VO.OutBillQueryConditionVO)waitCallState.RequestCondition;
-                List<OutBillCollectionVO> vo = this.QueryOutBillInfo(v);
-                // The callback always receives a list when it runs; it does not run at all if an
-                // exception occurs.
+                vo = this.QueryOutBillInfo(v);
+                // The callback always receives a list when it runs; if the query throws, it
+                // receives an empty list.
                 waitCallState.CallBack(vo);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (vo == null && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack(new List<OutBillCollectionVO>());
+                }
             }
         }
 
