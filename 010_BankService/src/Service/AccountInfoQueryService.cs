@@ -66,8 +66,17 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                AccountInfoQueryResponseVO resVO = AccountInfoQuery();
-                // The callback is skipped if the query throws; the failure is only logged.
+                AccountInfoQueryResponseVO resVO;
+                try
+                {
+                    resVO = AccountInfoQuery();
+                }
+                catch (Exception queryExc)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
+                    resVO = new AccountInfoQueryResponseVO();
+                }
+                // If the query throws, the failure is logged and the callback gets an empty response.
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
