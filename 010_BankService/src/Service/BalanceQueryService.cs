@@ -80,17 +80,23 @@ namespace BankService.Service
                 // state is always set when queued from QueryBalanceByAsync.
                 throw new ArgumentException("异步查询余额出错，参数为空");
             }
+            WaitCallStateVO waitCallState = o as WaitCallStateVO;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BalanceQueryConditionVO balanceQueryConditionVO = (BalanceQueryConditionVO)waitCallState.RequestCondition;
                 BalanceQueryResponseVO resVO = QueryBalance(balanceQueryConditionVO);
-                // On any exception the callback is skipped and the error is only logged.
+                // On an exception in the query the error is logged and the callback receives an empty response.
+                callbackInvoked = true;
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(exc.Message.ToString());            
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    waitCallState.CallBack(new BalanceQueryResponseVO());
+                }
             }
         }
 
