@@ -65,17 +65,23 @@ namespace BankService.Service
             {
                 throw new ArgumentException("异步查询银行信息出错，参数为空");
             }
+            WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+            bool queried = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BanksInfoQueryResponseVO resVO = QueryBanksInfo();
-                // The callback is reached only on success; if the query throws, the failure is
-                // only logged and the callback is never invoked, so a waiting caller is not told.
+                queried = true;
+                // If the query throws, the failure is logged and the callback receives an empty
+                // response, as the sync call returns, so a waiting caller is still told.
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(exc.Message.ToString());            
+                if (!queried)
+                {
+                    waitCallState.CallBack(new BanksInfoQueryResponseVO());
+                }
             }
         }
 
