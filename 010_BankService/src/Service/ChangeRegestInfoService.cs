@@ -86,6 +86,7 @@ namespace BankService.Service
             {
                 throw new ArgumentException("异步修改账号信息出错，参数为空");
             }
+            bool callbackCalled = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
@@ -94,12 +95,17 @@ namespace BankService.Service
 
                 ChangeRegestInfoResponseVO changeRegestInfoRspVO = ChangeRegestInfo(changeregestInfoConditionVO);
 
-                // The callback is not invoked if the change throws; the error is only logged.
+                // If the change throws, the error is logged and the callback receives an empty response.
+                callbackCalled = true;
                 waitCallStateVO.CallBack(changeRegestInfoRspVO);
             }
             catch (Exception ex)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                if (!callbackCalled && o is WaitCallStateVO && ((WaitCallStateVO)o).CallBack != null)
+                {
+                    ((WaitCallStateVO)o).CallBack(new ChangeRegestInfoResponseVO());
+                }
             }
         }
 
