@@ -93,9 +93,11 @@ namespace BankService.Service
             }
             else
             {
+                WaitCallStateVO callStateVO = null;
+                bool callbackInvoked = false;
                 try
                 {
-                    WaitCallStateVO callStateVO = (WaitCallStateVO)o;
+                    callStateVO = (WaitCallStateVO)o;
 
                     ChangeUserInfoConditionVO changeUserInfoConditionVO = (ChangeUserInfoConditionVO)callStateVO.RequestCondition;
 
@@ -103,6 +105,7 @@ namespace BankService.Service
 
                     // Reached only when ChangeUserInfo returns; the response may be null when the
                     // server sent nothing.
+                    callbackInvoked = true;
                     callStateVO.CallBack(changeUserInfoResponseVO);
                 }
                 catch (Exception ex)
@@ -110,6 +113,17 @@ namespace BankService.Service
                     // Exceptions, including one thrown by the callback itself, end here, and the
                     // callback is not called again.
                     BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                    if (!callbackInvoked && callStateVO != null && callStateVO.CallBack != null)
+                    {
+                        try
+                        {
+                            callStateVO.CallBack(new BankProtocol.Zenvovel.VO.BankResponseVO.ChangeUserInfoResponseVO());
+                        }
+                        catch (Exception cbEx)
+                        {
+                            BankMemoryData.GetInstance().BankLogger.Error(cbEx.Message.ToString());
+                        }
+                    }
                 }
             }
         }
