@@ -91,19 +91,26 @@ namespace BankService.Service
             {
                 throw new ArgumentException("异步修改银行账户信息出错，参数为空");
             }
+            WaitCallStateVO waitCallStateVO = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
+                waitCallStateVO = (WaitCallStateVO)o;
                 ChangeUserInfoConditionVO changeUserInfoConditionVO = (ChangeUserInfoConditionVO)waitCallStateVO.RequestCondition;
 
                 ChangeUserInfoResponseVO changeUserInfoRspVO = ChangeUserInfo(changeUserInfoConditionVO);
 
-                // If the change throws, this callback is skipped and only a log entry remains.
+                // If the change throws, the error is logged and the callback gets an empty response.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(changeUserInfoRspVO);
             }
             catch (Exception ex)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    waitCallStateVO.CallBack(new ChangeUserInfoResponseVO());
+                }
             }
         }
 
