@@ -83,21 +83,28 @@ namespace BankService.Service
             {
                 throw new ArgumentException("异步查询账号解挂出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 // The stored condition must be a DeleteregestBankflowQueryConditionVO, or the cast
-                // throws and the callback is skipped.
+                // throws and the callback receives an empty response.
                 DeleteregestBankflowQueryConditionVO bankfundsQueryConditionVO = (DeleteregestBankflowQueryConditionVO)waitCallStateVO.RequestCondition;
 
                 DeleteregestBankflowQueryResponseVO deleteregestBankflowQueryRspVO = DeleteregestBankQuery(bankfundsQueryConditionVO);
 
                 // The response may be null when the server reply was empty.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(deleteregestBankflowQueryRspVO);
             }
             catch (Exception ex)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedStateVO = o as WaitCallStateVO;
+                if (!callbackInvoked && failedStateVO != null && failedStateVO.CallBack != null)
+                {
+                    failedStateVO.CallBack(new DeleteregestBankflowQueryResponseVO());
+                }
             }
         }
 
