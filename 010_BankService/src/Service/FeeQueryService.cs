@@ -72,7 +72,7 @@ namespace BankService.Service
         }
 
         /// <summary>
-        /// Worker-thread entry; failures are logged only, and the callback is then skipped.
+        /// Worker-thread entry; failures are logged, and the callback then gets an empty response.
         /// </summary>
         private void QueryFeeState(object o)
         {
@@ -81,16 +81,29 @@ namespace BankService.Service
                 throw new ArgumentException("异步查询手续费出错，参数为空");
             }
 
+            bool queried = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 FeeQueryConditionVO feeQueryConditionVO = (FeeQueryConditionVO)waitCallState.RequestCondition;
                 FeeQueryResponseVO response = QueryFee(feeQueryConditionVO);
+                queried = true;
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                if (!queried)
+                {
+                    try
+                    {
+                        ((WaitCallStateVO)o).CallBack(new FeeQueryResponseVO());
+                    }
+                    catch (System.Exception callbackEx)
+                    {
+                        BankMemoryData.GetInstance().BankLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
