@@ -75,18 +75,25 @@ namespace BankService.Service
             {
                 throw new ArgumentException("异步资金分配出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 FundsAllotConditionVO fundsAllotConditionVO = (FundsAllotConditionVO)waitCallStateVO.RequestCondition;
                 BankProtocol.Zenvovel.VO.BankResponseVO.FundsAllotResponseVO fundsAllotResVO = this.FundsAllot(fundsAllotConditionVO);
                 // The callback receives the response, possibly null, on the worker thread.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(fundsAllotResVO);
             }
             catch (Exception ex)
             {
-                // On failure, including a bad TransferMoney, the callback is not called.
+                // On failure, including a bad TransferMoney, the callback receives an empty response.
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedStateVO = o as WaitCallStateVO;
+                if (!callbackInvoked && failedStateVO != null && failedStateVO.CallBack != null)
+                {
+                    failedStateVO.CallBack(new BankProtocol.Zenvovel.VO.BankResponseVO.FundsAllotResponseVO());
+                }
             }
         }
         #endregion
