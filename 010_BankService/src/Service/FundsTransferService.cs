@@ -77,17 +77,23 @@ namespace BankService.Service
                 // always passes a state object.
                 throw new ArgumentException("异步资金划转出错，参数为空");
             }
+            WaitCallStateVO waitCallState = o as WaitCallStateVO;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 FundsTransferConditionVO fundsTransferConditionVO = (FundsTransferConditionVO)waitCallState.RequestCondition;
                 FundsTransferResponseVO resVO = FundsTransfer(fundsTransferConditionVO);
-                // The callback runs on the pool thread and is skipped if the transfer throws.
+                // The callback runs on the pool thread; if the transfer throws it gets an empty response.
+                callbackInvoked = true;
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(exc.Message.ToString());            
+                if (!callbackInvoked && waitCallState != null && waitCallState.CallBack != null)
+                {
+                    waitCallState.CallBack(new FundsTransferResponseVO());
+                }
             }
         }
 
