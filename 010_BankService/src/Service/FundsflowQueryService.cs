@@ -64,14 +64,23 @@ namespace BankService.Service
         }
 
         /// <summary>
-        /// Has no try block, so an exception from the query escapes on the thread-pool thread,
-        /// which ends the process under .NET 4.5 default policy.
+        /// An exception from the query is logged on the thread-pool thread and an empty
+        /// response is passed to the callback.
         /// </summary>
         private void QuoteFundsflowQuery(object o)
         {
             WaitCallStateVO waitCallState = o as WaitCallStateVO;
             FundsflowQueryConditionVO condition = (FundsflowQueryConditionVO)waitCallState.RequestCondition;
-            FundsflowQueryResponseVO response = QuoteFundsflowQuery(condition);
+            FundsflowQueryResponseVO response;
+            try
+            {
+                response = QuoteFundsflowQuery(condition);
+            }
+            catch (System.Exception ex)
+            {
+                BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                response = new FundsflowQueryResponseVO();
+            }
             waitCallState.CallBack(response);
         }
 
