@@ -85,20 +85,26 @@ namespace BankService.Service
             {
                 throw new ArgumentException("异步入金操作出错，参数为空");
             }
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 InFundsConditionVO inFundsConditionVO = (InFundsConditionVO)waitCallStateVO.RequestCondition;
 
                 InFundsResponseVO inFundsRspVO = InFunds(inFundsConditionVO);
 
-                // The callback runs only when InFunds returns; a parse failure or missing user
-                // skips it silently.
+                // The callback receives the response when InFunds returns; a parse failure or
+                // missing user passes an empty response instead.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(inFundsRspVO);
             }
             catch (Exception ex)
             {
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    waitCallStateVO.CallBack(new InFundsResponseVO());
+                }
             }
         }
 
