@@ -77,19 +77,26 @@ namespace IssueService.Service
        {
          throw new Exception("条件下单异步查询出错,参数为空");
        }
-       // Exceptions from the query, including server errors, are only logged; the callback is then
-       // never invoked.
+       // Exceptions from the query, including server errors, are logged and the callback then
+       // receives an empty list.
+       bool queried = false;
        try
        {
          WaitCallStateVO waitCallState = (WaitCallStateVO)o;
          ConditionOrderQueryConditionVO conditionOrderReqVO =
            (ConditionOrderQueryConditionVO)waitCallState.RequestCondition;
          List<ConditionOrderInfo> conditionOrderResultInfo = QueryConditionOrderInfo(conditionOrderReqVO);
+         queried = true;
          waitCallState.CallBack.Invoke(conditionOrderResultInfo);
        }
        catch (Exception err)
        {
          IssueMemoryData.GetInstance().IssueLogger.Error(err.Message.ToString());
+         WaitCallStateVO failedState = o as WaitCallStateVO;
+         if (!queried && failedState != null && failedState.CallBack != null)
+         {
+           failedState.CallBack.Invoke(new List<ConditionOrderInfo>());
+         }
        }
      }
 
@@ -101,8 +108,8 @@ namespace IssueService.Service
      /// <returns></returns>
      private List<ConditionOrderInfo> QueryConditionOrderInfo(ConditionOrderQueryConditionVO ConditionOrderReqVO)
      {
-       // Missing user or user data throws, which the public wrappers turn into an empty list or a
-       // log entry.
+       // Missing user or user data throws, which the public wrappers log and turn into an empty
+       // list.
        UserInfoVO userInfo = CommonMemoryData.GetInstance().GetCurUserInfo();
        if (userInfo == null)
        {
