@@ -18,6 +18,8 @@ namespace IssueService.Service
     /// </summary>
     public class HoldDetailQueryService
     {
+        private static readonly object holdDetailDataLock = new object();
+
         /// <summary>
         /// 持仓明细查询(同步方式)
         /// </summary>
@@ -161,8 +163,11 @@ namespace IssueService.Service
                     // The update time advances only on success, before merging, so an exception in
                     // the merge still leaves the newer time stored.
                     userDataVO.HoldDetailUpdateTime = holdDetailResponseVO.Result.UpdateTime; //更新时间                 
-                    holdDetailResultCollectionVOList = this.HandleHoldDetailInfo(userDataVO, holdDetailResponseVO.ResultList.ResultCollection);
-                    return holdDetailResultCollectionVOList;
+                    lock (holdDetailDataLock)
+                    {
+                        holdDetailResultCollectionVOList = this.HandleHoldDetailInfo(userDataVO, holdDetailResponseVO.ResultList.ResultCollection);
+                        return holdDetailResultCollectionVOList == null ? null : new List<HoldDetailResultCollectionVO>(holdDetailResultCollectionVOList);
+                    }
                 }
             }
 
@@ -361,9 +366,11 @@ namespace IssueService.Service
 
             // This runs even after every attempt failed; a null list then returns the cached rows
             // unchanged instead of null.
-            holdDetailResultCollectionVOList = this.HandleHoldDetailInfo(userDataVO, holdDetailResultCollectionVOList);
-
-            return holdDetailResultCollectionVOList;
+            lock (holdDetailDataLock)
+            {
+                holdDetailResultCollectionVOList = this.HandleHoldDetailInfo(userDataVO, holdDetailResultCollectionVOList);
+                return holdDetailResultCollectionVOList == null ? null : new List<HoldDetailResultCollectionVO>(holdDetailResultCollectionVOList);
+            }
         }
     }
 }
