@@ -16,6 +16,7 @@ namespace IssueService.Service
     /// </summary>
     public class HoldSumQueryService
     {
+        private static readonly object holdSumCacheLock = new object();
         /// <summary>
         /// Returns null on a null condition, a missing user, a failed or empty response, or any
         /// exception; callers can't tell these cases apart from the return value.
@@ -135,8 +136,11 @@ namespace IssueService.Service
                 // The stamp is advanced before the merge, so if the merge throws, the next query
                 // starts from the newer time.
                 userData.HoldSumUpdateTime = holdSumQueryResponse.Result.UpdateTime;
-                holdSumResultCollectionVoList = HandleHoldSumInfo(userData, holdSumQueryResponse.ResultList.ResultCollection);
-                return holdSumResultCollectionVoList;
+                lock (holdSumCacheLock)
+                {
+                    holdSumResultCollectionVoList = HandleHoldSumInfo(userData, holdSumQueryResponse.ResultList.ResultCollection);
+                    return holdSumResultCollectionVoList == null ? null : new List<HoldSumResultCollectionVO>(holdSumResultCollectionVoList);
+                }
             }
             return null;
         }
@@ -300,8 +304,11 @@ namespace IssueService.Service
             }
             // Runs even when every attempt failed; with a null list it simply returns the current
             // cache.
-            holdSumResultCollectionVoList = HandleHoldSumInfo(userData, holdSumResultCollectionVoList);
-            return holdSumResultCollectionVoList;
+            lock (holdSumCacheLock)
+            {
+                holdSumResultCollectionVoList = HandleHoldSumInfo(userData, holdSumResultCollectionVoList);
+                return holdSumResultCollectionVoList == null ? null : new List<HoldSumResultCollectionVO>(holdSumResultCollectionVoList);
+            }
         }
     }
 }
