@@ -46,17 +46,23 @@ namespace IssueService.Service.IssueOperateService
 
         private void QueryIssueRadiotradeInfoState(object o)
         {
+            // A null or wrong-typed state leaves no callback to run; the failure is only logged.
+            WaitCallback callBack = o as WaitCallback;
+            bool called = false;
             try
             {
-                // A null or wrong-typed state throws here and is only logged, so no callback runs.
-                WaitCallback callBack = (WaitCallback)o;
                 List<IssueRadiotradeQueryResultCollectionVO> vo = QueryIssueRadiotradeInfo();
                 // Null means failure; an empty list can only come from the server's ResultList.
+                called = true;
                 callBack(vo);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                if (callBack != null && !called)
+                {
+                    callBack(null);
+                }
             }
         }
 
