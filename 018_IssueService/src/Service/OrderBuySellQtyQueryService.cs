@@ -58,12 +58,21 @@ namespace IssueService.Service
         }
         private void OrderBuySellQtyQueryCallback(object o)
         {
-            // Unlike the other services there is no try/catch here, so an exception ends the pool
-            // work item unhandled, which terminates the process.
+            // An exception from the query is logged here so it does not end the pool work item
+            // unhandled.
             WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
             OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO = (OrderBuySellQtyQueryConditionVO)waitCallStateVO.RequestCondition;
             // The callback receives null for any failure, never an error response.
-            waitCallStateVO.CallBack(OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+            OrderBuySellQtyQueryResponseVO result = null;
+            try
+            {
+                result = OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO);
+            }
+            catch (Exception e)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("异步查询下单参考量失败：{0}", e.Message.ToString()));
+            }
+            waitCallStateVO.CallBack(result);
         }
 
         private OrderBuySellQtyQueryResponseVO OrderBuySellQtyQuery(OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO)
