@@ -169,9 +169,9 @@ namespace IssueService.Service
             if (userData == null)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error("委托查询出错，内存中没有用户数据");
-                // Orders were already sent by now, so a missing user data cache loses the results
-                // and returns null to the caller.
-                return null;
+                // Orders were already sent by now, so a missing user data cache skips caching
+                // but still returns the responses to the caller.
+                return resultList;
             }
 
             this.HandleOrderInfo(userData, repOrderInfoList);
