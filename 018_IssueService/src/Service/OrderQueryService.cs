@@ -232,20 +232,20 @@ namespace IssueService.Service
                 // The file layout is the encrypted update time first, then nine encrypted strings
                 // per order in the fixed order below. The reader must consume them in the same
                 // sequence.
-                w.Write(SimpleCrypt.EncryptionStr(userData.OrderUpdateTime.ToString()));
+                w.Write(SimpleCrypt.EncryptionStr(System.Convert.ToString(userData.OrderUpdateTime)));
                 foreach (OrderResultCollectionVO orderInfo in orderInfoList)
                 {
                     string[] orderInfos =
 						{
-							orderInfo.OrderNo.ToString(),
-							orderInfo.OrderTime.ToString(),
-							orderInfo.Status.ToString(),
-							orderInfo.BSFlag.ToString(),
-							orderInfo.CommodityID.ToString(),
-							orderInfo.OrderPrice.ToString(),
-							orderInfo.OrderQuantity.ToString(),
-							orderInfo.BalanceQty.ToString(),
-							orderInfo.WithdrawTime.ToString(),
+							System.Convert.ToString(orderInfo.OrderNo),
+							System.Convert.ToString(orderInfo.OrderTime),
+							System.Convert.ToString(orderInfo.Status),
+							System.Convert.ToString(orderInfo.BSFlag),
+							System.Convert.ToString(orderInfo.CommodityID),
+							System.Convert.ToString(orderInfo.OrderPrice),
+							System.Convert.ToString(orderInfo.OrderQuantity),
+							System.Convert.ToString(orderInfo.BalanceQty),
+							System.Convert.ToString(orderInfo.WithdrawTime),
 						};
                     for (int i = 0; i < orderInfos.Length; i++)
                     {
@@ -275,6 +275,7 @@ namespace IssueService.Service
             // This starts a separate thread that runs forever, checking once a minute whether the
             // order cache should be saved.
             Thread thread = new Thread(new ThreadStart(Listen));
+            thread.IsBackground = true;
             thread.Start();
         }
 
@@ -343,9 +344,9 @@ namespace IssueService.Service
                 {
                     // The first entry is the saved update time, which restores the incremental
                     // query point.
-                    userData.OrderUpdateTime = SimpleCrypt.DecryptionStr(r.ReadString());
+                    var updateTime = SimpleCrypt.DecryptionStr(r.ReadString());
 
-                    while (true)
+                    while (fs.Position < fs.Length)
                     {
                         OrderResultCollectionVO orderInfo = new OrderResultCollectionVO();
                         // Each record is filled by reflection, reading one decrypted string for
@@ -362,6 +363,8 @@ namespace IssueService.Service
                         }
                         orderInfoList.Add(orderInfo);
                     }
+                    userData.HtDataInfo[EUserDataName.OrderData.ToString()] = orderInfoList;
+                    userData.OrderUpdateTime = updateTime;
                 }
             }
             catch (System.Exception e)
