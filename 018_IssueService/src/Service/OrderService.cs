@@ -75,6 +75,7 @@ namespace IssueService.Service
 
         private void OrderState(object o)
         {
+            bool isCalledBack = false;
             try
             {
                 // This runs on a pool thread. An exception here, or one thrown by the callback
@@ -83,11 +84,23 @@ namespace IssueService.Service
                 OrderConditionVO orderConditionVO = (OrderConditionVO) waitCallStateVO.RequestCondition;
                 OrderResponseVO orderResponseVO = Order(orderConditionVO);
                 // The callback also receives null when the order failed or the response was empty.
+                isCalledBack = true;
                 waitCallStateVO.CallBack(orderResponseVO);
             }
             catch (System.Exception e)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(e.Message.ToString());
+                if (!isCalledBack && o is WaitCallStateVO)
+                {
+                    try
+                    {
+                        ((WaitCallStateVO) o).CallBack(null);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                    }
+                }
             }
         }
 
@@ -153,9 +166,9 @@ namespace IssueService.Service
                 if (userData == null)
                 {
                     IssueMemoryData.GetInstance().IssueLogger.Error("委托查询出错，内存中没有用户数据");
-                    // If there is no user data, this returns null even though the server accepted
-                    // the order.
-                    return null;
+                    // If there is no user data, the cache is not updated, but the server accepted
+                    // the order, so the response is still returned.
+                    return orderResponseVO;
                 }
                 HandleOrderInfo(userData, repOrderInfoList);
             }
