@@ -74,21 +74,34 @@ namespace IssueService.Service
         /// <param name="o"></param>
         private void OrderWithDrawState(Object o)
         {
+            WaitCallStateVO param = null;
+            bool callbackInvoked = false;
             try
             {
                 // The cast to OrderWithDrawConditionVO must match what OrderWithDrawByAsync
                 // stored.
-                WaitCallStateVO param = (WaitCallStateVO)o;
+                param = (WaitCallStateVO)o;
                 OrderWithDrawConditionVO orderWithDrawCondition = (OrderWithDrawConditionVO)param.RequestCondition;
 
-                // If this throws, the callback is never invoked and the failure shows only in the
-                // log.
+                // If this throws, the failure is logged and the callback receives null.
                 OrderWithDrawResponseVO responseResult = OrderWithDraw(orderWithDrawCondition);
+                callbackInvoked = true;
                 param.CallBack(responseResult);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                if (!callbackInvoked && param != null && param.CallBack != null)
+                {
+                    try
+                    {
+                        param.CallBack(null);
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        IssueMemoryData.GetInstance().IssueLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
