@@ -29,9 +29,16 @@ namespace IssueService.Service
         private void SystemStatusQueryCallback(Object o) 
         {
             WaitCallback callBack = o as WaitCallback;
-            // No try block: a null callback, or any exception from the query or the callback, is
-            // unhandled on a thread-pool thread.
-            callBack(SystemStatusQuery());
+            // A null callback, or any exception from the query or the callback, is caught and
+            // logged so it does not end the process.
+            try
+            {
+                callBack(SystemStatusQuery());
+            }
+            catch (Exception ex)
+            {
+                IssueMemoryData.GetInstance().IssueLogger.Error(string.Format("查询系统状态失败：{0}", ex.Message));
+            }
         }
         private SystemStatusQueryResponseVO SystemStatusQuery() 
         {
