@@ -60,16 +60,22 @@ namespace IssueService.Service
 
         private void QueryTradeSumInfoState(object o)
         {
+            bool called = false;
             try
             {
                 WaitCallStateVO callState = (WaitCallStateVO)o;                
 
                 List<TradeSumResultCollectionVO> resultList = this.QueryTradeSumInfo();
+                called = true;
                 callState.CallBack(resultList);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                if (!called)
+                {
+                    ((WaitCallStateVO)o).CallBack(null);
+                }
             }
         }
 
@@ -133,16 +139,22 @@ namespace IssueService.Service
 
         private void TryQueryTradeSumInfoState(object o)
         {
+            bool called = false;
             try
             {
                 WaitCallStateVO callState = (WaitCallStateVO)o;
 
                 List<TradeSumResultCollectionVO> resultList = this.TryQueryTradeSumInfo();
+                called = true;
                 callState.CallBack(resultList);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                if (!called)
+                {
+                    ((WaitCallStateVO)o).CallBack(null);
+                }
             }
         }
 
