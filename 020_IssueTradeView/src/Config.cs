@@ -22,7 +22,7 @@ namespace IssueTradeView
         /// </summary>
         public static double SysStatusRefreshTime = 1 * 60 * 1000; //系统状态刷新时间间隔
 
-        public static int RefreshTime = 5;	//字段型份额之间的轮询时间
+        public static int RefreshTime = 5 * 1000;	//字段型份额之间的轮询时间
 
         //发售交易查询类型节点名列表
         public static String queryNodes = "BuyCommodity;SellCommodity;MarketBuy;MarketSell;PreOrderBuy;PreOrderSell;FirmInfo;HoldDetail;OrderQuery;Revoked;TradeDetailQuery;TradeOrderQuery;TradeSum;UnTradeOrderQuery;CommodityDetail";
@@ -90,7 +90,7 @@ namespace IssueTradeView
                 if (table.Contains("RefreshTime"))
                 {
                     // Converted to milliseconds like the others, so a file value of 5 yields 5000,
-                    // while the default stays 5.
+                    // matching the default.
                     RefreshTime = UtilCommon.ConvertType.StrToInt(table["RefreshTime"].ToString()) * 1000;
                 }
 
