@@ -205,8 +205,7 @@ namespace IssueTradeView.IssueOperateControl
                     // The grid's DataSource is expected to be a DataView. Any other source gives
                     // null here, and the resulting exception is caught and logged below.
                     DataView dv = this.dgvIssueCommodityQuery.DataSource as DataView;
-                    DataTable dt = dv.Table;
-                    DataRow dr = dt.Rows[e.RowIndex];
+                    DataRow dr = dv[e.RowIndex].Row;
                     IssurPurchaseApply purchaseApply = new IssurPurchaseApply(dr, issueTrade);
                     if (purchaseApply.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
