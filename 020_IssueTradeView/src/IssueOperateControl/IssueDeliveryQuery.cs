@@ -804,7 +804,7 @@ namespace IssueTradeView.IssueOperateControl
 			if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvDeliveryQuery.Columns.Count - 2)
 			{
 				DataView dv = dgvDeliveryQuery.DataSource as DataView;
-				DataRow dr = dv.Table.Rows[e.RowIndex];
+				DataRow dr = dv[e.RowIndex].Row;
 				string tishi = string.Format("交收商品编号：{0}\r\n仓库编号：{1}\r\n交收数量：{2}", dv[e.RowIndex].Row["CommodityID"].ToString(), dv[e.RowIndex].Row["WarehouseID"].ToString(), dv[e.RowIndex].Row["DeliveryQty"].ToString());
 				if (dv[e.RowIndex].Row["OperateIndex"].ToString() == "1")
 				{
@@ -1074,7 +1074,7 @@ namespace IssueTradeView.IssueOperateControl
 					DataView dv = dgvDeliveryQuery.DataSource as DataView;
 					// Saved in a field because the async reply in IssueGetSelectnumInfo needs the
 					// row. A later double-click before the reply arrives replaces it.
-					dataRow = dv.Table.Rows[e.RowIndex];
+					dataRow = dv[e.RowIndex].Row;
 					string deliveryID = dgvDeliveryQuery.Rows[e.RowIndex].Cells["DeliveryApplyID"].Value.ToString();
 					IssueGetSelectnum(deliveryID);
 				}
