@@ -476,6 +476,11 @@ namespace IssueTradeView.IssueOperateControl
                 OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox.Show("受让方代码不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error,Library.ResourceFields.IconLabel);
                 return false;
             }
+            if (UtilCommon.ConvertType.StrToLong(tbTransferCount.Text) <= 0)
+            {
+                OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox.Show("过户件数必须大于0", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error,Library.ResourceFields.IconLabel);
+                return false;
+            }
             // A count equal to the limit is accepted. Only a larger count is rejected.
             if (UtilCommon.ConvertType.StrToLong(tbTransferCount.Text) > maxNum)
             {
