@@ -206,8 +206,7 @@ namespace IssueTradeView.IssueOperateControl
                 if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == this.dgvTrustplan.Columns.Count - 1)
                 {
                     DataView dv = this.dgvTrustplan.DataSource as DataView;
-                    DataTable dt = dv.Table;
-                    DataRow theRow = dt.Rows[e.RowIndex];
+                    DataRow theRow = dv[e.RowIndex].Row;
 
                     IssueTrustplanPromises issueTrustplanPromises = new IssueTrustplanPromises();
                     // The application form opens only after the terms dialog returns OK; any other
