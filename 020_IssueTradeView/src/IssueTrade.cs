@@ -1037,8 +1037,8 @@ namespace IssueTradeView
         {
             IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO.SystemStatusQueryResponseVO response = o as IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO.SystemStatusQueryResponseVO;
             UtilSendMessage.SendMessage.MessageInfoVO messageVO = new MessageInfoVO();
-            // With no response, only "false" is sent on message 1030.
-            if (response == null)
+            // With no response or result, only "false" is sent on message 1030.
+            if (response == null || response.Result == null)
             {
                 messageVO.SendFormName = UtilSendMessage.Enum.EFormName.IssueTrade;
                 messageVO.FormName = UtilSendMessage.Enum.EFormName.Main;
