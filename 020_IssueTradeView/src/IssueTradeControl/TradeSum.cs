@@ -298,8 +298,8 @@ namespace IssueTradeView.IssueTradeControl
 
                     for (int i = 0; i < dataView.Count; i++)
                     {
-                        totalBuyQty += UtilCommon.ConvertType.StrToShort(dataView[i].Row["BuyQty"].ToString());
-                        totalSellQty += UtilCommon.ConvertType.StrToShort(dataView[i].Row["SellQty"].ToString());
+                        totalBuyQty += UtilCommon.ConvertType.StrToLong(dataView[i].Row["BuyQty"].ToString());
+                        totalSellQty += UtilCommon.ConvertType.StrToLong(dataView[i].Row["SellQty"].ToString());
                     }
 
                     string templateRes = IssueService.IssueMemoryData.GetInstance().IssueResourceManager.GetString("TotalNum");
