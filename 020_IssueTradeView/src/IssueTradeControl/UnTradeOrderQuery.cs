@@ -178,21 +178,21 @@ namespace IssueTradeView.IssueTradeControl
         internal override void FillData(object o)
         {
             List<OrderResultCollectionVO> orderInfoList = ((List<OrderResultCollectionVO>)o);
-            String strFilter = string.Empty;
+            String strFilter = "1=1";
 
             if (cboCommodityID.SelectedIndex > 0)
             {
-                strFilter = strFilter + "and CommodityID='" + cboCommodityID.Text.ToString().Replace("'", "''") + "'";
+                strFilter = strFilter + " and CommodityID='" + cboCommodityID.Text.ToString().Replace("'", "''") + "'";
             }
 
             if (cboCommodityName.SelectedIndex > 0)
             {
-                strFilter = strFilter + "and CommodityName='" + cboCommodityName.Text.ToString().Replace("'", "''") + "'";
+                strFilter = strFilter + " and CommodityName='" + cboCommodityName.Text.ToString().Replace("'", "''") + "'";
             }
 
             if (cboBuySell.SelectedIndex > 0)
             {
-                strFilter = strFilter + "and BuySellText='" + cboBuySell.Text.ToString().Replace("'", "''") + "'";
+                strFilter = strFilter + " and BuySellText='" + cboBuySell.Text.ToString().Replace("'", "''") + "'";
             }
 
             // Kept in the dataSet field so the filter combos can re-filter without a new query.
@@ -207,9 +207,9 @@ namespace IssueTradeView.IssueTradeControl
                     != null)
                 {
                     AddTotalRows(dateTable.DefaultView);
+                    //排序完成后将数据绑定的表上
+                    dgvUntrade.DataSource = dateTable.DefaultView;
                 }
-                //排序完成后将数据绑定的表上
-                dgvUntrade.DataSource = dateTable.DefaultView;
 
                 SetCheckBoxState();
             }
