@@ -725,6 +725,7 @@ namespace OwnDrawControl.Zenvovel.Control.QuoteCard
                 if (currentSelected != value)
                 {
                     currentSelected = value;
+                    ChangeBackImage(value);
                 }
             }
         }
