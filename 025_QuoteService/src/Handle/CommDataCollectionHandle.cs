@@ -67,13 +67,13 @@ namespace QuoteService.Handle
                 throw new ArgumentNullException();
             }
             //如果不存在
-            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID))
+            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
             {
                 // Null means that no data has been stored for the user. It is not an error.
                 return null;
             }
             //将指定的key对应的VO取出
-            UserDataVO userData = (UserDataVO)QuoteMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO userData = (UserDataVO)QuoteMemoryData.GetInstance().HtUserDataInfo[userID];
             object retObject = null;
             //如果指定的key存在
             if (userData.HtDataInfo.ContainsKey(EUserDataName.CommodityData))
