@@ -73,13 +73,13 @@ namespace QuoteService.Handle
             {
                 throw new ArgumentNullException("");
             }
-            // The table lookup goes by the current user ID. It returns null when that user has
+            // The table lookup goes by the given user ID. It returns null when that user has
             // never stored any data.
-            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID))
+            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
             {
                 return null;
             }
-            UserDataVO vo = (UserDataVO)QuoteMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+            UserDataVO vo = (UserDataVO)QuoteMemoryData.GetInstance().HtUserDataInfo[userID];
             object value = null;
             // The user may exist with other data kinds but no commodity list; the result then
             // stays null.
