@@ -70,14 +70,14 @@ namespace QuoteService.Handle
                 throw new ArgumentNullException("");
             }
 
-            // The cache lookup uses CommonMemoryData's CurUserID.
-            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(CommonMemoryData.GetInstance().CurUserID))
+            // The cache lookup uses the given userID.
+            if (!QuoteMemoryData.GetInstance().HtUserDataInfo.ContainsKey(userID))
             {
                 // Returns null when nothing has been cached for this user yet.
                 return null;
             }
             QuoteService.VO.UserDataVO userData = (QuoteService.VO.UserDataVO)
-                QuoteMemoryData.GetInstance().HtUserDataInfo[CommonMemoryData.GetInstance().CurUserID];
+                QuoteMemoryData.GetInstance().HtUserDataInfo[userID];
             object commDataMember = null;
             if (userData.HtDataInfo.ContainsKey(QuoteService.Enum.EUserDataName.CommDataMember))
             {
