@@ -23,6 +23,8 @@ namespace QuoteService.Service
     /// <summary> 当日委托指令浏览查询服务 </summary>
     public class AllOrderQueryService
     {
+        private static readonly object orderListLock = new object();
+
         /// <summary> 委托指令浏览查询服务（同步） </summary>
         /// <returns></returns>
         public List<OrderInfoCollectionVO> QueryAllOrderSync()
@@ -283,15 +285,18 @@ namespace QuoteService.Service
         }
 
         /// <summary>
-        /// Returns the cached list itself, not a copy, so callers share it with later merges
-        /// running on other threads.
+        /// Returns a copy of the cached list, taken under the lock, so callers do not share it
+        /// with later merges running on other threads.
         /// </summary>
         private List<OrderInfoCollectionVO> GetOrderInfo(UserDataVO userData)
         {
             List<OrderInfoCollectionVO> retOrderInfoList = new List<OrderInfoCollectionVO>();
+            lock (orderListLock)
+            {
             if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
-                retOrderInfoList = (List<OrderInfoCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()];
+                retOrderInfoList = new List<OrderInfoCollectionVO>((List<OrderInfoCollectionVO>)userData.HtDataInfo[EUserDataName.OrderData.ToString()]);
+            }
             }
 
             return retOrderInfoList;
@@ -303,6 +308,8 @@ namespace QuoteService.Service
         /// </summary>
         private List<OrderInfoCollectionVO> HandleAllOrderInfo(UserDataVO userData, UserInfoVO userInfo, List<OrderInfoCollectionVO> repOrderInfoList)
         {
+            lock (orderListLock)
+            {
             List<OrderInfoCollectionVO> orderList = new List<OrderInfoCollectionVO>();
             if (userData.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
@@ -364,6 +371,7 @@ namespace QuoteService.Service
                 userData.IsWriteFileOrder = true;
             }
             return orderList;
+            }
         }
 
         /// <summary> 写时间文件 </summary>
