@@ -75,6 +75,7 @@ namespace QuoteService.Service
                 // Raised on a pool thread outside the try block, so it is not caught here.
                 throw new Exception("行情信息异步查询出错,参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
@@ -88,18 +89,31 @@ namespace QuoteService.Service
                     {
                         CommDataCollectionVO commDataVO = commDataRespVOList[i];
                         // A duplicate or null CommodityID makes Add throw; the catch then logs it
-                        // and neither the handler nor the callback runs.
+                        // and the callback receives an empty list instead.
                         commDataDic.Add(commDataVO.CommodityID, commDataVO);
                     }
                     // Quotes are stored in the shared collection before the callback sees the
                     // list.
                     Handle.CommDataCollectionHandle.CommDataCollectionAdd(commDataDic);
                 }
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(commDataRespVOList);
             }
             catch (Exception ex)
             {
                 QuoteMemoryData.GetInstance().QuoteLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedStateVO = o as WaitCallStateVO;
+                if (!callbackInvoked && failedStateVO != null && failedStateVO.CallBack != null)
+                {
+                    try
+                    {
+                        failedStateVO.CallBack(new List<CommDataCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        QuoteMemoryData.GetInstance().QuoteLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
         #endregion
