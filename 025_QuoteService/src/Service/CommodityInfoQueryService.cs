@@ -75,6 +75,7 @@ namespace QuoteService.Service
             {
                 throw new Exception("商品信息异步查询出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
@@ -89,8 +90,8 @@ namespace QuoteService.Service
                     for (int i = 0; i < repCommodityInfoList.Count; i++)
                     {
                         CommodityCollectionVO commodityCollectionVO = repCommodityInfoList[i];
-                        // Dictionary.Add throws on a repeated CommodityID, which skips both the
-                        // cache update and the callback and only logs the error.
+                        // Dictionary.Add throws on a repeated CommodityID, which skips the
+                        // cache update; the error is logged and the callback gets an empty list.
                         commodityList.Add(commodityCollectionVO.CommodityID, commodityCollectionVO);
                     }
                     CommodityCollectionHandle.CommodityCollectionAdd(commodityList);
@@ -99,11 +100,24 @@ namespace QuoteService.Service
 
                 // Invoked with an empty list when the reply was missing or failed, so the callback
                 // must treat empty as a possible error.
+                callbackInvoked = true;
                 waitCallState.CallBack.Invoke(repCommodityInfoList);
             }
             catch (Exception ex)
             {
                 QuoteMemoryData.GetInstance().QuoteLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    try
+                    {
+                        failedState.CallBack.Invoke(new List<CommodityCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        QuoteMemoryData.GetInstance().QuoteLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
