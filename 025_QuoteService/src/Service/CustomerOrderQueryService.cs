@@ -88,9 +88,10 @@ namespace QuoteService.Service
                     for (int i = 0; i < customerOrderRespVOList.Count;i++)
                     {
                         CustomerOrderCollectionVO customerOrderVO = customerOrderRespVOList[i];
-                        // Dictionary.Add throws on a duplicate or null CommodityID; the catch
-                        // below then logs the error and neither the handler nor the callback runs.
-                        customerOrderDic.Add(customerOrderVO.CommodityID, customerOrderVO);
+                        // A later order with the same CommodityID replaces the earlier one; a null
+                        // CommodityID throws, and the catch below then logs the error and neither
+                        // the handler nor the callback runs.
+                        customerOrderDic[customerOrderVO.CommodityID] = customerOrderVO;
                     }
                     // The shared collection is updated before the callback, so the callback can
                     // read the new data.
