@@ -86,6 +86,7 @@ namespace QuoteService.Service
                 // a non-null state.
                 throw new ArgumentException("异步设置持仓单止损止盈价出错，参数为空");
             }
+            bool callBackInvoked = false;
             try
             {
                 WaitCallStateVO setLossProfitState                  = (WaitCallStateVO)o;
@@ -95,12 +96,25 @@ namespace QuoteService.Service
                 SetLossProfitResponseVO setLossProfitResponseVO     = SetLossProfit(setLossProfitConditionVO);
 
                 // 调用回调函数
+                callBackInvoked = true;
                 setLossProfitState.CallBack(setLossProfitResponseVO);
             }
             catch (Exception ex)
             {
                 // 记录日志信息
                 QuoteMemoryData.GetInstance().QuoteLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!callBackInvoked && null != failedState && null != failedState.CallBack)
+                {
+                    try
+                    {
+                        failedState.CallBack(new SetLossProfitResponseVO());
+                    }
+                    catch (Exception callBackEx)
+                    {
+                        QuoteMemoryData.GetInstance().QuoteLogger.Error(callBackEx.Message.ToString());
+                    }
+                }
             }
         }
 
