@@ -74,10 +74,11 @@ namespace QuoteService.Service
                 throw new ArgumentException("系统状态异步查询出错，参数为空");
             }
 
+            WaitCallStateVO SysStatusState          = (WaitCallStateVO)o;
+            SysStatusQueryResultVO SysStatusQueryResultVO = null;
             try
             {
-                WaitCallStateVO SysStatusState          = (WaitCallStateVO)o;
-                SysStatusQueryResultVO SysStatusQueryResultVO = QuerySysStatusInfo();
+                SysStatusQueryResultVO = QuerySysStatusInfo();
                 
                 // 调用业务处理类回调函数
                 SysStatusState.CallBack(SysStatusQueryResultVO);
@@ -86,6 +87,17 @@ namespace QuoteService.Service
             {
                 // 记录日志信息
                 QuoteMemoryData.GetInstance().QuoteLogger.Error(ex.Message.ToString());
+                if (null == SysStatusQueryResultVO)
+                {
+                    try
+                    {
+                        SysStatusState.CallBack(new SysStatusQueryResultVO());
+                    }
+                    catch (Exception callBackEx)
+                    {
+                        QuoteMemoryData.GetInstance().QuoteLogger.Error(callBackEx.Message.ToString());
+                    }
+                }
             }
         }
 
