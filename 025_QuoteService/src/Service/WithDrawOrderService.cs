@@ -82,15 +82,28 @@ namespace QuoteService.Service
                 throw new ArgumentException("异步撤销委托单（撤限价单）出错，参数为空");
             }
 
+            WaitCallStateVO waitCallState = null;
+            WithDrawOrderResponseVO withDrawOrderResVO = null;
             try
             {
-                WaitCallStateVO waitCallState = (WaitCallStateVO)o;
+                waitCallState = (WaitCallStateVO)o;
                 WithDrawOrderConditionVO withDrawOrderCondition = (WithDrawOrderConditionVO)waitCallState.RequestCondition;
 
-                WithDrawOrderResponseVO withDrawOrderResVO = WithDrawOrder(withDrawOrderCondition);
-                // An exception thrown by the caller's callback is caught below and only logged,
-                // and on any failure the callback is never invoked.
-                waitCallState.CallBack.Invoke(withDrawOrderResVO);
+                withDrawOrderResVO = WithDrawOrder(withDrawOrderCondition);
+            }
+            catch (Exception ex)
+            {
+                QuoteMemoryData.GetInstance().QuoteLogger.Error(ex.Message.ToString());
+            }
+
+            try
+            {
+                // An exception thrown by the caller's callback is caught below and only logged;
+                // on a failed request the callback receives a null response.
+                if (waitCallState != null && waitCallState.CallBack != null)
+                {
+                    waitCallState.CallBack.Invoke(withDrawOrderResVO);
+                }
             }
             catch (Exception ex)
             {
