@@ -77,10 +77,19 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 WithdrawLossProfitConditionVO withdrawLossProfitReqVO = (WithdrawLossProfitConditionVO)waitCallState.RequestCondition;
-                WithdrawLossProfitResponseVO repVo = WithdrawLossProfit(withdrawLossProfitReqVO);
+                WithdrawLossProfitResponseVO repVo;
+                try
+                {
+                    repVo = WithdrawLossProfit(withdrawLossProfitReqVO);
+                }
+                catch (Exception innerEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(innerEx.Message.ToString());
+                    repVo = new WithdrawLossProfitResponseVO();
+                }
 
-                // Invoked with null when no reply arrived and not at all when an exception was
-                // thrown.
+                // Invoked with null when no reply arrived and with a new empty response when an
+                // exception was thrown.
                 waitCallState.CallBack.Invoke(repVo);
             }
             catch (Exception ex)
