@@ -1758,9 +1758,9 @@ namespace QuoteTradeView.DialogForm
             {
 
                 MessageBox.Show("文件读取出错，请检查文件是否符合要求");
-                // The exception is rethrown after the message. btnSounds_Click has no try/catch,
-                // so the exception leaves the click handler.
-                throw;
+                // After the message the file is reported as not valid, so btnSounds_Click keeps
+                // the previous path.
+                return false;
             }
         }
 
