@@ -326,9 +326,9 @@ namespace QuoteTradeView.DialogForm
             // the argument either way.
             BindTextBoxHQ(null);
             BindOrderConfirm();
-            // The handler is removed again in Cancel and Esc. Success paths close the form without
-            // removing it, so the main form keeps a reference after closing.
+            // The handler is removed again in Cancel and Esc, and on every close of the form.
             mainForm.HQRefreshEvent += new MainForm.HQRefreshCallBack(BindTextBoxHQ);
+            this.FormClosed += delegate { mainForm.HQRefreshEvent -= new MainForm.HQRefreshCallBack(this.BindTextBoxHQ); };
         }
         /// <summary>
         /// 功能：控件设置值
@@ -1491,6 +1491,14 @@ namespace QuoteTradeView.DialogForm
             catch(Exception ex)
             {
                 QuoteService.QuoteMemoryData.GetInstance().QuoteLogger.Error("市价下单出错，错误原因："+ex.Message);
+                try
+                {
+                    this.BeginInvoke(new MethodInvoker(delegate { SetSubmitControls(false); ActiveSubmitMask(false); }));
+                }
+                catch (Exception ex2)
+                {
+                    QuoteService.QuoteMemoryData.GetInstance().QuoteLogger.Error("市价下单出错，错误原因：" + ex2.Message);
+                }
             }
         }
         private void OrderSMessage(QuoteProtocol.Zenvovel.VO.QuoteResponseVO.OrderSResponseVO response, QuoteProtocol.Zenvovel.VO.QuoteResponseVO.OrderSResponseVO responseFSJC)
