@@ -100,8 +100,14 @@ namespace QuoteTradeView.DialogForm
 
             this.mainForm = _mainForm;
             this.mainForm.HQRefreshEvent += new MainForm.HQRefreshCallBack(BindTextBoxHQ);
+            this.FormClosed += new FormClosedEventHandler(OpenOrder_FormClosed);
 
             this.ReloadEspecialMember();
+        }
+
+        private void OpenOrder_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.mainForm.HQRefreshEvent -= new MainForm.HQRefreshCallBack(BindTextBoxHQ);
         }
 
         public bool PreFilterMessage(ref Message m)
@@ -549,13 +555,13 @@ namespace QuoteTradeView.DialogForm
         #region 绑定行情
         private void BindTextBoxHQ(object o)
         {
+            // Reentrancy guard. The quote refresh is driven by the main form's global callback
+            // and by several local events. A refresh already in progress, or one suspended
+            // during submission, makes further calls return at once.
+            if (!refreshGNFlag) return;
+
             try
             {
-                // Reentrancy guard. The quote refresh is driven by the main form's global callback
-                // and by several local events. A refresh already in progress, or one suspended
-                // during submission, makes further calls return at once.
-                if (!refreshGNFlag) return;
-
                 refreshGNFlag = false;
                 // The direction and commodity are read once at the start, so a single refresh uses
                 // one consistent pair even if the user changes them mid-refresh.
