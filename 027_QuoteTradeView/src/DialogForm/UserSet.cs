@@ -659,7 +659,7 @@ namespace QuoteTradeView.DialogForm
                     {
                         lst.SelectedIndex = lst.SelectedIndex + 1;
                     }
-                    else
+                    else if (lst.Items.Count > 0)
                     {
                         lst.SelectedIndex = 0;
                     }
