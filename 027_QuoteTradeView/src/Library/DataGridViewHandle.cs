@@ -257,6 +257,8 @@ namespace QuoteTradeView.Library
                 DataGridViewColumn dgvColumn;
                 foreach (KeyValuePair<string, ColItemInfoVO> kvp in dictCoItemInfo)
                 {
+                    try
+                    {
                     ColItemInfoVO info = kvp.Value;
 
                     //图片列
@@ -310,6 +312,11 @@ namespace QuoteTradeView.Library
                         //与DataGridView 绑定的 DataTable 列的字段名               
 
                     dgv.Columns.Add(dgvColumn);
+                    }
+                    catch (Exception)
+                    {
+                        // A bad entry is skipped so the remaining columns are still added.
+                    }
                 }
 
             }
