@@ -137,6 +137,11 @@ namespace QuoteTradeView
                     labCurRealFundValue.ForeColor = SysColors.DownColor;
                 }
 
+                if (firmFundsList.Count == 0)
+                {
+                    return;
+                }
+
                 //初始资金
                 double _firmInitCapital = _firmInfoQueryResultVO.InitCapital;
                 //转帐金额
