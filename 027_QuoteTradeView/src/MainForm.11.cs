@@ -526,9 +526,11 @@ namespace QuoteTradeView
                         }
 
                     break;
+                default:
+                    return base.ProcessCmdKey(ref msg, keyData);
             }
-            // Every key, not just F2 to F10, is reported as handled, so none of them reach the
-            // focused control or its normal processing.
+            // F2 to F10 are reported as handled, so they do not reach the focused control; other
+            // keys go through normal processing.
             return true;
         }
 
