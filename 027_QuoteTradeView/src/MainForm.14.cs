@@ -46,16 +46,16 @@ namespace QuoteTradeView
         {
             // The body runs as a callback taking an object argument. updateMemberFundPriceflag
             // skips a call that arrives while an earlier one is still running. The finally block
-            // always clears the flag, so every exit path, including the early returns and
-            // exceptions, leaves it false for the next call.
+            // always clears the flag, so every exit path after the flag is set, including the
+            // early returns and exceptions, leaves it false for the next call.
+            // If the flag is already set, another pass is still in progress. This call does
+            // nothing rather than waiting for it.
+            if (updateMemberFundPriceflag)
+            {
+                return;
+            }
             try
             {
-                // If the flag is already set, another pass is still in progress. This call does
-                // nothing rather than waiting for it.
-                if (updateMemberFundPriceflag)
-                {
-                    return;
-                }
                 updateMemberFundPriceflag = true;
                 DataTable holdDetailTableTemp = null;
                 // With no hold-detail data set there is nothing to sum. The flag is cleared here
@@ -709,8 +709,9 @@ namespace QuoteTradeView
                     alertNewTable.Columns.Add(conDc);
                 }
                 #region 整理预警信息集合
-                // Deleting an expired alert uses index k of the table loaded before the loop. The
-                // in-memory alertTable is not changed.
+                // Deleting an expired alert uses index k of the table loaded before the loop, less
+                // the rows already deleted. The in-memory alertTable is not changed.
+                int deletedCount = 0;
                 for (int k = 0; k < alertTableCounts; k++)
                 {
                     //删除不是本交易日合约的预警信息
@@ -723,7 +724,10 @@ namespace QuoteTradeView
                         }
                         if (!commodityCollection.ContainsKey(alertTable.Rows[k]["AlertOption"].ToString()))
                         {
-                            alertView.DeleteXmlRowByIndex(k);
+                            if (alertView.DeleteXmlRowByIndex(k - deletedCount))
+                            {
+                                deletedCount++;
+                            }
                             continue;
                         }
                     }
