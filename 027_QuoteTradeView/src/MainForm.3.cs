@@ -783,7 +783,7 @@ namespace QuoteTradeView
                 dt.Columns.Add(new DataColumn("ProjectValR"));
                 ds.Tables.Add(dt);
                 // Items are paired two per row. When the count is odd the last item has no
-                // partner, and the loop breaks before adding that row, so the item is left out.
+                // partner, so its row is added with the right-hand columns left empty.
                 for (int i = 0; i < firmInfoItemList.Count; i = i + 2)
                 {
                     DataRow dr = dt.NewRow();
@@ -796,6 +796,7 @@ namespace QuoteTradeView
                     }
                     else
                     {
+                        dt.Rows.Add(dr);
                         break;
                     }
 
