@@ -20,6 +20,10 @@ namespace QuoteTradeView
     {
         #region 变量
         /// <summary>
+        /// 每条预警（按AlertID）的已触发次数
+        /// </summary>
+        private Dictionary<string, int> alertCounts = new Dictionary<string, int>();
+        /// <summary>
         /// Turns a stored alert code into display text for the column named by colint. Unknown
         /// column names return "".
         /// </summary>
@@ -528,6 +532,7 @@ namespace QuoteTradeView
                 // hold plain numbers within short range.
                 string timeInterval = resourcestring[ConvertType.StrToShort(alertCurrentRow["LimitPeriod"].ToString())].ToString();
                 String triggedTime = alertCurrentRow["TriggedTime"].ToString();//最近的一次触发时间
+                alertCount = alertCounts.ContainsKey(alertCurrentRow["AlertID"].ToString()) ? alertCounts[alertCurrentRow["AlertID"].ToString()] : 0;
 
                 // An empty TriggedTime means the alert never fired, so it fires now whatever
                 // RepeatCount says and counts as one.
@@ -542,13 +547,11 @@ namespace QuoteTradeView
                     // The repeat window ends at the last trigger plus the interval in seconds.
                     DateTime currentValue = Convert.ToDateTime(triggedTime);
                     currentValue = currentValue.AddSeconds(ConvertType.StrToShort(timeInterval));
-                    // Only the time of day is kept, and Substring(0, 8) drops any fractional
-                    // seconds. Example: a last trigger of 10:00:00 with a 60-second interval gives
-                    // 10:01:00. At 10:00:30 the repeat limit applies; from 10:01:00 the count
-                    // restarts. An end pushed past midnight wraps: 23:59:30 plus 60 gives
-                    // 00:00:30.
-                    String endTime = currentValue.TimeOfDay.ToString().Substring(0, 8); //最近的一次触发时间加上预警时间间隔后的时间
-                    if (DateTime.Compare(Convert.ToDateTime(serverTime), Convert.ToDateTime(endTime)) >= 0)//当前时间大于条件时间间隔的最后时间，重置预警次数，并触发预警
+                    // The full date and time of the window end is compared with the current
+                    // server date and time. Example: a last trigger of 10:00:00 with a 60-second
+                    // interval gives 10:01:00. At 10:00:30 the repeat limit applies; from 10:01:00
+                    // the count restarts. An end pushed past midnight falls on the next day.
+                    if (DateTime.Compare(Convert.ToDateTime(dateTime), currentValue) >= 0)//当前时间大于条件时间间隔的最后时间，重置预警次数，并触发预警
                     {
                         // The window has passed, so the count restarts at one for this trigger.
                         alertCount = 0;
@@ -558,9 +561,9 @@ namespace QuoteTradeView
                     }
                     else//否则判断预警次数是否达到上限，达到上限则取消触发，否则触发，预警次数加一
                     {
-                        // alertCount is one field shared by every alert row, not a per-alert
-                        // counter. RepeatCount is read here as the limit itself, not as a resource
-                        // index.
+                        // alertCount holds the count of the current alert row, loaded from and
+                        // stored to alertCounts by AlertID. RepeatCount is read here as the limit
+                        // itself, not as a resource index.
                         if (alertCount < ConvertType.StrToShort(repeateCounts))
                         {
                             alertCount++;
@@ -569,6 +572,7 @@ namespace QuoteTradeView
                         }
                     }
                 }
+                alertCounts[alertCurrentRow["AlertID"].ToString()] = alertCount;
             }
             catch (Exception e)
             {
