@@ -676,6 +676,8 @@ namespace QuoteTradeView.MyControl
         {
             try
             {
+                Image oldState = imgState;
+                Image oldImage = this.picUpDown.Image;
                 if (iStyle == EDrawImageState.DrawIS1)
                 {
                     imgState = new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/Hight.png");
@@ -688,7 +690,16 @@ namespace QuoteTradeView.MyControl
                 {
                     imgState = new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/spjt.png");
                 }
-                this.picUpDown.Image = ControlLayout.ResizeImage(imgState);
+                Image newImage = ControlLayout.ResizeImage(imgState);
+                this.picUpDown.Image = newImage;
+                if (oldImage != null && oldImage != newImage && oldImage != imgState)
+                {
+                    oldImage.Dispose();
+                }
+                if (oldState != null && oldState != oldImage && oldState != newImage && oldState != imgState)
+                {
+                    oldState.Dispose();
+                }
             }
             catch (Exception ex)
             {
