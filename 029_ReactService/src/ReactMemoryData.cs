@@ -323,7 +323,7 @@ namespace ReactService
             try
             {
                 // Any exception, including a null resource manager, returns the key itself.
-                return quoteResourceManager.GetString(str);
+                return quoteResourceManager.GetString(str) ?? str;
             }
             catch (Exception)
             {
