@@ -22,6 +22,8 @@ namespace ReactService.Service
     /// </summary>
     public class AllOrderQueryService
     {
+        private static readonly object orderQueryLock = new object();
+
         #region 当日委托浏览
 
         /// <summary>
@@ -110,6 +112,8 @@ namespace ReactService.Service
                 throw new Exception(string.Format("当日委托指令浏览查询出错，内存中没有用户数据"));
             }
 
+            lock (orderQueryLock)
+            {
             List<OrderInfoCollectionVO> orderBufferList = new List<OrderInfoCollectionVO>();
 
             // On the first query after login, the cached file for this trade day and user is
@@ -167,6 +171,7 @@ namespace ReactService.Service
             retValue = GetOrderInfo(userData);
 
             return retValue;
+            }
             #endregion
         }
 
@@ -234,6 +239,8 @@ namespace ReactService.Service
                 throw new Exception(string.Format("当日委托指令浏览查询出错，内存中没有用户数据"));
             }
 
+            lock (orderQueryLock)
+            {
             List<OrderInfoCollectionVO> orderBufferList = new List<OrderInfoCollectionVO>();
 
             if (userData.IsFirstCheckUserOrder)
@@ -289,6 +296,7 @@ namespace ReactService.Service
             retValue = GetOrderInfo(userData);
 
             return retValue;
+            }
             #endregion
         }
 
