@@ -70,9 +70,18 @@ namespace ReactService.Service
             try
             {
                 WaitCallStateVO callState = (WaitCallStateVO)o;
-                List<DeliveryApplyCollectionVO> deliveryList = QueryDeliveryApplyInfo();
-                // If the query throws, the error is only logged and the callback is never invoked,
-                // so the caller waits without a result.
+                List<DeliveryApplyCollectionVO> deliveryList;
+                try
+                {
+                    deliveryList = QueryDeliveryApplyInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    ReactMemoryData.GetInstance().ReactLogger.Error(queryEx.Message.ToString());
+                    deliveryList = new List<DeliveryApplyCollectionVO>();
+                }
+                // If the query throws, the error is logged and the callback receives an empty list,
+                // as the synchronous query returns.
                 callState.CallBack(deliveryList);
             }
             catch (Exception ex)
