@@ -94,19 +94,34 @@ namespace ReactService.Service
                 throw new ArgumentException("异步交收申请出错，参数为空");
             }
 
+            WaitCallStateVO state = null;
+            bool applied = false;
             try
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
+                state = (WaitCallStateVO)o;
                 DeliveryApplyConditionVO deliveryApplyConditionVO = (DeliveryApplyConditionVO)state.RequestCondition;
 
                 DeliveryApplyResponseVO vo = this.DeliveryApply(deliveryApplyConditionVO);
+                applied = true;
                 // This sits inside the try, so callback exceptions are logged and swallowed. If
-                // the apply throws, no callback happens.
+                // the apply throws, the callback gets null.
                 state.CallBack(vo);
             }
             catch (Exception e)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error(e.Message.ToString());
+
+                if (!applied && state != null)
+                {
+                    try
+                    {
+                        state.CallBack(null);
+                    }
+                    catch (Exception ex)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                    }
+                }
             }
         }
 
