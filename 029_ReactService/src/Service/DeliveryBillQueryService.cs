@@ -74,19 +74,33 @@ namespace ReactService.Service
             {
                 throw new Exception("仓单异步查询出错,参数为空");
             }
+            WaitCallStateVO callState = null;
+            bool callbackInvoked = false;
             try
             {
-                WaitCallStateVO callState = (WaitCallStateVO)o;
+                callState = (WaitCallStateVO)o;
                 // The cast relies on QueryDeliveryBillByAsync having stored a
                 // DeliveryBillQueryConditionVO here.
                 VO.DeliveryBillQueryConditionVO deliveryBillQueryCondition = (VO.DeliveryBillQueryConditionVO)callState.RequestCondition;
                 List<DeliveryBillCollectionVO> deliveryBillList = QueryDeliveryBillInfo(deliveryBillQueryCondition);
-                // If the query throws, the callback is never invoked.
+                // If the query throws, the callback receives an empty list.
+                callbackInvoked = true;
                 callState.CallBack(deliveryBillList);
             }
             catch (Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                if (callState != null && callState.CallBack != null && !callbackInvoked)
+                {
+                    try
+                    {
+                        callState.CallBack(new List<DeliveryBillCollectionVO>());
+                    }
+                    catch (Exception cbEx)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
