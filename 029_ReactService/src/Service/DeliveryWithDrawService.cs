@@ -90,19 +90,34 @@ namespace ReactService.Service
                 throw new System.ArgumentException("异步撤销交收出错，参数为空");
             }
 
+            WaitCallStateVO waitCallStateVO = null;
+            bool callBackDone = false;
             try
             {
-                WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
+                waitCallStateVO = (WaitCallStateVO)o;
                 DeliveryWithDrawConditionVO deliveryWithDrawConditionVO = (DeliveryWithDrawConditionVO)waitCallStateVO.RequestCondition;
 
-                // The callback runs on a pool thread and is never invoked if this call throws.
+                // The callback runs on a pool thread; if this call throws it receives an empty response.
                 DeliveryWithDrawResponseVO deliveryWithDrawResVO = this.DeliveryWithDraw(deliveryWithDrawConditionVO);
                 //UI回调
+                callBackDone = true;
                 waitCallStateVO.CallBack(deliveryWithDrawResVO);
             }
             catch (System.Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                if (!callBackDone && null != waitCallStateVO && null != waitCallStateVO.CallBack)
+                {
+                    //UI回调，返回空的响应包
+                    try
+                    {
+                        waitCallStateVO.CallBack(new DeliveryWithDrawResponseVO());
+                    }
+                    catch (System.Exception cbEx)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
