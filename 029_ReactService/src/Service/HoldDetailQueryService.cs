@@ -18,6 +18,7 @@ namespace ReactService.Service
     /// </summary>
     public class HoldDetailQueryService
     {
+        private static readonly object holdDetailLock = new object();
         /// <summary>
         /// 持仓明细同步查询
         /// </summary>
@@ -233,61 +234,69 @@ namespace ReactService.Service
         /// </summary>
         private void SetHoldDetailInfo(VO.UserDataVO userData, List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO> repHoldDetailInfoList)
         {
-            List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO> HoldDetailList = new List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>();
+            lock (holdDetailLock)
+            {
+                List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO> HoldDetailList = new List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>();
 
-            // The key is the enum's string name, while the commodity and counterparty handles use
-            // the enum value itself, so the two kinds of key never match.
-            if (userData.HtDataInfo.ContainsKey(Enum.EUserDataName.HoldDetailData.ToString()))
-            {
-                HoldDetailList = (List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>)userData.HtDataInfo[Enum.EUserDataName.HoldDetailData.ToString()];
-            }
-            else
-            {
-                // The new empty list is stored first and then filled in place, so later reads see
-                // the merged rows.
-                userData.HtDataInfo.Add(Enum.EUserDataName.HoldDetailData.ToString(), HoldDetailList);
-            }
-
-            if ((HoldDetailList != null) && (repHoldDetailInfoList != null))
-            {
-                /** 按持仓号更新持仓明细的内容 */
-                for (int i = 0; i < repHoldDetailInfoList.Count; i++)
+                // The key is the enum's string name, while the commodity and counterparty handles use
+                // the enum value itself, so the two kinds of key never match.
+                if (userData.HtDataInfo.ContainsKey(Enum.EUserDataName.HoldDetailData.ToString()))
                 {
-                    bool exists = false;
-                    // Linear search per incoming row, so the merge costs about incoming × cached
-                    // comparisons.
-                    for (int j = 0; j < HoldDetailList.Count; j++)
+                    List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO> cachedList = (List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>)userData.HtDataInfo[Enum.EUserDataName.HoldDetailData.ToString()];
+                    HoldDetailList = (cachedList == null) ? null : new List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>(cachedList);
+                }
+                else
+                {
+                    // The new empty list is stored first and then filled in place, so later reads see
+                    // the merged rows.
+                    userData.HtDataInfo.Add(Enum.EUserDataName.HoldDetailData.ToString(), HoldDetailList);
+                }
+
+                if ((HoldDetailList != null) && (repHoldDetailInfoList != null))
+                {
+                    /** 按持仓号更新持仓明细的内容 */
+                    for (int i = 0; i < repHoldDetailInfoList.Count; i++)
                     {
-                        /* 如果内存中存在持仓号时按持仓号更新整行的内容 */
-                        if (repHoldDetailInfoList[i].HoldNO == HoldDetailList[j].HoldNO)
+                        bool exists = false;
+                        // Linear search per incoming row, so the merge costs about incoming × cached
+                        // comparisons.
+                        for (int j = 0; j < HoldDetailList.Count; j++)
                         {
-                            // Replacing the whole row means fields left out of the reply are not
-                            // kept from the old row.
-                            HoldDetailList[j] = repHoldDetailInfoList[i];
-                            exists = true;
-                            break;
+                            /* 如果内存中存在持仓号时按持仓号更新整行的内容 */
+                            if (repHoldDetailInfoList[i].HoldNO == HoldDetailList[j].HoldNO)
+                            {
+                                // Replacing the whole row means fields left out of the reply are not
+                                // kept from the old row.
+                                HoldDetailList[j] = repHoldDetailInfoList[i];
+                                exists = true;
+                                break;
+                            }
+                        }
+                        /* 如果不存在，则将此记录增加到持仓列表中 */
+                        if (!exists)
+                        {
+                            HoldDetailList.Add(repHoldDetailInfoList[i]);
                         }
                     }
-                    /* 如果不存在，则将此记录增加到持仓列表中 */
-                    if (!exists)
-                    {
-                        HoldDetailList.Add(repHoldDetailInfoList[i]);
-                    }
+                    userData.HtDataInfo[Enum.EUserDataName.HoldDetailData.ToString()] = HoldDetailList;
                 }
             }
         }
 
         /// <summary>
-        /// Returns the cached list itself, not a copy, so changes by the caller or by a later merge
-        /// show through; returns an empty new list if nothing is cached.
+        /// Returns the cached list itself, not a copy, so changes by the caller show through; a later
+        /// merge stores a new list. Returns an empty new list if nothing is cached.
         /// </summary>
         private List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO> GetHoldDetailInfo(VO.UserDataVO userData)
         {
             List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO> HoldDetailList = new List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>();
 
-            if (userData.HtDataInfo.ContainsKey(Enum.EUserDataName.HoldDetailData.ToString()))
+            lock (holdDetailLock)
             {
-                HoldDetailList = (List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>)userData.HtDataInfo[Enum.EUserDataName.HoldDetailData.ToString()];
+                if (userData.HtDataInfo.ContainsKey(Enum.EUserDataName.HoldDetailData.ToString()))
+                {
+                    HoldDetailList = (List<ReactProtocol.Zenvovel.VO.ReactResultCollectionVO.HoldDetailCollectionVO>)userData.HtDataInfo[Enum.EUserDataName.HoldDetailData.ToString()];
+                }
             }
 
             return HoldDetailList;
