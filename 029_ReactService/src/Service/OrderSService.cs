@@ -75,19 +75,33 @@ namespace ReactService.Service
                 throw new ArgumentException("异步下单(市价建仓平仓)出错，参数为空");
             }
 
+            WaitCallStateVO state = null;
+            bool called = false;
             try
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
+                state = (WaitCallStateVO)o;
                 OrderSConditionVO orderSConditionVO = (OrderSConditionVO)state.RequestCondition;
                 OrderSResponseVO responseVO = OrderS(orderSConditionVO);
 
                 // The callback receives null when the server returns no reply; exceptions from the
                 // callback are logged and swallowed.
+                called = true;
                 state.CallBack(responseVO);                    // 回调方法
             }
             catch (Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                if (!called && state != null && state.CallBack != null)
+                {
+                    try
+                    {
+                        state.CallBack(new OrderSResponseVO());
+                    }
+                    catch (Exception cbEx)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
         /// <summary>
