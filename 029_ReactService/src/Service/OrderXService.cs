@@ -97,20 +97,36 @@ namespace ReactService.Service
                 throw new ArgumentException("异步下单(限价建仓平仓)出错，参数为空");
             }
 
+            WaitCallStateVO state = null;
+            bool callBackInvoked = false;
             try
             {
-                WaitCallStateVO state = (WaitCallStateVO)o;
+                state = (WaitCallStateVO)o;
                 OrderXConditionVO orderXConditionVO = (OrderXConditionVO)state.RequestCondition;
 
                 OrderXResponseVO vo = this.OrderX(orderXConditionVO);
                 // The callback runs inside the try, so its own exceptions are logged here and not
-                // rethrown. If OrderX throws, the callback is never invoked.
+                // rethrown. If OrderX throws, the callback receives an empty response instead.
+                callBackInvoked = true;
                 state.CallBack(vo);
             }
             catch (Exception e)
             {
-                // Failures are only logged, so an async caller gets no callback at all on error.
+                // Failures are logged, and a callback that has not yet run receives an empty
+                // response, as the sync path returns.
                 ReactMemoryData.GetInstance().ReactLogger.Error(e.Message.ToString());
+
+                if (!callBackInvoked && state != null && state.CallBack != null)
+                {
+                    try
+                    {
+                        state.CallBack(new OrderXResponseVO());
+                    }
+                    catch (Exception ex)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                    }
+                }
             }
         }
         #endregion
