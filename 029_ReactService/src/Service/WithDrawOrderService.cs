@@ -78,19 +78,32 @@ namespace ReactService.Service
                 throw new System.ArgumentException("异步撤销委托单（撤限价单）出错，参数为空");
             }
 
+            bool calledBack = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 WithDrawOrderConditionVO withDrawOrderConditionVO = (WithDrawOrderConditionVO)waitCallStateVO.RequestCondition;
 
-                // The callback runs on a pool thread and is skipped if this call throws.
+                // The callback runs on a pool thread; if this call throws it receives an empty response.
                 WithDrawOrderResponseVO WithDrawOrderResVO = this.WithDrawOrder(withDrawOrderConditionVO);
                 //UI回调
+                calledBack = true;
                 waitCallStateVO.CallBack(WithDrawOrderResVO);
             }
             catch (System.Exception ex)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error(ex.Message.ToString());
+                if (!calledBack && o is WaitCallStateVO)
+                {
+                    try
+                    {
+                        ((WaitCallStateVO)o).CallBack(new WithDrawOrderResponseVO());
+                    }
+                    catch (System.Exception cbEx)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
         
