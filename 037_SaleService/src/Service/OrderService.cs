@@ -17,6 +17,8 @@ namespace SaleService.Service
     /// </summary>
     public class OrderService
     {
+        private static readonly object OrderDataLock = new object();
+
         #region 下单
         /// <summary>
         /// 同步下单
@@ -158,11 +160,11 @@ namespace SaleService.Service
                 if (userData == null)
                 {
                     SaleMemoryData.GetInstance().SaleLogger.Error("委托查询出错，内存中没有用户数据");
-                    // The order has already been accepted by the server at this point, but the
-                    // caller still receives null when there is no user data.
-                    return null;
+                    // The order has already been accepted by the server at this point, so the
+                    // caller still receives the response when there is no user data.
+                    return orderResponseVO;
                 }
-                HandleOrderInfo(userData, orderDataTab);
+                lock (OrderDataLock) { HandleOrderInfo(userData, orderDataTab); }
             }
             return orderResponseVO;
         }
