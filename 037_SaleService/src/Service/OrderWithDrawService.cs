@@ -73,20 +73,34 @@ namespace SaleService.Service
         /// <param name="o"></param>
         private void OrderWithDrawState(Object o)
         {
+            // If o is not a WaitCallStateVO this becomes null; the resulting exception is
+            // caught and logged, and the callback is skipped.
+            WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
+            bool callbackInvoked = false;
             try
             {
-                // If o is not a WaitCallStateVO this becomes null; the resulting exception is
-                // caught and logged, and the callback is skipped.
-                WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
                 OrderWithDrawConditionVO orderWithDrawCondition = waitCallStateVO.RequestCondition as OrderWithDrawConditionVO;
                 OrderWithDrawResponseVO orderWithDrawResponseVO = OrderWithDraw(orderWithDrawCondition);
                 // The callback runs on the thread-pool thread and receives null when there is no
                 // user or no reply.
+                callbackInvoked = true;
                 waitCallStateVO.CallBack(orderWithDrawResponseVO);
             }
             catch (Exception e)
             {
                 SaleMemoryData.GetInstance().SaleLogger.Error(e.Message.ToString());
+                if (!callbackInvoked && waitCallStateVO != null && waitCallStateVO.CallBack != null)
+                {
+                    callbackInvoked = true;
+                    try
+                    {
+                        waitCallStateVO.CallBack(null);
+                    }
+                    catch (Exception ex)
+                    {
+                        SaleMemoryData.GetInstance().SaleLogger.Error(ex.Message.ToString());
+                    }
+                }
             }
         }
 
