@@ -96,9 +96,17 @@ namespace TimebargainService.Service.TimebargainDeliveryService
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 DeliveryWithDrawConditionVO deliveryWithDrawCondition = (DeliveryWithDrawConditionVO)waitCallStateVO.RequestCondition;
 
-                DeliveryWithDrawResponseVO deliveryWithDrawResponseVO = this.DeliveryWithDraw(deliveryWithDrawCondition);
+                DeliveryWithDrawResponseVO deliveryWithDrawResponseVO = null;
+                try
+                {
+                    deliveryWithDrawResponseVO = this.DeliveryWithDraw(deliveryWithDrawCondition);
+                }
+                catch (Exception sendEx)
+                {
+                    TimebargainMemoryData.GetInstance().TimebargainLogger.Error(sendEx.Message.ToString());
+                }
                 // The callback gets the response even when it is null or carries a negative
-                // RetCode. If an exception is thrown first, the callback is never called.
+                // RetCode. If sending throws, the callback is called with null.
                 waitCallStateVO.CallBack(deliveryWithDrawResponseVO);
             }
             catch (Exception ex)
