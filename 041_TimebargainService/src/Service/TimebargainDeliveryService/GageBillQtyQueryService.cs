@@ -66,7 +66,7 @@ namespace TimebargainService.Service.TimebargainDeliveryService
             {
                 WaitCallStateVO waitStateVO = (WaitCallStateVO)o;
 
-                List<GageBillQtyResultCollectionVO> gageBillQtyInfo = this.QueryGageBillQtyInfo();
+                List<GageBillQtyResultCollectionVO> gageBillQtyInfo = this.QueryGageBillQtyBySync();
 
                 // The callback runs on a thread-pool thread, so Windows Forms callers must marshal
                 // to the UI thread. An exception it throws is caught and only logged.
