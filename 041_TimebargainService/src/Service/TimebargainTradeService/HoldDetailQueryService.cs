@@ -13,6 +13,8 @@ namespace TimebargainService.Service.TimebargainTradeService
     /// </summary>
     public class HoldDetailQueryService
     {
+        private static readonly object HoldDetailSyncRoot = new object();
+
         #region 公共方法
         /// <summary>
         /// 同步查询持仓明细
@@ -143,7 +145,11 @@ namespace TimebargainService.Service.TimebargainTradeService
                 // The timestamp advances only on success, so a failed call leaves the next request
                 // asking for the same range again.
                 userData.HoldDetailUpdateTime = repHoldDetail.Result.UpdateTime;
-                repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetail.ResultList.ResultCollection);
+                lock (HoldDetailSyncRoot)
+                {
+                    repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetail.ResultList.ResultCollection);
+                }
+
                 return repHoldDetailList;
             }
             
@@ -351,7 +357,11 @@ namespace TimebargainService.Service.TimebargainTradeService
             // Runs even after a failure or when polling runs out; with a null list,
             // HandleHoldDetailInfo returns the cached positions, so this path never yields null
             // once user data exists.
-            repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetailList);
+            lock (HoldDetailSyncRoot)
+            {
+                repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetailList);
+            }
+
             return repHoldDetailList;
         }
         #endregion
