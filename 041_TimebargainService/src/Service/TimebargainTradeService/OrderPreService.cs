@@ -183,9 +183,9 @@ namespace TimebargainService.Service.TimebargainTradeService
             if (userData == null)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error("委托查询出错，内存中没有用户数据");
-                // Without user data the method returns null even though the orders were already
-                // sent, so their responses are lost to the caller.
-                return null;
+                // Without user data the local order list is not updated, but the orders were
+                // already sent, so their responses are still returned to the caller.
+                return orderResponseList;
             }
             // The return value is ignored; the merge works on the stored list, and in the empty
             // case it stores orderInfoList itself.
