@@ -309,9 +309,10 @@ namespace TimebargainService.Service.TimebargainTradeService
         /// </summary>
         public void ListenStart()
         {
-            // The thread is a foreground thread with an endless loop, so it keeps the process
-            // alive after the UI closes.
+            // The thread runs an endless loop, so it is a background thread and does not keep the
+            // process alive after the UI closes.
             Thread threadListen = new Thread(this.Listen);
+            threadListen.IsBackground = true;
             threadListen.Start();
         }
 
@@ -388,6 +389,7 @@ namespace TimebargainService.Service.TimebargainTradeService
                     using (BinaryReader reader = new BinaryReader(fs))
                     {
                         userData.OrderUpdateTime = SimpleCrypt.DecryptionStr(reader.ReadString());
+                        userData.HtDataInfo[EUserDataName.OrderData.ToString()] = orderList;
                         // The loop has no exit condition; it stops only when reading past the end
                         // of the stream throws, and that exception is logged as a read failure.
                         while (true)
