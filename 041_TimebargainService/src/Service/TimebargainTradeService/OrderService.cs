@@ -81,23 +81,38 @@ namespace TimebargainService.Service.TimebargainTradeService
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. If Order throws, or the callback itself throws, the error
-        /// is only logged and the callback is not called again.
+        /// Runs on a thread-pool thread. If Order throws, the error is logged and the callback
+        /// receives null; if the callback itself throws, the error is only logged and the callback
+        /// is not called again.
         /// </summary>
         private void OrderState(object o)
         {
+            WaitCallStateVO waitCallSaveVO = null;
+            bool callBackInvoked = false;
             try
             {
-                WaitCallStateVO waitCallSaveVO = (WaitCallStateVO)o;
+                waitCallSaveVO = (WaitCallStateVO)o;
                 OrderConditionVO orderConditionVO = (OrderConditionVO)waitCallSaveVO.RequestCondition;
                 OrderResponseVO orderResVO = Order(orderConditionVO);
                 // The callback receives null on a rejected or failed order, so it must handle a
                 // null argument.
+                callBackInvoked = true;
                 waitCallSaveVO.CallBack(orderResVO);
             }
             catch (Exception e)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error(e.Message.ToString());
+                if (!callBackInvoked && waitCallSaveVO != null && waitCallSaveVO.CallBack != null)
+                {
+                    try
+                    {
+                        waitCallSaveVO.CallBack(null);
+                    }
+                    catch (Exception ex)
+                    {
+                        TimebargainMemoryData.GetInstance().TimebargainLogger.Error(ex.Message.ToString());
+                    }
+                }
             }
         }
 
