@@ -81,20 +81,34 @@ namespace TimebargainService.Service.TimebargainTradeService
         /// <param name="o">SYSCommon.VO.CommonVO.WaitCallStateVO</param>
         private void OrderWithDrawState(object o)
         {
-            // An exception here is only logged and the callback is never invoked, so async callers
-            // get no signal on failure.
+            // An exception here is logged and, if the callback has not run yet, it is invoked with
+            // null so async callers always get a result.
+            SYSCommon.VO.CommonVO.WaitCallStateVO callState = null;
+            bool callbackInvoked = false;
             try
             {
-                SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
+                callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
                 OrderWithDrawConditionVO orderWithDrawCondition = (OrderWithDrawConditionVO)callState.RequestCondition;
                 TimebargainProtocol.Zenvovel.VO.TimebargainResponseVO.TimebargainTradeResponseVO.OrderWithDrawResponseVO repOrderWithDraw = this.OrderWithDraw(orderWithDrawCondition);
                 // The callback runs on the thread-pool thread and may receive null when there is
                 // no user or no response.
+                callbackInvoked = true;
                 callState.CallBack(repOrderWithDraw);
             }
             catch (Exception exp)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error(exp.Message.ToString());
+                if (!callbackInvoked && callState != null && callState.CallBack != null)
+                {
+                    try
+                    {
+                        callState.CallBack(null);
+                    }
+                    catch (Exception cbEx)
+                    {
+                        TimebargainMemoryData.GetInstance().TimebargainLogger.Error(cbEx.Message.ToString());
+                    }
+                }
             }
         }
 
