@@ -18,7 +18,7 @@ namespace TimebargainService.Service.TimebargainTradeService
         public SystemStatusQueryResponseVO SystemStatusQuerySync()
         {
             // Unlike the other services, no try/catch wraps this call, so exceptions such as a
-            // null Result reach the caller.
+            // communication error reach the caller.
             return SystemStatusQuery();
         }
 
@@ -38,11 +38,18 @@ namespace TimebargainService.Service.TimebargainTradeService
         /// </summary>
         private void SystemStatusQueryCallback(object o)
         {
-            // If o is not a WaitCallback, the as-cast gives null and the next line throws on a
-            // pool thread with no handler. That exception ends the process under the .NET
-            // Framework's default policy.
+            // If o is not a WaitCallback, the as-cast gives null and the call below throws on a
+            // pool thread. Exceptions there are caught and logged, since an unhandled one ends
+            // the process under the .NET Framework's default policy.
             System.Threading.WaitCallback myWaitCallback = o as System.Threading.WaitCallback;
-            myWaitCallback(SystemStatusQuery());
+            try
+            {
+                myWaitCallback(SystemStatusQuery());
+            }
+            catch (System.Exception ex)
+            {
+                TimebargainMemoryData.GetInstance().TimebargainLogger.Error(string.Format("查询系统状态失败：{0}", ex.Message));
+            }
         }
 
         /// <summary>
@@ -68,6 +75,11 @@ namespace TimebargainService.Service.TimebargainTradeService
             if (null == systemStatusQueryResponseVO)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error("查询系统状态失败,返回包为空");
+                return null;
+            }
+            if (null == systemStatusQueryResponseVO.Result)
+            {
+                TimebargainMemoryData.GetInstance().TimebargainLogger.Error("查询系统状态失败,返回结果为空");
                 return null;
             }
             //如果操作失败
