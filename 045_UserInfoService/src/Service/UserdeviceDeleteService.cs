@@ -58,19 +58,32 @@ namespace UserInfoService.Service
             {
                 throw new ArgumentException("异步删除设备绑定出错，参数为空");
             }
+            WaitCallStateVO stateVo = null;
+            UserdeviceDeleteResponseVO userInfoResponse = null;
             try
             {
-                WaitCallStateVO stateVo = (WaitCallStateVO)o;
+                stateVo = (WaitCallStateVO)o;
                 UserdeviceDeleteRequestVO userInfoRequestVO = (UserdeviceDeleteRequestVO)stateVo.RequestCondition;
-                UserdeviceDeleteResponseVO userInfoResponse = UserdeviceDelete(userInfoRequestVO);
+                userInfoResponse = UserdeviceDelete(userInfoRequestVO);
+            }
+            catch (Exception e)
+            {
+                // Errors thrown by the request are logged, and the callback then receives null.
+                UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
+            }
+            if (stateVo == null)
+            {
+                return;
+            }
+            try
+            {
                 // The callback gets the response as an object and may get null. It runs on the
                 // pool thread, not the caller's thread.
                 stateVo.CallBack(userInfoResponse);
             }
             catch (Exception e)
             {
-                // Errors thrown by the request or by the callback are only logged. If that
-                // happens, the callback never receives a result.
+                // Errors thrown by the callback are only logged.
                 UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
             }
         }
