@@ -24,7 +24,7 @@ namespace UserInfoService.Service
             catch (Exception e)
             {
                 UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
-                return new UserdeviceQueryResponseVO();
+                return null;
             }
         }
 
@@ -55,17 +55,25 @@ namespace UserInfoService.Service
             {
                 throw new ArgumentException("异步查询用户信息出错，参数为空");
             }
+            WaitCallStateVO stateVo = (WaitCallStateVO)o;
+            UserdeviceQueryResponseVO userInfoResponse = null;
             try
             {
-                WaitCallStateVO stateVo = (WaitCallStateVO)o;
-                UserdeviceQueryResponseVO userInfoResponse = UserdeviceQuery();
+                userInfoResponse = UserdeviceQuery();
+            }
+            catch (Exception e)
+            {
+                // Exceptions from the query are logged, and the callback then receives null.
+                UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
+            }
+            try
+            {
                 // The response may be null. The callback runs on the pool thread.
                 stateVo.CallBack(userInfoResponse);
             }
             catch (Exception e)
             {
-                // Exceptions from the query or from the callback are logged only, and the callback
-                // is then not called.
+                // Exceptions from the callback are logged only.
                 UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
             }
         }
