@@ -49,6 +49,20 @@ namespace Client.Tests.Bill
         }
 
         [Fact]
+        public void AQueryWithNoBillsLeftEmptiesTheWarehouseGrid()
+        {
+            WithBillForm(form =>
+            {
+                DataGridView grid = Open(form, "WarehouseInfo", "issueVirtualBillQuery");
+                Pump(() => Values(grid, "BillID").Count() == 3);
+                // User 1002 holds no virtual bills.
+                fixture.LogOn("Bill", "1002", "222222");
+                Call(Field(form, "issueVirtualBillQuery"), "QueryOutBillApply");
+                Pump(() => grid.Rows.Count == 0, "grid emptied");
+            });
+        }
+
+        [Fact]
         public void ClickingTheOperationCellRevokesAPendingDeliveryApplication()
         {
             WithBillForm(form =>
