@@ -339,10 +339,10 @@ namespace BillView.MyControl
             if (response.Result.RetCode == 0)
             {
                 List<SaleTaxQueryResultCollectionVO> applyOutBillInfoList = response.ResultList.ResultCollection;
-                // A null or empty result list returns without touching the grid, so rows from the
-                // previous query stay on screen.
+                // A null or empty result list empties the grid and returns.
                 if (applyOutBillInfoList == null || applyOutBillInfoList.Count == 0)
                 {
+                    dgvData.DataSource = null;
                     return;
                 }
                 applyOutBillDataSet = GetOutBillApplyDataSet(applyOutBillInfoList, dictOutBillApplyColumnInfo);
