@@ -406,16 +406,20 @@ namespace BillView.MyControl
             if (saleDeliveryQueryResponseVO.Result.RetCode == 0L)
             {
                 List<SaleDeliveryQueryResultCollectionVO> results = saleDeliveryQueryResponseVO.ResultList.ResultCollection;
-                // An empty result returns before binding, so the grid keeps whatever it showed
-                // before.
+                // An empty result empties the grid and returns before binding.
                 if (results == null || results.Count == 0)
                 {
+                    dgvData.DataSource = null;
                     return;
                 }
                 else
                 {
                     //构建dataset
                     applyOutBillDataSet = GetOutBillApplyDataSet(results, dictOutBillApplyColumnInfo);
+                    if (applyOutBillDataSet == null)
+                    {
+                        return;
+                    }
                     // The filter is applied on the client to the full result. It reads the text
                     // box when the response arrives, not when the button was clicked.
                     string filter = GetOutBillApplySql();
