@@ -48,16 +48,23 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步查询出库申请出错，参数为空");
             }
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BillService.VO.ApplyOutBillCoditionVO v = (BillService.VO.ApplyOutBillCoditionVO)waitCallState.RequestCondition;
                 List<ApplyOutBillCollectionVO> vo = this.QueryApplyOutBillInfo(v);
+                called = true;
                 waitCallState.CallBack(vo);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(new List<ApplyOutBillCollectionVO>());
+                }
             }
         }
 
