@@ -73,18 +73,24 @@ namespace BillService.Service
                 // Thrown on the pool thread outside the try, so it is not caught here.
                 throw new ArgumentException("异步查询交收仓单出错，参数为空");
             }
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BillService.VO.DeliveryBillConditionVO v = (BillService.VO.DeliveryBillConditionVO)waitCallState.RequestCondition;
                 List<DeliveryBillCollectionVO> vo = this.QueryDeliveryBillInfo(v);
-                // The callback is skipped when an exception occurs, which leaves the caller
-                // without a result.
+                // When an exception occurs the callback receives an empty list.
+                called = true;
                 waitCallState.CallBack(vo);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(new List<DeliveryBillCollectionVO>());
+                }
             }
         }
 
