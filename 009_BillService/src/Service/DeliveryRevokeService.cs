@@ -43,17 +43,24 @@ namespace BillService.Service
                 throw new ArgumentException("异步撤销交收申请出错，参数为空");
             }
 
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)state;
                 BillService.VO.DeliveryRevokeConditionVO condition = (BillService.VO.DeliveryRevokeConditionVO)waitCallStateVO.RequestCondition;
 
                 DeliveryRevokeResponseVO response = DeliveryRevoke(condition);
+                called = true;
                 waitCallStateVO.CallBack(response);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(null);
+                }
             }
         }
 
