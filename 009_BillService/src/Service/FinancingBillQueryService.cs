@@ -73,18 +73,25 @@ namespace BillService.Service
                 // Raised on the pool thread before the try block, so it goes uncaught here.
                 throw new ArgumentException("异步查询融资仓单出错，参数为空");
             }
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BillService.VO.FinancingBillConditionVO v = (BillService.VO.FinancingBillConditionVO)waitCallState.RequestCondition;
                 List<FinancingBillCollectionVO> vo = this.QueryFinancingBillInfo(v);
-                // The callback runs only when no exception occurs; it always receives a non-null
-                // list.
+                // The callback always receives a non-null list, an empty one when an exception
+                // occurs.
+                called = true;
                 waitCallState.CallBack(vo);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(new List<FinancingBillCollectionVO>());
+                }
             }
         }
 
