@@ -94,19 +94,25 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询抵顶交收仓单出错，参数为空");
             }
 
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 GageDeliveryBillConditionVO queryCondition = (GageDeliveryBillConditionVO)waitCallStateVO.RequestCondition;
 
                 List<GageDeliveryBillCollectionVO> reslutVO = QueryGageDeliveryBillInfo(queryCondition);
-                // If the query throws, the callback is never invoked and the caller gets no signal
-                // beyond the log entry.
+                // If the query throws, the callback receives an empty list.
+                called = true;
                 waitCallStateVO.CallBack(reslutVO);
             }
             catch (Exception e)
             {                
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());              
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(new List<GageDeliveryBillCollectionVO>());
+                }
             }                        
 
         }
