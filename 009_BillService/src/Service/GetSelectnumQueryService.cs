@@ -91,6 +91,7 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询所选号出错，参数为空");
             }
 
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
@@ -99,11 +100,17 @@ namespace BillService.Service
                 GetSelectnumQueryResultVO reslutVO = GetSelectnum(queryCondition);
                 // The callback can receive null when the response package is empty, so the
                 // callback must handle a null result.
+                called = true;
                 waitCallStateVO.CallBack(reslutVO);
             }
             catch (Exception e)
             {                
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());              
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(null);
+                }
             }                        
 
         }
