@@ -79,6 +79,7 @@ namespace BillService.Service
                 throw new ArgumentException("异步查询交收申请出错，参数为空");
             }
 
+            bool called = false;
             try
             {
 
@@ -86,11 +87,17 @@ namespace BillService.Service
                 SaleDeliveryQueryRequestVO request = (SaleDeliveryQueryRequestVO)waitCallStateVO.RequestCondition;
 
                 SaleDeliveryQueryResponseVO resultCollectionVO = QueryInfo(request);
+                called = true;
                 waitCallStateVO.CallBack(resultCollectionVO);
             }
             catch (Exception e)
             {                
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());              
+                WaitCallStateVO failedState = state as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(null);
+                }
             }                        
 
         }
