@@ -48,16 +48,23 @@ namespace BillService.Service
             {
                 throw new ArgumentException("异步撤销出库申请出错，参数为空");
             }
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 BillService.VO.LogoutOutBillConditionVO m = (BillService.VO.LogoutOutBillConditionVO)waitCallState.RequestCondition;
                 LogoutOutBillResponseVO vo = this.LogoutOutBill(m);
+                called = true;
                 waitCallState.CallBack(vo);
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!called && failedState != null)
+                {
+                    failedState.CallBack(null);
+                }
             }
         }
 
