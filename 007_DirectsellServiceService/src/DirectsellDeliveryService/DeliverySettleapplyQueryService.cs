@@ -71,11 +71,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             }
             try
             {
-                // If the query or the callback throws, the exception is logged and the callback is
-                // not invoked (or not completed). The caller then waits for a result that never
-                // comes.
+                // A failed query is logged and passes an empty list to the callback. Exceptions
+                // from the callback are logged only.
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                List<DeliverySettleapplyQueryResultCollectionVO> deliverySettleapplyQueryResultCollectionVOList = QuerySettleapplyInfo();
+                List<DeliverySettleapplyQueryResultCollectionVO> deliverySettleapplyQueryResultCollectionVOList = QuerySettleapplyBySync();
                 waitCallState.CallBack(deliverySettleapplyQueryResultCollectionVOList);
             }
             catch (Exception ex)
