@@ -101,9 +101,9 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             // channel key surfaces as an exception.
             DeliverySettlematchQueryResponseVO deliverySettlematchQueryResponseVO = (DeliverySettlematchQueryResponseVO)DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellDelivery"].GetRepsonseVOByRequestVO(deliverySettlematchQueryRequestVO);
             List<DeliverySettlematchQueryResultCollectionVO> deliverySettlematchQueryResultCollectionVOList = new List<DeliverySettlematchQueryResultCollectionVO>();
-            // Both a null response and a null ResultList count as an empty reply. This guard must
-            // stay ahead of the RetCode check.
-            if (deliverySettlematchQueryResponseVO == null||deliverySettlematchQueryResponseVO.ResultList==null)
+            // A null response counts as an empty reply. A null ResultList is checked after the
+            // RetCode, because an error reply carries no ResultList but does carry a message.
+            if (deliverySettlematchQueryResponseVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("配对查询信息查询出错：返回包为空");
             }
@@ -111,6 +111,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             {
                 DirectsellMemoryData.GetInstance().SetRetMessage(deliverySettlematchQueryResponseVO.Result);
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(String.Format("配对查询信息查询出错：{0}({1})", deliverySettlematchQueryResponseVO.Result.RetMessage, deliverySettlematchQueryResponseVO.Result.RetCode.ToString()));
+            }
+            else if (deliverySettlematchQueryResponseVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("配对查询信息查询出错：返回包为空");
             }
             else
             {
