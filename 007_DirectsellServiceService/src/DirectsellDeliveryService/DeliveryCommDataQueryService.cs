@@ -154,7 +154,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             List<DeliveryCommDataResultCollectionVO> ListCommodityDataVO = new List<DeliveryCommDataResultCollectionVO>();
             // A missing response and a missing result list are treated alike, so callers cannot
             // tell them apart from an empty result.
-            if (objCommodityDataResponseVO == null || objCommodityDataResponseVO.ResultList == null)
+            if (objCommodityDataResponseVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("交收行情信息查询出错：返回包为空");
             }
@@ -167,6 +167,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                     "交收行情信息查询出错：{0}({1})",
                     objCommodityDataResponseVO.Result.RetMessage,
                     objCommodityDataResponseVO.Result.RetCode.ToString()));
+            }
+            else if (objCommodityDataResponseVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("交收行情信息查询出错：返回包为空");
             }
             else
             {
