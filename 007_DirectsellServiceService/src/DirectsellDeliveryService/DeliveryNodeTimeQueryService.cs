@@ -122,7 +122,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             List<DeliveryNodeTimeResultCollectionVO> ListDeliveryNodeTimeVO = new List<DeliveryNodeTimeResultCollectionVO>();
             // A null response or null result list both end as an empty list, indistinguishable
             // from no data.
-            if (objDeliveryNodeTimeResponseVO == null || objDeliveryNodeTimeResponseVO.ResultList == null)
+            if (objDeliveryNodeTimeResponseVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("交收交易节信息查询出错：返回包为空");
             }
@@ -135,6 +135,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                     "交收交易节信息查询出错：{0}({1})",
                     objDeliveryNodeTimeResponseVO.Result.RetMessage,
                     objDeliveryNodeTimeResponseVO.Result.RetCode.ToString()));
+            }
+            else if (objDeliveryNodeTimeResponseVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("交收交易节信息查询出错：返回包为空");
             }
             else
             {
