@@ -113,7 +113,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                 .GetRepsonseVOByRequestVO(objDeliveryOrderRequestVO);
             List<DeliveryOrderQueryResultCollectionVO> ListDeliveryOrderVO = new List<DeliveryOrderQueryResultCollectionVO>();
             // Null response and null result list are both treated as "no data" and only logged.
-            if (objDeliveryOrderResponseVO == null || objDeliveryOrderResponseVO.ResultList == null)
+            if (objDeliveryOrderResponseVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("交收挂单信息查询出错：返回包为空");
             }
@@ -126,6 +126,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                     "交收挂单信息查询出错：{0}({1})",
                     objDeliveryOrderResponseVO.Result.RetMessage,
                     objDeliveryOrderResponseVO.Result.RetCode.ToString()));
+            }
+            else if (objDeliveryOrderResponseVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("交收挂单信息查询出错：返回包为空");
             }
             else
             {
