@@ -121,7 +121,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             List<BreedPropResultCollectionVO> resCollectionVO = new List<BreedPropResultCollectionVO>();
             // A response without a result list is treated the same as no response; in both cases
             // the caller gets the empty list built above.
-            if (resVO == null||resVO.ResultList==null)
+            if (resVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("品种属性信息查询出错：返回包为空");
             }
@@ -129,6 +129,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             {
                 DirectsellMemoryData.GetInstance().SetRetMessage(resVO.Result);
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(String.Format("品种属性信息查询出错：{0}({1})", resVO.Result.RetMessage, resVO.Result.RetCode.ToString()));
+            }
+            else if (resVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("品种属性信息查询出错：返回包为空");
             }
             else
             {
