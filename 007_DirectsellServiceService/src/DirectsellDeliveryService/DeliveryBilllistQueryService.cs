@@ -117,7 +117,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             DeliveryBilllistQueryResponseVO resVO = (DeliveryBilllistQueryResponseVO)DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellDelivery"].GetRepsonseVOByRequestVO(reqVO);
             // A response with no result list is returned as is, not as null, so the caller may get
             // a non-null response whose ResultList is null.
-            if (resVO == null || resVO.ResultList == null)
+            if (resVO == null)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error("仓单列表查询出错：返回包为空");
                 return resVO;
@@ -126,6 +126,10 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             {
                 DirectsellMemoryData.GetInstance().SetRetMessage(resVO.Result);
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(String.Format("仓单列表查询出错：{0}({1})", resVO.Result.RetMessage, resVO.Result.RetCode.ToString()));
+            }
+            else if (resVO.ResultList == null)
+            {
+                DirectsellMemoryData.GetInstance().DirectsellLogger.Error("仓单列表查询出错：返回包为空");
             }
             // Responses with a negative code are still returned, and the stored message set above
             // carries the error text for display.
