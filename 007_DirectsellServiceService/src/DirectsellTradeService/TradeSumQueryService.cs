@@ -58,7 +58,7 @@ namespace DirectsellService.Service.DirectsellTradeService
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                List<TradeSumResultCollectionVO> resultList = QueryTradeSumInfo();
+                List<TradeSumResultCollectionVO> resultList = QueryTradeSumSync();
                 waitCallStateVO.CallBack(resultList);
             }
             catch (Exception ex)
@@ -121,15 +121,21 @@ namespace DirectsellService.Service.DirectsellTradeService
         /// <param name="o"></param>
         private void TryQueryTradeSumInfoState(Object o)
         {
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 List<TradeSumResultCollectionVO> resultList = TryQueryTradeSumInfo();
+                called = true;
                 waitCallStateVO.CallBack(resultList);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!called)
+                {
+                    ((WaitCallStateVO)o).CallBack(null);
+                }
             }
         }
 
@@ -154,7 +160,7 @@ namespace DirectsellService.Service.DirectsellTradeService
             {
                 //交易员进行查询
                 TradeSumQueryResponseVO tradeSumQueryResponseVO = (TradeSumQueryResponseVO)DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellTrader"].GetRepsonseVOByRequestVO(tradeSumQueryRequestVO);
-                if (tradeSumQueryResponseVO == null||tradeSumQueryResponseVO.ResultList==null||tradeSumQueryResponseVO.ResultList.ResultCollection==null)
+                if (tradeSumQueryResponseVO == null)
                 {
                     DirectsellMemoryData.GetInstance().DirectsellLogger.Error("成交汇总查询出错，返回包为空");
                     return null;
@@ -163,6 +169,11 @@ namespace DirectsellService.Service.DirectsellTradeService
                 {
                     DirectsellMemoryData.GetInstance().SetRetMessage(tradeSumQueryResponseVO.Result);
                     DirectsellMemoryData.GetInstance().DirectsellLogger.Error(String.Format("查询成交汇总出错:{0}", tradeSumQueryResponseVO.Result.RetMessage.ToString()));
+                    return null;
+                }
+                if (tradeSumQueryResponseVO.ResultList == null || tradeSumQueryResponseVO.ResultList.ResultCollection == null)
+                {
+                    DirectsellMemoryData.GetInstance().DirectsellLogger.Error("成交汇总查询出错，返回包为空");
                     return null;
                 }
                 //如果返回数据条数为0休眠一秒继续查询，查询四次后如果还是为0直接退出
