@@ -58,7 +58,7 @@ namespace DirectsellService.Service.DirectsellTradeService
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                List<TradeSumMaxResultCollectionVO> resultList = QueryTradeSumMaxInfo();
+                List<TradeSumMaxResultCollectionVO> resultList = QueryTradeSumMaxSync();
                 waitCallStateVO.CallBack(resultList);
             }
             catch (Exception ex)
@@ -122,15 +122,21 @@ namespace DirectsellService.Service.DirectsellTradeService
         /// <param name="o"></param>
         private void TryQueryTradeSumMaxInfoState(Object o)
         {
+            bool called = false;
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 List<TradeSumMaxResultCollectionVO> resultList = TryQueryTradeSumMaxInfo();
+                called = true;
                 waitCallStateVO.CallBack(resultList);
             }
             catch (Exception ex)
             {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
+                if (!called)
+                {
+                    ((WaitCallStateVO)o).CallBack(null);
+                }
             }
         }
 
@@ -155,7 +161,7 @@ namespace DirectsellService.Service.DirectsellTradeService
             {
                 //交易员进行查询
                 TradeSumMaxQueryResponseVO tradeSumMaxQueryResponseVO = (TradeSumMaxQueryResponseVO)DirectsellMemoryData.GetInstance().DirectsellCommunicates["DirectsellTrader"].GetRepsonseVOByRequestVO(tradeSumMaxQueryRequestVO);
-                if (tradeSumMaxQueryResponseVO == null || tradeSumMaxQueryResponseVO.ResultList == null||tradeSumMaxQueryResponseVO.ResultList.ResultCollection==null)
+                if (tradeSumMaxQueryResponseVO == null)
                 {
                     DirectsellMemoryData.GetInstance().DirectsellLogger.Error("成交汇总（加强版）查询出错，返回包为空");
                     return null;
@@ -164,6 +170,11 @@ namespace DirectsellService.Service.DirectsellTradeService
                 {
                     DirectsellMemoryData.GetInstance().SetRetMessage(tradeSumMaxQueryResponseVO.Result);
                     DirectsellMemoryData.GetInstance().DirectsellLogger.Error(String.Format("查询成交汇总（加强版）出错:{0}", tradeSumMaxQueryResponseVO.Result.RetMessage.ToString()));
+                    return null;
+                }
+                if (tradeSumMaxQueryResponseVO.ResultList == null || tradeSumMaxQueryResponseVO.ResultList.ResultCollection == null)
+                {
+                    DirectsellMemoryData.GetInstance().DirectsellLogger.Error("成交汇总（加强版）查询出错，返回包为空");
                     return null;
                 }
                 //如果返回数据条数为0休眠一秒继续查询，查询四次后如果还是为0直接退出
