@@ -85,7 +85,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                 // The local variable takes the same name as its type, so static members on this
                 // line would resolve ambiguously; instance use works as written.
                 DeliveryBilllistQueryConditionVO DeliveryBilllistQueryConditionVO = (DeliveryBilllistQueryConditionVO)newState.RequestCondition;
-                DeliveryBilllistQueryResponseVO result = QueryDeliveryBilllistQueryInfo(DeliveryBilllistQueryConditionVO);
+                DeliveryBilllistQueryResponseVO result = QueryDeliveryBilllistQueryBySync(DeliveryBilllistQueryConditionVO);
                 newState.CallBack(result);
             }
             catch (Exception ex)
