@@ -71,12 +71,11 @@ namespace DirectsellService.Service.DirectsellDeliveryService
 
             try
             {
-                // Any exception in the query is logged and the callback is skipped, leaving a
-                // waiting caller without a reply.
+                // An exception in the query is logged and the callback gets an empty list.
                 WaitCallStateVO objWaitState = (WaitCallStateVO)o;
 
                 List<DeliveryOrderQueryResultCollectionVO> ListCommodityDataResult =
-                    this.QueryDeliveryOrderInfo();
+                    this.QueryDeliveryOrderBySync();
 
                 // The callback receives a List of DeliveryOrderQueryResultCollectionVO as object.
                 objWaitState.CallBack(ListCommodityDataResult);
