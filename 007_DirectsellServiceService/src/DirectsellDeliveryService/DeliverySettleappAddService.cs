@@ -65,14 +65,13 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         {
             try
             {
-                // If this throws, the callback is never invoked, so the caller cannot learn
-                // whether the application was sent.
+                // If the request throws, it is logged and the callback receives null.
                 WaitCallStateVO objWaitState = (WaitCallStateVO)o;
                 DeliverySettleappAddConditionVO DeliverySettleappAddConditionVO =
                     (DeliverySettleappAddConditionVO)(objWaitState.RequestCondition);
 
                 DeliverySettleappAddResponseVO objDeliverySettleappAddResponseVO =
-                    this.DeliverySettleappAdd(DeliverySettleappAddConditionVO);
+                    this.DeliverySettleappAddBySync(DeliverySettleappAddConditionVO);
 
                 // The callback may receive null or a response with a negative RetCode; both mean
                 // the application did not succeed.
