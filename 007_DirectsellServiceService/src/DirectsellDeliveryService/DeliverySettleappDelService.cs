@@ -63,14 +63,13 @@ namespace DirectsellService.Service.DirectsellDeliveryService
         {
             try
             {
-                // An exception here or in the cancel request is only logged, and the callback is
-                // not called.
+                // An exception in the cancel request is logged, and the callback receives null.
                 WaitCallStateVO objWaitState = (WaitCallStateVO)o;
                 DeliverySettleappDelConditionVO DeliverySettleappDelConditionVO =
                     (DeliverySettleappDelConditionVO)(objWaitState.RequestCondition);
 
                 DeliverySettleappDelResponseVO objDeliverySettleappDelResponseVO =
-                    this.DeliverySettleappDel(DeliverySettleappDelConditionVO);
+                    this.DeliverySettleappDelBySync(DeliverySettleappDelConditionVO);
 
                 // The callback may receive null or a response with a negative RetCode meaning the
                 // cancel was refused.
