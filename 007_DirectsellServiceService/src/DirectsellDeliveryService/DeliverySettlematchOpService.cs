@@ -70,7 +70,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 DirectsellService.VO.DirectsellDeliveryVO.DeliverySettlematchOpConditionVO DeliverySettlematchOpConditionVO = (DirectsellService.VO.DirectsellDeliveryVO.DeliverySettlematchOpConditionVO)waitCallState.RequestCondition;
-                DeliverySettlematchOpResponseVO deliverySettlematchOpResponseVO = DeliverySettlematchOp(DeliverySettlematchOpConditionVO);
+                DeliverySettlematchOpResponseVO deliverySettlematchOpResponseVO = DeliverySettlematchOpBySync(DeliverySettlematchOpConditionVO);
                 waitCallState.CallBack(deliverySettlematchOpResponseVO);
             }
             catch (Exception ex)
