@@ -76,7 +76,7 @@ namespace DirectsellService.Service.DirectsellDeliveryService
                 // only logged, with no callback.
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 GageApplyCancelRequestVO req = (GageApplyCancelRequestVO)waitCallState.RequestCondition;
-                GageApplyCancelResponseVO gageApplyCancelResponseVO = GageApplyCancel(req);
+                GageApplyCancelResponseVO gageApplyCancelResponseVO = GageApplyCancelBySync(req);
                 waitCallState.CallBack(gageApplyCancelResponseVO);
             }
             catch (Exception ex)
