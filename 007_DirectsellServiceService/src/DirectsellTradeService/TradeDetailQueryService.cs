@@ -75,7 +75,7 @@ namespace DirectsellService.Service.DirectsellTradeService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 TradeDetailQueryConditionVO queryTradeConditionVO = waitCallStateVO.RequestCondition as TradeDetailQueryConditionVO;
-                List<TradeDetailResultCollectionVO> resultList = QueryTradeInfo(queryTradeConditionVO);
+                List<TradeDetailResultCollectionVO> resultList = QueryTradeSync(queryTradeConditionVO);
                 waitCallStateVO.CallBack(resultList);
             }
             catch (Exception ex)
