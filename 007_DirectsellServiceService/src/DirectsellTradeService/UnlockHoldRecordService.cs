@@ -61,9 +61,9 @@ namespace DirectsellService.Service.DirectsellTradeService {
             try {
                 WaitCallStateVO newState = (WaitCallStateVO)o;
                 UnlockHoldRecordRequestVO req = (UnlockHoldRecordRequestVO)newState.RequestCondition;
-                UnlockHoldRecordResponseVO result = UnlockHoldRecord(req);
+                UnlockHoldRecordResponseVO result = UnlockHoldRecordBySync(req);
                 // The callback also receives null when there is no logged-in user or no response,
-                // and it is skipped entirely if the request throws.
+                // or when the request throws.
                 newState.CallBack(result);
             } catch (Exception ex) {
                 DirectsellMemoryData.GetInstance().DirectsellLogger.Error(ex.Message.ToString());
