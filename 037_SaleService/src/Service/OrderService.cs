@@ -88,9 +88,9 @@ namespace SaleService.Service
                 // the catch below only logs.
                 WaitCallStateVO waitCallStateVO = o as WaitCallStateVO;
                 OrderConditionVO orderConditionVO = waitCallStateVO.RequestCondition as OrderConditionVO;
-                OrderResponseVO orderResponseVO = Order(orderConditionVO);
+                OrderResponseVO orderResponseVO = OrderBySync(orderConditionVO);
                 // The callback runs on the pool thread, not the caller's thread. If the order
-                // throws, the callback is skipped and the caller gets no result.
+                // throws, the callback receives null.
                 waitCallStateVO.CallBack(orderResponseVO);
             }
             catch (Exception e)
