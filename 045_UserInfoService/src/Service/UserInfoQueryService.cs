@@ -25,7 +25,7 @@ namespace UserInfoService.Service
             catch (Exception e)
             {
                 UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
-                return new UserInfoQueryResponseVO();
+                return null;
             }
         }
 
@@ -60,14 +60,13 @@ namespace UserInfoService.Service
             try
             {
                 WaitCallStateVO stateVo = (WaitCallStateVO)o;
-                UserInfoQueryResponseVO userInfoResponse = QueryUserInfo();
+                UserInfoQueryResponseVO userInfoResponse = QueryUserInfoBySync();
                 // Receives the response as an object, possibly null, and runs on the pool thread.
                 stateVo.CallBack(userInfoResponse);
             }
             catch (Exception e)
             {
-                // Failures in the query or in the callback are only logged. The callback is then
-                // not called.
+                // Failures in the callback are only logged; a failed query gives the callback null.
                 UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
             }
         }
