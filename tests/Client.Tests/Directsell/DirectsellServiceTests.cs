@@ -6,6 +6,7 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellDeliveryReque
 using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
 using DirectsellService;
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService.Service.DirectsellTradeService;
@@ -47,6 +48,18 @@ namespace Client.Tests.Directsell
             Assert.Equal(new long[] { 9001, 9002 }, new TradeDetailQueryService().QueryTradeSync(new TradeDetailQueryConditionVO()).Select(t => t.TradeNo));
             Assert.Equal(20590.00, Assert.Single(new TradeSumQueryService().QueryTradeSumSync()).OrderFee);
             Assert.Equal("2", Assert.Single(new TradeSumMaxQueryService().QueryTradeSumMaxSync()).TransferDirection);
+        }
+
+        [Fact]
+        public void ForcedCloseTradeSumMaxQueryAnswers()
+        {
+            List<TradeSumMaxResultCollectionVO> sums = null;
+            using (System.Threading.ManualResetEvent answered = new System.Threading.ManualResetEvent(false))
+            {
+                new TradeSumMaxQueryService().TryQueryTradeSumMaxAsync(o => { sums = o as List<TradeSumMaxResultCollectionVO>; answered.Set(); });
+                Assert.True(answered.WaitOne(10000));
+            }
+            Assert.Equal("2", Assert.Single(sums).TransferDirection);
         }
 
         [Fact]
