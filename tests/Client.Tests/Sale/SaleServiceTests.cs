@@ -74,6 +74,15 @@ namespace Client.Tests.Sale
         }
 
         [Fact]
+        public void OrderAcceptedWithoutUserDataIsAnswered()
+        {
+            SaleMemoryData.GetInstance().HtUserDataInfo.Clear();
+            OrderResponseVO order = new OrderService().OrderBySync(new OrderConditionVO { CommodityID = "S003", BuySell = 1, Price = 36.4, Quantity = 5, OrderType = 1 });
+            Assert.Equal(0, order.Result.RetCode);
+            Assert.Contains(Held("Orders"), r => (string)r.Attribute("ON") == order.Result.OrderNO);
+        }
+
+        [Fact]
         public void HoldToScoreApplicationIsAddedAndItsFeesAnswered()
         {
             Assert.Equal(1.50, new HoldtoScoreFeeQueryService().HoldtoScoreFeeQueryBySync(new HoldtoScoreFeeQueryConditionVO { HoldNum = "7001" }).Result.FInsuranceFee);
