@@ -56,7 +56,7 @@ namespace BankService.Service
         }
 
         /// <summary>
-        /// Worker-thread entry; failures are logged and the callback is skipped.
+        /// Worker-thread entry; failures are logged and the callback then gets an empty response.
         /// </summary>
         private void BelongerQueryState(object o)
         {
@@ -68,7 +68,16 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                BelongerQueryResponseVO response = BelongerQuery();
+                BelongerQueryResponseVO response;
+                try
+                {
+                    response = BelongerQuery();
+                }
+                catch (System.Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    response = new BelongerQueryResponseVO();
+                }
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)
