@@ -86,10 +86,18 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
 
-                CardTypeQueryResponseVO cardTypeQueryRspVO = CardTypeQuery();
+                CardTypeQueryResponseVO cardTypeQueryRspVO;
+                try
+                {
+                    cardTypeQueryRspVO = CardTypeQuery();
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    cardTypeQueryRspVO = new CardTypeQueryResponseVO();
+                }
 
-                // If the query throws, the callback is never invoked and the error only reaches
-                // the log. Callers waiting on it get no signal.
+                // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallStateVO.CallBack(cardTypeQueryRspVO);
             }
             catch (Exception ex)
