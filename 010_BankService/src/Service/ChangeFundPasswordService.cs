@@ -87,15 +87,23 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ChangeFundPasswordConditionVO changeFundPasswordConditionVO = (ChangeFundPasswordConditionVO)waitCallStateVO.RequestCondition;
-                ChangeFundPasswordResponseVO changeFundPasswordResVO = this.ChangeFundPassword(changeFundPasswordConditionVO);
+                ChangeFundPasswordResponseVO changeFundPasswordResVO;
+                try
+                {
+                    changeFundPasswordResVO = this.ChangeFundPassword(changeFundPasswordConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    changeFundPasswordResVO = new ChangeFundPasswordResponseVO();
+                }
                 // The callback runs on the pool thread. An exception it throws is caught and
                 // logged below and is not passed back.
                 waitCallStateVO.CallBack(changeFundPasswordResVO);
             }
             catch (Exception ex)
             {
-                // On failure the callback is never called, so a caller waiting on it gets no
-                // signal.
+                // If the change throws, the callback has already got an empty response.
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
             }
         }
