@@ -82,14 +82,23 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ChangeRegestInfoConditionVO changeRegestInfoConditionVO = (ChangeRegestInfoConditionVO)waitCallStateVO.RequestCondition;
-                ChangeRegestInfoResponseVO changeRegestInfoResVO = this.ChangeRegestInfo(changeRegestInfoConditionVO);
+                ChangeRegestInfoResponseVO changeRegestInfoResVO;
+                try
+                {
+                    changeRegestInfoResVO = this.ChangeRegestInfo(changeRegestInfoConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    changeRegestInfoResVO = new ChangeRegestInfoResponseVO();
+                }
                 // If the callback throws, the exception is caught and logged like a request
                 // failure.
                 waitCallStateVO.CallBack(changeRegestInfoResVO);
             }
             catch (Exception ex)
             {
-                // On failure the callback is never invoked.
+                // If the change throws, the callback has already got an empty response.
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
             }
         }
