@@ -68,8 +68,8 @@ namespace BankService.Service
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread; exceptions are logged and swallowed, so the callback is
-        /// never invoked when the request fails.
+        /// Runs on a thread-pool thread; exceptions are logged and swallowed, and the callback
+        /// gets an empty response when the request fails.
         /// </summary>
         private void DeleteRegestBankState(object o)
         {
@@ -81,7 +81,16 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 DeleteRegestBankConditionVO deleteRegestBankConditionVO = (DeleteRegestBankConditionVO)waitCallState.RequestCondition;
-                DeleteRegestBankResponseVO response = DeleteRegestBank(deleteRegestBankConditionVO);
+                DeleteRegestBankResponseVO response;
+                try
+                {
+                    response = DeleteRegestBank(deleteRegestBankConditionVO);
+                }
+                catch (System.Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    response = new DeleteRegestBankResponseVO();
+                }
                 // The callback receives null when the server returns no packet of the expected
                 // type.
                 waitCallState.CallBack(response);
