@@ -108,10 +108,19 @@ namespace BankService.Service
                     // way.
                     DeleteregestBankflowQueryConditionVO deleteregestBankflowQueryConditionVO = (DeleteregestBankflowQueryConditionVO)callStateVO.RequestCondition;
 
-                    BankProtocol.Zenvovel.VO.BankResponseVO.DeleteregestBankflowQueryResponseVO DeleteregestBankflowQueryResponseVO = DeleteregestBankflowQuery(deleteregestBankflowQueryConditionVO);
+                    BankProtocol.Zenvovel.VO.BankResponseVO.DeleteregestBankflowQueryResponseVO DeleteregestBankflowQueryResponseVO;
+                    try
+                    {
+                        DeleteregestBankflowQueryResponseVO = DeleteregestBankflowQuery(deleteregestBankflowQueryConditionVO);
+                    }
+                    catch (Exception queryEx)
+                    {
+                        BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                        DeleteregestBankflowQueryResponseVO = new BankProtocol.Zenvovel.VO.BankResponseVO.DeleteregestBankflowQueryResponseVO();
+                    }
 
                     // The callback may receive null if the server sent nothing; if the query
-                    // throws, the callback is never called.
+                    // throws, it receives an empty response.
                     callStateVO.CallBack(DeleteregestBankflowQueryResponseVO);
                 }
                 catch (Exception ex)
