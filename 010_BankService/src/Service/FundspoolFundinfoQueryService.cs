@@ -80,14 +80,23 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 FundspoolFundinfoQueryConditionVO fundspoolFundinfoQueryConditionVO = (FundspoolFundinfoQueryConditionVO)waitCallStateVO.RequestCondition;
-                FundspoolFundinfoQueryResponseVO fundspoolFundinfoQueryResVO = this.FundspoolFundinfoQuery(fundspoolFundinfoQueryConditionVO);
+                FundspoolFundinfoQueryResponseVO fundspoolFundinfoQueryResVO;
+                try
+                {
+                    fundspoolFundinfoQueryResVO = this.FundspoolFundinfoQuery(fundspoolFundinfoQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    fundspoolFundinfoQueryResVO = new FundspoolFundinfoQueryResponseVO();
+                }
                 // The callback runs on the pool thread, and any exception it throws is logged
                 // below.
                 waitCallStateVO.CallBack(fundspoolFundinfoQueryResVO);
             }
             catch (Exception ex)
             {
-                // After a failure the callback is not called.
+                // If the query throws, the callback has already got an empty response.
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
             }
         }
