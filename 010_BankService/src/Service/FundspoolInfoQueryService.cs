@@ -84,7 +84,16 @@ namespace BankService.Service
                 {
                     WaitCallStateVO callStateVO = (WaitCallStateVO)o;
 
-                    BankProtocol.Zenvovel.VO.BankResponseVO.FundspoolInfoQueryResponseVO fundspoolInfoQueryResponseVO = FundspoolInfoQuery();
+                    BankProtocol.Zenvovel.VO.BankResponseVO.FundspoolInfoQueryResponseVO fundspoolInfoQueryResponseVO;
+                    try
+                    {
+                        fundspoolInfoQueryResponseVO = FundspoolInfoQuery();
+                    }
+                    catch (Exception queryEx)
+                    {
+                        BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                        fundspoolInfoQueryResponseVO = new BankProtocol.Zenvovel.VO.BankResponseVO.FundspoolInfoQueryResponseVO();
+                    }
 
                     // The callback gets null when the server sent no response, so callbacks must
                     // check for null.
@@ -92,8 +101,7 @@ namespace BankService.Service
                 }
                 catch (Exception ex)
                 {
-                    // On failure the callback is never invoked, so a caller waiting on it gets no
-                    // signal; the error only reaches the log.
+                    // If the query throws, the callback has already got an empty response.
                     BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
                 }
             }
