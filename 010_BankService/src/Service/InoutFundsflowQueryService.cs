@@ -94,7 +94,16 @@ namespace BankService.Service
                 // InoutFundsflowQueryConditionVO.
                 InoutFundsflowQueryConditionVO inoutFundsflowQueryConditionVO = (InoutFundsflowQueryConditionVO)waitCallStateVO.RequestCondition;
 
-                InoutFundsflowQueryResponseVO fundsRecordsQRspVO = QueryFundsRecords(inoutFundsflowQueryConditionVO);
+                InoutFundsflowQueryResponseVO fundsRecordsQRspVO;
+                try
+                {
+                    fundsRecordsQRspVO = QueryFundsRecords(inoutFundsflowQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    fundsRecordsQRspVO = new InoutFundsflowQueryResponseVO();
+                }
 
                 waitCallStateVO.CallBack(fundsRecordsQRspVO);
             }
