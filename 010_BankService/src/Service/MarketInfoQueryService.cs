@@ -79,7 +79,16 @@ namespace BankService.Service
                 // logged and no callback follows.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
 
-                MarketInfoQueryResponseVO marketinfoQrspVO = MarketInfoQuery();
+                MarketInfoQueryResponseVO marketinfoQrspVO;
+                try
+                {
+                    marketinfoQrspVO = MarketInfoQuery();
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    marketinfoQrspVO = new MarketInfoQueryResponseVO();
+                }
 
                 waitCallStateVO.CallBack(marketinfoQrspVO);
             }
