@@ -81,8 +81,17 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 OutFundsConditionVO outFundsConditionVO = (OutFundsConditionVO)waitCallState.RequestCondition;
-                OutFundsResponseVO resVO = OutFunds(outFundsConditionVO);
-                // The callback runs on the pool thread and is skipped if OutFunds throws.
+                OutFundsResponseVO resVO;
+                try
+                {
+                    resVO = OutFunds(outFundsConditionVO);
+                }
+                catch (Exception queryExc)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
+                    resVO = new OutFundsResponseVO();
+                }
+                // The callback runs on the pool thread; if OutFunds throws it gets an empty response.
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
