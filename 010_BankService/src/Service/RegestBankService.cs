@@ -95,10 +95,19 @@ namespace BankService.Service
                 // is logged and the callback is skipped.
                 RegestBankConditionVO regestBankConditionVO = (RegestBankConditionVO)waitCallStateVO.RequestCondition;
 
-                RegestBankResponseVO bankfundsQrspVO = RegestBank(regestBankConditionVO);
+                RegestBankResponseVO bankfundsQrspVO;
+                try
+                {
+                    bankfundsQrspVO = RegestBank(regestBankConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    bankfundsQrspVO = new RegestBankResponseVO();
+                }
 
-                // The callback is reached only when RegestBank returns, and it may receive null
-                // for an empty reply.
+                // The callback may receive null for an empty reply, and an empty response if
+                // RegestBank throws.
                 waitCallStateVO.CallBack(bankfundsQrspVO);
             }
             catch (Exception ex)
