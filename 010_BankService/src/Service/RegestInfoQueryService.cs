@@ -72,7 +72,16 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                RegestInfoQueryResponseVO response = QueryRegestRecords();
+                RegestInfoQueryResponseVO response;
+                try
+                {
+                    response = QueryRegestRecords();
+                }
+                catch (System.Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    response = new RegestInfoQueryResponseVO();
+                }
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)
