@@ -55,7 +55,7 @@ namespace BankService.Service
             WaitCallStateVO waitCallState = new WaitCallStateVO();
             waitCallState.CallBack = callback;
             // Condition is not checked for null here; a null condition only fails later on the
-            // pool thread, where it is logged and the callback never runs.
+            // pool thread, where it is logged and the callback gets an empty response.
             waitCallState.RequestCondition = condition;            
 
             WaitCallback waitCallCallback = new WaitCallback(SetPrimaryBankState);
@@ -73,8 +73,17 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 SetPrimaryBankConditionVO setPrimaryBankReqVO = (SetPrimaryBankConditionVO)waitCallState.RequestCondition;
-                SetPrimaryBankResponseVO resVO = SetPrimaryBank(setPrimaryBankReqVO);
-                // The callback runs on the pool thread and only if no exception occurred.
+                SetPrimaryBankResponseVO resVO;
+                try
+                {
+                    resVO = SetPrimaryBank(setPrimaryBankReqVO);
+                }
+                catch (Exception queryExc)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
+                    resVO = new SetPrimaryBankResponseVO();
+                }
+                // The callback runs on the pool thread; if the query throws it gets an empty response.
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
