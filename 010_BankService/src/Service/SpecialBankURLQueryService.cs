@@ -70,14 +70,23 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                SpecialBankURLQueryResponseVO specialBankURLQueryResVO = this.SpecialBankURLQuery();
+                SpecialBankURLQueryResponseVO specialBankURLQueryResVO;
+                try
+                {
+                    specialBankURLQueryResVO = this.SpecialBankURLQuery();
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    specialBankURLQueryResVO = new SpecialBankURLQueryResponseVO();
+                }
                 // The callback runs on the pool thread. If it throws, the exception is logged
                 // below.
                 waitCallStateVO.CallBack(specialBankURLQueryResVO);
             }
             catch (Exception ex)
             {
-                // After a failure the callback is not called.
+                // If the query throws, the callback has already got an empty response.
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
             }
         }
