@@ -65,9 +65,17 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                SystimeQueryResponseVO resVO = SystimeQuery();
-                // The callback runs only when the query finishes without an exception; failures
-                // are only logged.
+                SystimeQueryResponseVO resVO;
+                try
+                {
+                    resVO = SystimeQuery();
+                }
+                catch (Exception queryExc)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
+                    resVO = new SystimeQueryResponseVO();
+                }
+                // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallState.CallBack(resVO);
             }
             catch (Exception exc)
