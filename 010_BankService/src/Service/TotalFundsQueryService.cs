@@ -68,13 +68,22 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                TotalFundsQueryResponseVO specialBankURLQueryResVO = this.TotalFundsQuery();
+                TotalFundsQueryResponseVO specialBankURLQueryResVO;
+                try
+                {
+                    specialBankURLQueryResVO = this.TotalFundsQuery();
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    specialBankURLQueryResVO = new TotalFundsQueryResponseVO();
+                }
                 // The callback gets the response, possibly null, on the worker thread.
                 waitCallStateVO.CallBack(specialBankURLQueryResVO);
             }
             catch (Exception ex)
             {
-                // On failure the callback is skipped, so the caller gets no notification.
+                // If the query throws, the callback has already got an empty response.
                 BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
             }
         }
