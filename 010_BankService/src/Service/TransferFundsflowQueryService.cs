@@ -94,9 +94,18 @@ namespace BankService.Service
                 // TransferFundsflowQueryConditionVO.
                 TransferFundsflowQueryConditionVO transferFundsflowQueryConditionVO = (TransferFundsflowQueryConditionVO)waitCallStateVO.RequestCondition;
 
-                TransferFundsflowQueryResponseVO bankfundsQrspVO = TransferFundsflowQuery(transferFundsflowQueryConditionVO);
+                TransferFundsflowQueryResponseVO bankfundsQrspVO;
+                try
+                {
+                    bankfundsQrspVO = TransferFundsflowQuery(transferFundsflowQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    bankfundsQrspVO = new TransferFundsflowQueryResponseVO();
+                }
 
-                // The callback is skipped if the query throws; the error is only logged.
+                // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallStateVO.CallBack(bankfundsQrspVO);
             }
             catch (Exception ex)
