@@ -56,7 +56,7 @@ namespace BankService.Service
         }
 
         /// <summary>
-        /// Worker-thread entry; failures are logged and the callback is not called.
+        /// Worker-thread entry; failures are logged and the callback then gets an empty response.
         /// </summary>
         private void QueryUserTypeState(object o)
         {
@@ -67,7 +67,16 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                UserTypeQueryResponseVO response = QueryUserType();
+                UserTypeQueryResponseVO response;
+                try
+                {
+                    response = QueryUserType();
+                }
+                catch (System.Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    response = new UserTypeQueryResponseVO();
+                }
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)
