@@ -71,9 +71,18 @@ namespace TMAPService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
 
-                TransferFundsDetailQueryResponseVO transferFundsDetailQueryRspVO = TransferFundsDetailQuery();
+                TransferFundsDetailQueryResponseVO transferFundsDetailQueryRspVO;
+                try
+                {
+                    transferFundsDetailQueryRspVO = TransferFundsDetailQuery();
+                }
+                catch (Exception queryEx)
+                {
+                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
+                    transferFundsDetailQueryRspVO = new TransferFundsDetailQueryResponseVO();
+                }
 
-                // If the query throws, the callback is skipped and the error is only logged.
+                // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallStateVO.CallBack(transferFundsDetailQueryRspVO);
             }
             catch (Exception ex)
