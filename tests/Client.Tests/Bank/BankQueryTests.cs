@@ -1,8 +1,10 @@
 using System;
+using System.Threading;
 using BankProtocol.Zenvovel.VO.BankResponseVO;
 using BankService;
 using BankService.Service;
 using BankService.VO;
+using SYSCommon;
 using TMAPService.Service;
 using Xunit;
 
@@ -92,6 +94,19 @@ namespace Client.Tests.Bank
             Assert.Equal(2, new FundsflowQueryService().QuoteFundsflowQuerySycn(funds).ResultList.FundsflowQueryList.Count);
             DeleteregestBankflowQueryConditionVO regest = new DeleteregestBankflowQueryConditionVO { StartDate = "2026-01-01", EndDate = "2026-01-31" };
             Assert.Equal("0", Assert.Single(new DeleteregestBankflowQueryService().DeleteregestBankQueryBySync(regest).ResultList.DeleteregestBankRecordInfoList).OperationType);
+        }
+
+        [Fact]
+        public void FundsflowAsyncQueryWithNoUserLoggedOnGivesTheCallbackAnEmptyResponse()
+        {
+            CommonMemoryData.GetInstance().CurUserID = null;
+            object delivered = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                new FundsflowQueryService().QuoteFundsflowQueryAsync(new FundsflowQueryConditionVO(), o => { delivered = o; done.Set(); });
+                Assert.True(done.WaitOne(10000));
+            }
+            Assert.Null(Assert.IsType<FundsflowQueryResponseVO>(delivered).Result);
         }
 
         [Fact]
