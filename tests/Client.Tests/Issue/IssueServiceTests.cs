@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Xml.Linq;
 using CommunicateInterface.Zenvovel.Interface;
 using IssueService;
+using IssueService.Service;
 using IssueService.Service.IssueOperateService;
 using IssueService.VO;
 using IssueService.VO.IssueOperateVO;
@@ -41,6 +44,55 @@ namespace Client.Tests.Issue
             Assert.Equal(-7, reply.Result.RetCode);
             Assert.Equal(SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode("-7"), reply.Result.RetMessage);
             Assert.DoesNotContain(Held("Deliveries"), r => (string)r.Attribute("COI") == "I002");
+        }
+
+        [Fact]
+        public void OrderTakenWithoutUserDataStillGivesTheServersReply()
+        {
+            // The server takes the order; with no user data in memory only the caching is skipped.
+            IssueMemoryData.GetInstance().HtUserDataInfo.Remove("1001");
+            IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO.OrderResponseVO reply = new OrderService().OrderBySync(new OrderConditionVO { CommodityID = "I001", BuySell = 1, Price = 50, Quantity = 5 });
+            Assert.True(reply.Result.RetCode > 0);
+            Assert.Contains(Held("Orders"), r => (string)r.Attribute("ON") == reply.Result.OrderNO);
+        }
+
+        [Fact]
+        public void OrderCacheFileIsReadBackInANewSession()
+        {
+            string cache = string.Format("{0}/IssueModule/Config/{1}_{2}_{3}", System.Environment.CurrentDirectory, IssueMemoryData.GetInstance().TradeDay, "1001", "orderBuffer.buf");
+            // The listener writes under IssueModule, which is ISSUEModule only on a case-blind file
+            // system; a folder made for it here goes again, as its name would shadow ISSUEModule.
+            string folder = Path.GetDirectoryName(cache);
+            bool made = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            try
+            {
+                File.Delete(cache);
+                IssueMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO { UserID = "1001", OrderBufferPath = cache };
+                fixture.Hold("Issue", "Orders", Enumerable.Range(1, 501).Select(i => new XElement("R", new XAttribute("U", "1001"), new XAttribute("ON", 10000 + i), new XAttribute("COI", "I001"))));
+                OrderQueryService first = new OrderQueryService();
+                Assert.Equal(504, first.QueryOrderSync().Count);
+                first.ListenStart();
+                FormTestHelpers.Pump(() => File.Exists(cache));
+                // The listener writes while it holds the cached list's lock.
+                lock (IssueMemoryData.GetInstance().GetUserDataInfo().HtDataInfo[IssueService.Enum.EUserDataName.OrderData.ToString()]) { }
+
+                // A new session reads the cache; the reset stand-in then holds only its three seed
+                // orders, as an incremental reply since the cached time would hold none of the 501.
+                fixture.LogOn("Issue");
+                IssueMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO { UserID = "1001", OrderBufferPath = cache };
+                List<IssueProtocol.Zenvovel.VO.IssueResultCollectionVO.IssueTradeResultCollectionVO.OrderResultCollectionVO> orders = new OrderQueryService().QueryOrderSync();
+                Assert.Equal(504, orders.Count);
+                Assert.Contains(orders, o => o.OrderNo == 10501);
+            }
+            finally
+            {
+                File.Delete(cache);
+                if (made)
+                {
+                    Directory.Delete(Path.GetDirectoryName(folder), true);
+                }
+            }
         }
     }
 }
