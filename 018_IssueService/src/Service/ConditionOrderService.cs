@@ -72,16 +72,23 @@ namespace IssueService.Service
             {
                 throw new Exception("异步条件下单出错,参数为空");
             }
+            bool ordered = false;
             try
             {
                 WaitCallStateVO waitState = (WaitCallStateVO)o;
                 ConditionOrderConditionVO conditionOrderVO = (ConditionOrderConditionVO)waitState.RequestCondition;
                 ConditionOrderResponseVO conditionResultVO = ConditionOrder(conditionOrderVO);
+                ordered = true;
                 waitState.CallBack(conditionResultVO);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!ordered && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack(new ConditionOrderResponseVO());
+                }
             }
         }
         /// <summary>
