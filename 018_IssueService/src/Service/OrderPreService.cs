@@ -78,18 +78,25 @@ namespace IssueService.Service
                 // unhandled.
                 throw new ArgumentException("异步下单出错，参数为空");
             }
+            bool ordered = false;
             try
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
                 List<OrderConditionVO> orderList = (List<OrderConditionVO>)state.RequestCondition;
                 List<OrderResponseVO> resultList = Order(orderList);
 
-                // Not reached if Order throws, so the callback is not invoked on failure.
+                // If Order throws, the callback gets the empty list the synchronous call returns.
+                ordered = true;
                 state.CallBack.Invoke(resultList);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!ordered && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack.Invoke(new List<OrderResponseVO>());
+                }
             }
         }
         /// <summary>
