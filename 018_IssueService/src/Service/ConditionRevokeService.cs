@@ -69,6 +69,7 @@ namespace IssueService.Service
                 // unhandled exception ends the process.
                 throw new Exception("条件下单撤销委托单出错,参数为空");
             }
+            bool revoked = false;
             try
             {
                 WaitCallStateVO info = (WaitCallStateVO)o;
@@ -76,11 +77,17 @@ namespace IssueService.Service
                 List<ConditionRevokeResponseVO> responseVO = ConditionRevoke(conditionRevokeConditionVO);
                 // An exception thrown inside the callback is caught below and only logged, so the
                 // caller never hears about it.
+                revoked = true;
                 info.CallBack(responseVO);
             }
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!revoked && failedState != null && failedState.CallBack != null)
+                {
+                    failedState.CallBack(new List<ConditionRevokeResponseVO>());
+                }
             }
         }
 
