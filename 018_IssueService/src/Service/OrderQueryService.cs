@@ -19,6 +19,7 @@ namespace IssueService.Service
     /// </summary>
     public class OrderQueryService
     {
+        private static readonly object orderDataLock = new object();
         /// <summary>
         /// The local buffer file is read only once, before the first server query, so the update
         /// time it holds can seed that query.
@@ -133,8 +134,11 @@ namespace IssueService.Service
                 if (orderQueryResponseVO.ResultList != null && orderQueryResponseVO.ResultList.ResultCollection != null)
                 {
                     userData.OrderUpdateTime = orderQueryResponseVO.Result.UpdateTime;
-                    List<OrderResultCollectionVO> repOrderInfoList = HandleOrderInfo(userData, orderQueryResponseVO.ResultList.ResultCollection);
-                    return repOrderInfoList;
+                    lock (orderDataLock)
+                    {
+                        List<OrderResultCollectionVO> repOrderInfoList = HandleOrderInfo(userData, orderQueryResponseVO.ResultList.ResultCollection);
+                        return repOrderInfoList == null ? null : new List<OrderResultCollectionVO>(repOrderInfoList);
+                    }
                 }
             }
 
