@@ -19,6 +19,7 @@ namespace IssueService.Service
     /// </summary>
     public class TradeDetailQueryService
     {
+        private static readonly object tradeDataLock = new object();
         /// <summary>
         /// 成交明细查询(同步)
         /// </summary>
@@ -159,8 +160,11 @@ namespace IssueService.Service
             }
 
             //处理返回包
-            List<TradeDetailResultCollectionVO> resultList = HandleTradeInfo(userData, tradeDetailQueryResp.ResultList.ResultCollection);
-            return resultList;
+            lock (tradeDataLock)
+            {
+                List<TradeDetailResultCollectionVO> resultList = HandleTradeInfo(userData, tradeDetailQueryResp.ResultList.ResultCollection);
+                return new List<TradeDetailResultCollectionVO>(resultList);
+            }
         }
         /// <summary>
         /// 读工作目录成交明细的缓存文件
