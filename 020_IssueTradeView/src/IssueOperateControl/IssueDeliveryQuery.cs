@@ -867,7 +867,7 @@ namespace IssueTradeView.IssueOperateControl
 			else if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvDeliveryQuery.Columns.Count - 1)
 			{
 				DataView dv = dgvDeliveryQuery.DataSource as DataView;
-				DataRow dr = dv.Table.Rows[e.RowIndex];
+				DataRow dr = dv[e.RowIndex].Row;
 				if (dr["IsChooseNo"].ToString() == ResourceFields.DeliveryIsSelectNo[0])
 				{
 					// A click on the number column behaves like a double-click and passes the same
@@ -965,8 +965,8 @@ namespace IssueTradeView.IssueOperateControl
 		{
 			if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvDeliveryQuery.Columns.Count - 2)
 			{
-				DataTable dv = (dgvDeliveryQuery.DataSource as DataView).Table;
-				DataRow dr = dv.Rows[e.RowIndex];
+				DataView dv = dgvDeliveryQuery.DataSource as DataView;
+				DataRow dr = dv[e.RowIndex].Row;
 				if (dr["OperateIndex"].ToString() == "1")
 				{
 					this.Cursor = Cursors.Hand;
@@ -982,8 +982,8 @@ namespace IssueTradeView.IssueOperateControl
 			}
 			else if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && e.ColumnIndex == dgvDeliveryQuery.Columns.Count - 1)
 			{
-				DataTable dv = (dgvDeliveryQuery.DataSource as DataView).Table;
-				DataRow dr = dv.Rows[e.RowIndex];
+				DataView dv = dgvDeliveryQuery.DataSource as DataView;
+				DataRow dr = dv[e.RowIndex].Row;
 				if (dr["IsChooseNo"].ToString() == ResourceFields.DeliveryIsSelectNo[0])
 				{
 					this.Cursor = Cursors.Hand;
