@@ -531,6 +531,11 @@ namespace IssueTradeView.IssueOperateControl
 				MyMessageBox.Show("交收件数不能为空", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
 				return false;
 			}
+			if (ConvertType.StrToLong(this.tbDeliveryCount.Text) <= 0)
+			{
+				MyMessageBox.Show("交收件数必须大于0", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error, ResourceFields.IconLabel);
+				return false;
+			}
 			// Both sides go through StrToLong. The limit is the max count label set in
 			// cboWarehouse_SelectedIndexChanged.
 			if (ConvertType.StrToLong(this.tbDeliveryCount.Text) > ConvertType.StrToLong(lbMaxCountValue.Text))
