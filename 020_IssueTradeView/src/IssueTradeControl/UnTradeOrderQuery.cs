@@ -680,7 +680,7 @@ namespace IssueTradeView.IssueTradeControl
 
             // A null or unexpected response is reported as a network timeout, in the same dialog
             // or status-bar mode as a normal result.
-            if (orderWithDrawResponseVO == null)
+            if (orderWithDrawResponseVO == null || orderWithDrawResponseVO.Result == null)
             {
                 if (IssueSetInfo.revokeShowDialog == 0)
                 {
