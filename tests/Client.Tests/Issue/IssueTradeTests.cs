@@ -153,6 +153,23 @@ namespace Client.Tests.Issue
         }
 
         [Fact]
+        public void UntradedOrdersFilteredByACommodityFillFromTheServer()
+        {
+            DataQueryAbstract untraded = Window("UnTradeOrderQuery");
+            ComboBox commodity = Find<ComboBox>(untraded, "cboCommodityID");
+            Pump(() => commodity.Items.Contains("I001"));
+            commodity.SelectedIndex = commodity.Items.IndexOf("I001");
+            Assert.Contains("6003", Refreshed(untraded, "dgvUntrade", "OrderNo"));
+        }
+
+        [Fact]
+        public void TradeSumTotalsQuantitiesAboveAShort()
+        {
+            fixture.Hold("Issue", "TradeSums", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("COI", "I003"), new XAttribute("BQ", "40000"), new XAttribute("SQ", "0")) });
+            Assert.Equal("40160", Refreshed(Window("TradeSum"), "dgvTrade", "BuyQty").Last());
+        }
+
+        [Fact]
         public void LaterLogonsReadTheTradeCacheBackWithoutDuplicates()
         {
             // The trades are written to the cache once the user has more than 500 of them.
