@@ -120,6 +120,18 @@ namespace Client.Tests.Issue
         }
 
         [Fact]
+        public void PurchaseFromASortedCommodityListIsForTheClickedRow()
+        {
+            DataGridView commodities = Open("IssueCommodityQuery", "dgvIssueCommodityQuery");
+            Pump(() => Values(commodities, "TrustPlanID").Contains("302"));
+            // As a header click does: the grid's view is sorted, its table keeps 301 first.
+            commodities.Sort(commodities.Columns["TrustPlanID"], System.ComponentModel.ListSortDirection.Descending);
+            onDialog[typeof(IssurPurchaseApply)] = d => { Enter(d, "tbNumValue", "20"); Click(d, "btnOK"); };
+            ClickCell("IssueCommodityQuery", "dgvIssueCommodityQuery_CellMouseClick", commodities, Row(commodities, "TrustPlanID", "302"));
+            Assert.Equal("302", (string)Held("PurchaseOrders").Single(r => (string)r.Attribute("OQ") == "20").Attribute("TPI"));
+        }
+
+        [Fact]
         public void PurchaseQuantityMustBeGivenAndWithinTheMaximum()
         {
             DataGridView commodities = Open("IssueCommodityQuery", "dgvIssueCommodityQuery");
