@@ -15,6 +15,8 @@ namespace QuoteService.Service
     /// </summary>
     public class HoldDetailQueryService
     {
+        private static readonly object holdDetailListLock = new object();
+
         /// <summary>
         /// 同步查询持仓明细信息
         /// </summary>
@@ -223,6 +225,8 @@ namespace QuoteService.Service
         /// <param name="repHoldDetailInfoList">持仓明细返回包</param>
         private void SetHoldDetailInfo(QuoteService.VO.UserDataVO userData, List<HoldDetailCollectionVO> repHoldDetailInfoList)
         {
+            lock (holdDetailListLock)
+            {
             // The cache entry is keyed by the enum name as a string; readers must use the same
             // string key or they will not find it.
             List<HoldDetailCollectionVO> holdDetailList = new List<HoldDetailCollectionVO>();
@@ -260,6 +264,7 @@ namespace QuoteService.Service
                     }
                 }
             }
+            }
         }
 
         /// <summary>
@@ -270,9 +275,12 @@ namespace QuoteService.Service
             List<HoldDetailCollectionVO> holdDetailList = new List<HoldDetailCollectionVO>();
             // When nothing is cached this returns a new empty list that is not stored, so changes
             // to it are lost.
+            lock (holdDetailListLock)
+            {
             if (userData.HtDataInfo.ContainsKey(QuoteService.Enum.EUserDataName.HoldDetailData.ToString()))
             {
-                holdDetailList = (List<HoldDetailCollectionVO>)userData.HtDataInfo[QuoteService.Enum.EUserDataName.HoldDetailData.ToString()];
+                holdDetailList = new List<HoldDetailCollectionVO>((List<HoldDetailCollectionVO>)userData.HtDataInfo[QuoteService.Enum.EUserDataName.HoldDetailData.ToString()]);
+            }
             }
 
             return holdDetailList;
