@@ -16,6 +16,8 @@ namespace QuoteService.Service
     /// </summary>
     public class HoldQueryService
     {
+        private static readonly object holdListLock = new object();
+
         /// <summary>
         /// 持仓信息同步查询
         /// </summary>
@@ -224,6 +226,8 @@ namespace QuoteService.Service
         //交易数据 集合处理
         private List<HoldInfoCollectionVO> HandleHoldInfo(UserDataVO userData, List<HoldInfoCollectionVO> repHoldInfoList)
         {
+            lock (holdListLock)
+            {
             //拿到数据增量存储用户数据
             List<HoldInfoCollectionVO> holdInfoList = new List<HoldInfoCollectionVO>();
             // The cache list is stored in userData under the HoldData key and is mutated in place,
@@ -265,6 +269,7 @@ namespace QuoteService.Service
                 }
             }
             return holdInfoList;
+            }
         }
 
         //获取持仓
@@ -274,9 +279,12 @@ namespace QuoteService.Service
             List<HoldInfoCollectionVO> holdInfoList = new List<HoldInfoCollectionVO>();
             // Returns a new empty list, not stored in the cache, when no positions have been
             // merged yet.
+            lock (holdListLock)
+            {
             if (userData.HtDataInfo.ContainsKey(QuoteService.Enum.EUserDataName.HoldData.ToString()))
             {
-                holdInfoList = (List<HoldInfoCollectionVO>)userData.HtDataInfo[QuoteService.Enum.EUserDataName.HoldData.ToString()];
+                holdInfoList = new List<HoldInfoCollectionVO>((List<HoldInfoCollectionVO>)userData.HtDataInfo[QuoteService.Enum.EUserDataName.HoldData.ToString()]);
+            }
             }
             return holdInfoList;
         }
