@@ -18,6 +18,8 @@ namespace QuoteService.Service
     /// </summary>
     public class TradeQueryService
     {
+        private static readonly object tradeListLock = new object();
+
         /// <summary>
         /// 同步获取成交信息
         /// </summary>
@@ -245,9 +247,12 @@ namespace QuoteService.Service
         private List<TradeInfoCollectionVO> GetTraderInfo(QuoteService.VO.UserDataVO userData)
         {
             List<TradeInfoCollectionVO> tradeInfoList = new List<TradeInfoCollectionVO>();
+            lock (tradeListLock)
+            {
             if (userData.HtDataInfo.ContainsKey(QuoteService.Enum.EUserDataName.TradeData.ToString()))
             {
-                tradeInfoList = (List<TradeInfoCollectionVO>)userData.HtDataInfo[QuoteService.Enum.EUserDataName.TradeData.ToString()];
+                tradeInfoList = new List<TradeInfoCollectionVO>((List<TradeInfoCollectionVO>)userData.HtDataInfo[QuoteService.Enum.EUserDataName.TradeData.ToString()]);
+            }
             }
             return tradeInfoList;
         }
@@ -257,6 +262,8 @@ namespace QuoteService.Service
         /// </summary>
         private List<TradeInfoCollectionVO> HandleTradeInfo(QuoteService.VO.UserDataVO userData, List<TradeInfoCollectionVO> repTradeInfoList)
         {
+            lock (tradeListLock)
+            {
             // The cached list is kept newest-first: new trades are inserted at index 0, and
             // LastTradeID is read from element 0.
             List<TradeInfoCollectionVO> tradeInfoList = new List<TradeInfoCollectionVO>();
@@ -308,6 +315,7 @@ namespace QuoteService.Service
             }
 
             return tradeInfoList;
+            }
         }
 
         /// <summary>
