@@ -80,7 +80,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO state = ((WaitCallStateVO)o);
-                List<OrderInfoCollectionVO> retOrderInfoList = QueryAllOrderInfo();
+                List<OrderInfoCollectionVO> retOrderInfoList;
+                try
+                {
+                    retOrderInfoList = QueryAllOrderInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    retOrderInfoList = new List<OrderInfoCollectionVO>();
+                }
 
                 // The callback runs on the pool thread, so any UI work inside it must be
                 // marshalled back to the form's thread.
@@ -88,8 +97,8 @@ namespace QuoteService.Service
             }
             catch (Exception ex)
             {
-                // An exception here means the callback is never invoked, including when the
-                // callback itself throws.
+                // A failed query reaches the callback as an empty list; an exception thrown by the
+                // callback itself is only logged here.
                 QuoteMemoryData.GetInstance().QuoteLogger.Error(ex.Message.ToString());
             }
         }
@@ -199,7 +208,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO state = ((WaitCallStateVO)o);
-                List<OrderInfoCollectionVO> retOrderInfoList = QueryMuchAllOrderInfo();
+                List<OrderInfoCollectionVO> retOrderInfoList;
+                try
+                {
+                    retOrderInfoList = QueryMuchAllOrderInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    retOrderInfoList = new List<OrderInfoCollectionVO>();
+                }
 
                 state.CallBack(retOrderInfoList);
             }
