@@ -78,7 +78,16 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 CustomerOrderQueryConditionVO customerOrderQueryConditionVO = (CustomerOrderQueryConditionVO)waitCallStateVO.RequestCondition;
-                List<CustomerOrderCollectionVO> customerOrderRespVOList = QueryCustomerOrderInfo(customerOrderQueryConditionVO);
+                List<CustomerOrderCollectionVO> customerOrderRespVOList;
+                try
+                {
+                    customerOrderRespVOList = QueryCustomerOrderInfo(customerOrderQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    customerOrderRespVOList = new List<CustomerOrderCollectionVO>();
+                }
                 // A null list skips the cache update but is still passed to the callback.
                 if (customerOrderRespVOList != null)
                 {
