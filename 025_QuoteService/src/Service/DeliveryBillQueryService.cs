@@ -98,7 +98,16 @@ namespace QuoteService.Service
 
                 // The cast assumes the condition was stored by QueryDeliveryBillByAsync.
                 DeliveryBillQueryConditionVO deliveryBillQueryConditionVO   = (DeliveryBillQueryConditionVO)DeliveryBillState.RequestCondition;
-                List<DeliveryBillCollectionVO> deliveryBillQueryResultVO    = QueryDeliveryBillInfo(deliveryBillQueryConditionVO);
+                List<DeliveryBillCollectionVO> deliveryBillQueryResultVO;
+                try
+                {
+                    deliveryBillQueryResultVO = QueryDeliveryBillInfo(deliveryBillQueryConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    deliveryBillQueryResultVO = new List<DeliveryBillCollectionVO>();
+                }
 
                 // 调用业务处理类回调函数
                 DeliveryBillState.CallBack(deliveryBillQueryResultVO);
