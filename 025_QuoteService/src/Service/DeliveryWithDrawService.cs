@@ -85,9 +85,18 @@ namespace QuoteService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 DeliveryWithDrawConditionVO deliveryWithDrawCondition = (DeliveryWithDrawConditionVO)waitCallState.RequestCondition;
 
-                DeliveryWithDrawResponseVO deliveryWithDrawResVO = DeliveryWithDraw(deliveryWithDrawCondition);
+                DeliveryWithDrawResponseVO deliveryWithDrawResVO;
+                try
+                {
+                    deliveryWithDrawResVO = DeliveryWithDraw(deliveryWithDrawCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    deliveryWithDrawResVO = new DeliveryWithDrawResponseVO();
+                }
                 // The callback receives the response, which may be null or carry a negative
-                // RetCode. It is skipped entirely if the request throws.
+                // RetCode. If the request throws, it receives an empty response.
                 waitCallState.CallBack.Invoke(deliveryWithDrawResVO);
             }
             catch (Exception ex)
