@@ -69,7 +69,16 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // QueryFirmFundsInfo returns null only if the server's list itself is null.
-                List<FirmFundsCollectionVO> firmFundsInfos = QueryFirmFundsInfo();
+                List<FirmFundsCollectionVO> firmFundsInfos;
+                try
+                {
+                    firmFundsInfos = QueryFirmFundsInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    firmFundsInfos = new List<FirmFundsCollectionVO>();
+                }
 
                 if (firmFundsInfos != null)
                 {
