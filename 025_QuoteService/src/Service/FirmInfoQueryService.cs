@@ -69,7 +69,16 @@ namespace QuoteService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // QueryFirmInfo never returns null, so the null check below always passes and the
                 // result is always cached.
-                FirmInfoQueryResultVO firmInfoResultVO = QueryFirmInfo();
+                FirmInfoQueryResultVO firmInfoResultVO;
+                try
+                {
+                    firmInfoResultVO = QueryFirmInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    firmInfoResultVO = new FirmInfoQueryResultVO();
+                }
 
                 if (firmInfoResultVO != null)
                 {
