@@ -69,7 +69,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<HoldDetailCollectionVO> rspHoldDetailData = this.QueryHoldDetailInfo();
+                List<HoldDetailCollectionVO> rspHoldDetailData;
+                try
+                {
+                    rspHoldDetailData = this.QueryHoldDetailInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    rspHoldDetailData = new List<HoldDetailCollectionVO>();
+                }
 
                 // The callback runs on the pool thread, not the caller's thread; an exception it
                 // throws is caught and logged below instead of reaching the caller.
@@ -156,7 +165,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<HoldDetailCollectionVO> rspHoldDetailData = this.MuchQueryHoldDetailInfo();
+                List<HoldDetailCollectionVO> rspHoldDetailData;
+                try
+                {
+                    rspHoldDetailData = this.MuchQueryHoldDetailInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    rspHoldDetailData = new List<HoldDetailCollectionVO>();
+                }
 
                 stateVO.CallBack(rspHoldDetailData);
             }
