@@ -70,9 +70,18 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                List<HoldInfoCollectionVO> repHoldInfoList = QueryHoldInfo();
+                List<HoldInfoCollectionVO> repHoldInfoList;
+                try
+                {
+                    repHoldInfoList = QueryHoldInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    repHoldInfoList = new List<HoldInfoCollectionVO>();
+                }
                 // The callback receives the cached position list, not only what this response
-                // carried; if the query throws, the callback is never invoked.
+                // carried; if the query throws, it receives an empty list.
                 waitCallState.CallBack.Invoke(repHoldInfoList);
             }
             catch (Exception ex)
@@ -158,7 +167,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                List<HoldInfoCollectionVO> repHoldInfoList = QueryMuchHoldInfo();
+                List<HoldInfoCollectionVO> repHoldInfoList;
+                try
+                {
+                    repHoldInfoList = QueryMuchHoldInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    repHoldInfoList = new List<HoldInfoCollectionVO>();
+                }
                 waitCallState.CallBack.Invoke(repHoldInfoList);
             }
             catch (Exception ex)
