@@ -93,7 +93,16 @@ namespace QuoteService.Service
                 WaitCallStateVO OrderSState                 = (WaitCallStateVO)o;
 
                 OrderSConditionVO orderSConditionVO         = (OrderSConditionVO)OrderSState.RequestCondition;
-                OrderSResponseVO orderSResponseVO           = OrderS(orderSConditionVO);
+                OrderSResponseVO orderSResponseVO;
+                try
+                {
+                    orderSResponseVO = OrderS(orderSConditionVO);
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    orderSResponseVO = new OrderSResponseVO();
+                }
 
                 // 调用回调函数
                 OrderSState.CallBack(orderSResponseVO);
