@@ -71,10 +71,18 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 OrderXConditionVO orderXReqVO = (OrderXConditionVO)waitCallState.RequestCondition;
-                OrderXResponseVO repVO = OrderX(orderXReqVO);
+                OrderXResponseVO repVO;
+                try
+                {
+                    repVO = OrderX(orderXReqVO);
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    repVO = new OrderXResponseVO();
+                }
 
-                // Receives null for a missing reply; after an exception the callback never runs,
-                // so a waiting caller gets no signal.
+                // Receives null for a missing reply and an empty response after an exception.
                 waitCallState.CallBack.Invoke(repVO);
             }
             catch (Exception ex)
