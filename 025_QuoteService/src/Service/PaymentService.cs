@@ -82,9 +82,17 @@ namespace QuoteService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 PaymentConditionVO paymentCondition = (PaymentConditionVO)waitCallState.RequestCondition;
 
-                PaymentResponseVO paymentResVO = Payment(paymentCondition);
-                // If Payment throws, the catch below only logs and the callback is never called,
-                // so callers should not wait on it indefinitely.
+                PaymentResponseVO paymentResVO;
+                try
+                {
+                    paymentResVO = Payment(paymentCondition);
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    paymentResVO = new PaymentResponseVO();
+                }
+                // If Payment throws, the callback receives an empty response.
                 waitCallState.CallBack.Invoke(paymentResVO);
             }
             catch (Exception ex)
