@@ -69,7 +69,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<TradeInfoCollectionVO> rspTradeInfoData = this.QueryTradeInfo();
+                List<TradeInfoCollectionVO> rspTradeInfoData;
+                try
+                {
+                    rspTradeInfoData = this.QueryTradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteService.QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    rspTradeInfoData = new List<TradeInfoCollectionVO>();
+                }
 
                 stateVO.CallBack(rspTradeInfoData);
             }
@@ -168,7 +177,16 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<TradeInfoCollectionVO> rspTradeInfoData = this.QueryMuchTradeInfo();
+                List<TradeInfoCollectionVO> rspTradeInfoData;
+                try
+                {
+                    rspTradeInfoData = this.QueryMuchTradeInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteService.QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    rspTradeInfoData = new List<TradeInfoCollectionVO>();
+                }
 
                 stateVO.CallBack(rspTradeInfoData);
             }
