@@ -66,16 +66,24 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO state = ((WaitCallStateVO)o);
-                List<FirmHoldSumCollectionVO> retFirmHoldSumTable = QueryFirmHoldSumInfo();
+                List<FirmHoldSumCollectionVO> retFirmHoldSumTable;
+                try
+                {
+                    retFirmHoldSumTable = QueryFirmHoldSumInfo();
+                }
+                catch (Exception queryEx)
+                {
+                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
+                    retFirmHoldSumTable = new List<FirmHoldSumCollectionVO>();
+                }
                 if (retFirmHoldSumTable != null)
                 {
-                    // Dictionary.Add throws on a duplicate CommodityID. The catch below then skips
-                    // both the cache update and the callback.
+                    // A later total with the same CommodityID replaces the earlier one.
                     Dictionary<string, FirmHoldSumCollectionVO> htTable = new Dictionary<string, FirmHoldSumCollectionVO>();
                     for (int i = 0; i < retFirmHoldSumTable.Count; i++)
                     {
                         FirmHoldSumCollectionVO tempFirmHoldSum = retFirmHoldSumTable[i];
-                        htTable.Add(tempFirmHoldSum.CommodityID, tempFirmHoldSum);
+                        htTable[tempFirmHoldSum.CommodityID] = tempFirmHoldSum;
                     }
                     // The position totals are cached, keyed by commodity, before the callback
                     // runs, so the callback can read the cache.
