@@ -63,7 +63,7 @@ namespace QuoteService.Service
 
         /// <summary>
         /// Unlike the sync path, this stores results in the shared member collection before calling
-        /// back. Exceptions are only logged, and the callback is then never invoked.
+        /// back. Exceptions are logged, and the callback then receives an empty list.
         /// </summary>
         private void QueryCommDataMemberInfoState(object o)
         {
@@ -71,6 +71,7 @@ namespace QuoteService.Service
             {
                 throw new Exception("会员行情信息异步查询出错,参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO rstate = (WaitCallStateVO) o;
@@ -83,17 +84,30 @@ namespace QuoteService.Service
                     for (int i = 0; i < result.Count; i++)
                     {
                         CommDataMemberCollectionVO _vo = result[i];
-                        // Add throws on a repeated CommodityID; that aborts storage and the
-                        // callback, leaving only a log entry.
+                        // Add throws on a repeated CommodityID; that aborts storage, and the
+                        // callback receives an empty list instead.
                         dicResultInfo.Add(_vo.CommodityID, _vo);
                     }
                     MemberCommDataColletionHandle.CommDataMemberCollectionAdd(dicResultInfo);
                 }
+                callbackInvoked = true;
                 rstate.CallBack(result);
             }
             catch (Exception exception)
             {
                 QuoteMemoryData.GetInstance().QuoteLogger.Error(exception.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    try
+                    {
+                        failedState.CallBack(new List<CommDataMemberCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        QuoteMemoryData.GetInstance().QuoteLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
