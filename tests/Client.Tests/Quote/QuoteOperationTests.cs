@@ -71,6 +71,15 @@ namespace Client.Tests.Quote
         }
 
         [Fact]
+        public void AnOrderListHandedOutStaysAsItWasWhenALaterOrderIsMerged()
+        {
+            var shown = new AllOrderQueryService().QueryAllOrderSync();
+            Assert.Equal(0, new OrderXService().OrderXBySync(new OrderXConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 379, OrderQuantity = 2 }).Result.RetCode);
+            Assert.Equal(2, new AllOrderQueryService().QueryAllOrderSync().Count);
+            Assert.Single(shown);
+        }
+
+        [Fact]
         public void StopLossAndProfitAreSetAndWithdrawn()
         {
             SetLossProfitConditionVO set = new SetLossProfitConditionVO { CommodityID = "AU", HoldingID = 3001, BuySellType = 1, StopLossPrice = 370, StopProfitPrice = 390 };

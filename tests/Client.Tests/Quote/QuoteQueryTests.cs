@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Xml.Linq;
 using CommunicateHttpXML.Communicate;
 using CommunicateInterface.Zenvovel.Interface;
 using QuoteService;
@@ -17,8 +20,11 @@ namespace Client.Tests.Quote
     [Collection("TradeServer")]
     public class QuoteQueryTests
     {
+        private readonly TradeServerFixture fixture;
+
         public QuoteQueryTests(TradeServerFixture fixture)
         {
+            this.fixture = fixture;
             fixture.LogOn("Quote");
             UseCommunicate(fixture.Communicate("Quote"));
             QuoteMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO();
@@ -84,6 +90,16 @@ namespace Client.Tests.Quote
             Assert.Single(new DeliveryBillQueryService().QueryDeliveryBillBySync(new DeliveryBillQueryConditionVO { CommodityID = "AU", DeliveryQty = 10 }));
             // A reply without records gives an empty list, and the service hands that on.
             Assert.Empty(new DeliveryBillQueryService().QueryDeliveryBillBySync(new DeliveryBillQueryConditionVO { CommodityID = "AU", DeliveryQty = 30 }));
+        }
+
+        [Fact]
+        public void AsyncCommodityQueryCallsBackWhenACommodityIsListedTwice()
+        {
+            // The window's load (InitData) runs from this callback.
+            fixture.Hold("Quote", "Commodities", new[] { new XElement(fixture.Server.Records("Quote", "Commodities").First()) });
+            ManualResetEventSlim called = new ManualResetEventSlim();
+            new CommodityInfoQueryService().QueryCommodityByAsync(new CommodityInfoQueryConditionVO(), o => called.Set());
+            Assert.True(called.Wait(10000));
         }
 
         [Fact]
