@@ -588,14 +588,14 @@ namespace QuoteTradeView.DialogForm
         /// </summary>
         private void BindTextBoxHQ(object o)
         {
+            // refreshGNFlag acts as a re-entry guard. A refresh that arrives while another is
+            // running, or while a submit is in progress, is skipped instead of queued.
+            if (!refreshGNFlag )
+            {
+                return;
+            }
             try
             {
-                // refreshGNFlag acts as a re-entry guard. A refresh that arrives while another is
-                // running, or while a submit is in progress, is skipped instead of queued.
-                if (!refreshGNFlag )
-                {
-                    return;
-                }
                 // Every exit path must restore this flag, which the finally block guarantees.
                 // Without it, one exception would stop live prices for the rest of the dialog's
                 // life.
