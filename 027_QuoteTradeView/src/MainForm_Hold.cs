@@ -544,17 +544,16 @@ namespace QuoteTradeView
         /// <param name="o"></param>
         private void UpdateHoldInfo(object o)
         {
-
+            // This is a re-entrancy guard. A second call while an update is running
+            // returns at once. The finally block clears the flag on every exit after it is set,
+            // including the early returns and exceptions.
+            if (updateHoldF6Flag)
+            {
+                return;
+            }
             try
             {
                 {
-                    // This is a re-entrancy guard. A second call while an update is running
-                    // returns at once. The finally block clears the flag on every exit, including
-                    // the early returns and exceptions.
-                    if (updateHoldF6Flag)
-                    {
-                        return;
-                    }
                     updateHoldF6Flag = true;
                     DataTable tmpDataTable = null;
                     //复制新的持仓明细表用以计算浮动盈亏的表
