@@ -669,7 +669,7 @@ namespace QuoteTradeView.DialogForm
                     {
                         lst.SelectedIndex = lst.SelectedIndex - i;
                     }
-                    else
+                    else if (lst.Items.Count > 0)
                     {
                         lst.SelectedIndex = 0;
                     }
