@@ -686,6 +686,8 @@ namespace QuoteTradeView.DialogForm
                     break;
                 case Keys.Right:
                     break;
+                default:
+                    return base.ProcessCmdKey(ref msg, keyData);
             }
             lst.Focus();
             return true;
