@@ -201,7 +201,7 @@ namespace QuoteTradeView
                         dr["ProjectValL"] = GetFirmFundInfo(this.commodityInfoItemList[i], commodityInfo);
                         
                         // Right-hand half of the pair. When the list ends on an item with no
-                        // partner, the loop stops here without adding that row.
+                        // partner, its row is added with the right-hand columns left empty.
                         if (i + 1 < this.commodityInfoItemList.Count)
                         {
                             dr["ProjectR"] = ReaderResourceObject.GetResourceString(this.commodityInfoItemList[i + 1].ToString());
@@ -209,6 +209,7 @@ namespace QuoteTradeView
                         }
                         else
                         { 
+                            commodityInfoDataTable.Rows.Add(dr);
                             break;
                         }
 
