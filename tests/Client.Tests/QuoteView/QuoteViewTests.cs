@@ -256,6 +256,51 @@ namespace Client.Tests.QuoteView
             Assert.Equal(new[] { "黄金" }, reloaded);
         }
 
+        [Fact]
+        public void LoadingTheAlertListDeletesOnlyTheAlertsOfUntradedCommodities()
+        {
+            // Two alerts on commodities no longer traded, then one on AU: the load deletes the two and keeps AU.
+            string alertFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "QuoteModule", "Config", "1001alert.xml");
+            form.QueryAlertInfo();
+            UtilFile.XML.XmlDataSet alerts = new UtilFile.XML.XmlDataSet(alertFile);
+            foreach (string commodity in new[] { "CU", "PT", "AU" })
+            {
+                alerts.WriteXmlByDataSet(new[] { "AlertID", "AlertType", "AlertOption", "AlertCondition", "AlertThreshold" }, new[] { commodity == "AU" ? "3" : commodity == "PT" ? "2" : "1", "0", commodity, "0", "300" });
+            }
+            form.QueryAlertInfo();
+            Assert.Equal(new[] { "AU" }, XDocument.Load(alertFile).Root.Elements("Alert").Select(a => (string)a.Element("AlertOption")));
+        }
+
+        [Fact]
+        public void DownInTheEmptiedCommodityListOfUserSetThrowsNothing()
+        {
+            Exception thrown = null;
+            bool focused = false;
+            Drive(() => Get<Button>("btnConfig").PerformClick(), () => !Application.OpenForms.OfType<QuoteTradeView.DialogForm.UserSet>().Any(), dialog =>
+            {
+                if (!(dialog is QuoteTradeView.DialogForm.UserSet))
+                {
+                    return false;
+                }
+                Find<Button>(dialog, "btnAllAdd").PerformClick();
+                ListBox commodities = Find<ListBox>(dialog, "lstCommodity");
+                commodities.Focus();
+                focused = commodities.Focused && commodities.Items.Count == 0;
+                try
+                {
+                    Call(dialog, "ProcessCmdKey", new Message(), Keys.Down);
+                }
+                catch (TargetInvocationException e)
+                {
+                    thrown = e.InnerException;
+                }
+                dialog.Close();
+                return true;
+            });
+            Assert.True(focused);
+            Assert.Null(thrown);
+        }
+
         /// <summary>Chooses the trade type, AU and the quantity (and, for a limit order, the price shown by the named label), then orders.</summary>
         private static bool FillOpenOrder(Form dialog, string tradeType, int quantity, string priceLabel)
         {
