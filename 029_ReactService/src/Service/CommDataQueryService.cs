@@ -93,6 +93,7 @@ namespace ReactService.Service
                 throw new Exception("行情信息异步查询出错,参数为空");
             }
 
+            bool callbackInvoked = false;
             try
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
@@ -109,8 +110,8 @@ namespace ReactService.Service
                         CommDataCollectionVO commDataMemberDo = result[i];
 
                         // Dictionary.Add throws on a duplicate or null CommodityID. The whole
-                        // cache update and the callback are then skipped, and only a log entry
-                        // remains.
+                        // cache update is then skipped, the error is logged and the callback
+                        // gets an empty list.
                         htResult.Add(commDataMemberDo.CommodityID, commDataMemberDo);
                     }
 
@@ -120,11 +121,24 @@ namespace ReactService.Service
                 }
                 
                 // The callback still runs when the result is null.
+                callbackInvoked = true;
                 state.CallBack(result);
             }
             catch (Exception e)
             {
                 ReactMemoryData.GetInstance().ReactLogger.Error(e.Message.ToString());
+                WaitCallStateVO failedState = o as WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    try
+                    {
+                        failedState.CallBack(new List<CommDataCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        ReactMemoryData.GetInstance().ReactLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
         #endregion       
