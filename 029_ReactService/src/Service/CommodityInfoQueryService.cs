@@ -60,6 +60,7 @@ namespace ReactService.Service
             {
                 throw new Exception("商品信息异步查询出错，参数为空");
             }
+            bool callbackInvoked = false;
             try
             {
                 SYSCommon.VO.CommonVO.WaitCallStateVO state = (SYSCommon.VO.CommonVO.WaitCallStateVO) o;
@@ -69,7 +70,7 @@ namespace ReactService.Service
                 {
                     Dictionary<string, CommodityCollectionVO> commodityCollectionDictionary = new Dictionary<string, CommodityCollectionVO>();
                     // Dictionary.Add throws on a repeated CommodityID; the catch below then logs
-                    // it, and the caller's callback is never invoked.
+                    // it, and the caller's callback gets an empty list.
                     for (int i = 0; i < list.Count; i++)
                     {
                         CommodityCollectionVO commodity = list[i];
@@ -78,11 +79,24 @@ namespace ReactService.Service
                     CommodityCollectionHandle.CommodityCollectionAdd(commodityCollectionDictionary);
                 }
                 // The callback runs on the pool thread, not the caller's thread.
+                callbackInvoked = true;
                 state.CallBack(list);
             }
             catch (Exception exception)
             {
                 ReactService.ReactMemoryData.GetInstance().ReactLogger.Error(exception.Message.ToString());
+                SYSCommon.VO.CommonVO.WaitCallStateVO failedState = o as SYSCommon.VO.CommonVO.WaitCallStateVO;
+                if (!callbackInvoked && failedState != null && failedState.CallBack != null)
+                {
+                    try
+                    {
+                        failedState.CallBack(new List<CommodityCollectionVO>());
+                    }
+                    catch (Exception callbackEx)
+                    {
+                        ReactService.ReactMemoryData.GetInstance().ReactLogger.Error(callbackEx.Message.ToString());
+                    }
+                }
             }
         }
 
