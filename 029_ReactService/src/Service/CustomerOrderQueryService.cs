@@ -83,14 +83,14 @@ namespace ReactService.Service
                 List<CustomerOrderCollectionVO> customerOrderList = QueryCustomerOrderInfo(customerOrderQueryConditionVO);
                 if (customerOrderList != null)
                 {
-                    // The orders are keyed by CommodityID, so a reply with two orders for the same
-                    // commodity throws here. The error is then logged, the collection is not
-                    // updated, and the callback never runs.
+                    // The orders are keyed by CommodityID; a later order for the same commodity
+                    // replaces the earlier one. A null CommodityID throws here; the error is then
+                    // logged, the collection is not updated, and the callback never runs.
                     Dictionary<string, CustomerOrderCollectionVO> customerOrderInfo = new Dictionary<string, CustomerOrderCollectionVO>();
                     for (int i = 0; i < customerOrderList.Count; i++)
                     {
                         CustomerOrderCollectionVO customerOrder = customerOrderList[i];
-                        customerOrderInfo.Add(customerOrder.CommodityID, customerOrder);
+                        customerOrderInfo[customerOrder.CommodityID] = customerOrder;
                     }
                     // The collection is updated only on the async path; QueryCustomerOrderBySync
                     // does not touch it.
