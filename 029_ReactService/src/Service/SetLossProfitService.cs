@@ -92,8 +92,8 @@ namespace ReactService.Service
                 // and is only logged.
                 SetLossProfitConditionVO setLossProfitConditionVO = (SetLossProfitConditionVO)waitCallStateVO.RequestCondition;
 
-                // The callback runs on a pool thread, and is skipped entirely if this call throws.
-                SetLossProfitResponseVO accountQueryResVO = this.SetLossProfit(setLossProfitConditionVO);
+                // The callback runs on a pool thread; if the request throws it gets an empty response.
+                SetLossProfitResponseVO accountQueryResVO = this.SetLossProfitBySync(setLossProfitConditionVO);
                 //UI回调
                 waitCallStateVO.CallBack(accountQueryResVO);
             }
