@@ -57,7 +57,7 @@ namespace ReactService.Service
 
         /// <summary>
         /// Same pattern as the other async queries: a null state throws outside the try block, and
-        /// a failure logs the error and skips the callback.
+        /// a failed query is logged and the callback gets the synchronous query's empty result.
         /// </summary>
         private void QuerySysStatusInfoState(Object o)
         {
@@ -68,7 +68,7 @@ namespace ReactService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                SysStatusQueryResultVO sysStatusQueryInfo = QuerySysStatusInfo();
+                SysStatusQueryResultVO sysStatusQueryInfo = QuerySysStatusBySync();
 
                 waitCallStateVO.CallBack(sysStatusQueryInfo);
             }
