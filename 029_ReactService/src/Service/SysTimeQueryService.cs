@@ -77,7 +77,7 @@ namespace ReactService.Service
             try
             {
                 WaitCallStateVO state = (WaitCallStateVO)o;
-                SysTimeQueryResponseVO sysTimeQueryResVO = QuerySysTimeInfo();
+                SysTimeQueryResponseVO sysTimeQueryResVO = QuerySysTimeBySync();
                 // The callback runs on the pool thread and may receive null; an exception thrown
                 // by the callback is caught and logged below.
                 state.CallBack(sysTimeQueryResVO);
