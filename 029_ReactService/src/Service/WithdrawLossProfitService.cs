@@ -57,9 +57,9 @@ namespace ReactService.Service
             {
                 SYSCommon.VO.CommonVO.WaitCallStateVO state = (SYSCommon.VO.CommonVO.WaitCallStateVO) o;
                 WithdrawLossProfitConditionVO requestCondition = (WithdrawLossProfitConditionVO) state.RequestCondition;
-                WithdrawLossProfitResponseVO responseVO = this.WithdrawLossProfit(requestCondition);
-                // The callback may receive null when the server returned no packet; callers must
-                // check before reading Result.
+                WithdrawLossProfitResponseVO responseVO = this.WithdrawLossProfitBySync(requestCondition);
+                // The callback may receive null when the server returned no packet, or an empty
+                // response when the request threw; callers must check before reading Result.
                 state.CallBack(responseVO);
             }
             catch (Exception exception)
