@@ -104,14 +104,14 @@ namespace TimebargainService.Service.TimebargainDeliveryService
                 DelistOrderConditionVO orderConditionVO = (DelistOrderConditionVO)stateVO.RequestCondition;
 
                 //摘牌委托单查询
-                DelistOrderResponseVO delistOrderResponseVO = DelistOrder(orderConditionVO);
+                DelistOrderResponseVO delistOrderResponseVO = DelistOrderBySync(orderConditionVO);
                 //执行回调方法
                 stateVO.CallBack(delistOrderResponseVO);
             }
             catch (Exception ex)
             {
-                // A failure here means the callback is not called at all, so callers cannot tell
-                // it from a slow reply.
+                // A failed request is logged by DelistOrderBySync and the callback gets null; a
+                // failure here means the callback is not called at all.
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error(ex.Message.ToString());
             }
         }
