@@ -86,7 +86,7 @@ namespace TimebargainService.Service.TimebargainDeliveryService
                 //得到查询条件
                 DeliveryCommDataQueryConditionVO commodityDataQueryConditionVO = (DeliveryCommDataQueryConditionVO)waitCallStateVO.RequestCondition;
                 //交收行情信息查询
-                List<DeliveryCommDataResultCollectionVO> traderCommDataResultCollectionVO = QueryDeliveryCommodityDataInfo(commodityDataQueryConditionVO);
+                List<DeliveryCommDataResultCollectionVO> traderCommDataResultCollectionVO = QueryDeliveryCommodityDataBySync(commodityDataQueryConditionVO);
                 // The callback runs on a pool thread and receives a list, possibly empty, never a
                 // response object.
                 waitCallStateVO.CallBack(traderCommDataResultCollectionVO);
