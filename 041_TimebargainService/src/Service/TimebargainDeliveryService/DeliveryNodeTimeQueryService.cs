@@ -63,8 +63,8 @@ namespace TimebargainService.Service.TimebargainDeliveryService
         /// <param name="o">SYSCommon.VO.CommonVO.WaitCallStateVO</param>
         private void QueryDeliveryNodeTimeInfoState(object o)
         {
-            // Exceptions on the worker are logged and the callback is skipped, so the caller may
-            // never be notified.
+            // A failed query is logged and the callback gets an empty list, as the sync query
+            // returns.
             if (o == null)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error("交收交易节信息异步查询出错，参数o值为null");
@@ -74,7 +74,7 @@ namespace TimebargainService.Service.TimebargainDeliveryService
             try
             {
                 SYSCommon.VO.CommonVO.WaitCallStateVO callState = (SYSCommon.VO.CommonVO.WaitCallStateVO)o;
-                List<TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainDeliveryResultCollectionVO.DeliveryNodeTimeResultCollectionVO> repListDeliveryNode = this.QueryDeliveryNodeTimeInfo();
+                List<TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainDeliveryResultCollectionVO.DeliveryNodeTimeResultCollectionVO> repListDeliveryNode = this.QueryDeliveryNodeTimeBySync();
                 callState.CallBack(repListDeliveryNode);
             }
             catch (Exception exp)
