@@ -66,7 +66,7 @@ namespace TimebargainService.Service.TimebargainDeliveryService
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                DeliveryStatusQueryResultVO resultVO = this.QueryDeliveryStatus();
+                DeliveryStatusQueryResultVO resultVO = this.QueryDeliveryStatusBySync();
                 // The callback gets only the Result part, or null on any failure, with no way to
                 // tell one failure from another.
                 waitCallStateVO.CallBack(resultVO);
