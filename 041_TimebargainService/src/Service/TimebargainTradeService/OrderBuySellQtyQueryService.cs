@@ -69,7 +69,7 @@ namespace TimebargainService.Service.TimebargainTradeService
                 OrderBuySellQtyQueryConditionVO orderBuySellQtyQueryConditionVO = (OrderBuySellQtyQueryConditionVO)waitCallStateVO.RequestCondition;
                 // The callback receives null when the session is missing, the reply is empty, or
                 // RetCode is negative.
-                waitCallStateVO.CallBack(OrderBuySellQtyQuery(orderBuySellQtyQueryConditionVO));
+                waitCallStateVO.CallBack(OrderBuySellQtyQuerySync(orderBuySellQtyQueryConditionVO));
             }
             catch (Exception e)
             {
