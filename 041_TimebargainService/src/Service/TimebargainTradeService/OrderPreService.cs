@@ -86,7 +86,7 @@ namespace TimebargainService.Service.TimebargainTradeService
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 List<OrderConditionVO> orderConditionList = (List<OrderConditionVO>)waitCallStateVO.RequestCondition;
-                List<OrderResponseVO> orderResponseVO = this.Order(orderConditionList);
+                List<OrderResponseVO> orderResponseVO = this.OrderBySync(orderConditionList);
 
                 // The callback receives the response list, and a null entry in it marks an order
                 // that got no response.
