@@ -59,15 +59,15 @@ namespace TimebargainService.Service.TimebargainTradeService
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<TradeSumResultCollectionVO> results = QueryTradeSumInfo();
+                List<TradeSumResultCollectionVO> results = QueryTradeSumSync();
                 // The callback runs on the pool thread, not the UI thread, and receives null when
-                // the query fails without throwing.
+                // the query fails without throwing, or an empty list when it throws.
                 stateVO.CallBack(results);
             }
             catch (Exception exp)
             {
-                // An exception here means the callback is never invoked, so the caller gets no
-                // completion signal.
+                // A failed query gives the callback an empty list; an exception here comes from
+                // the callback itself and is only logged.
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error(exp.Message.ToString());
             }
         }
@@ -136,7 +136,16 @@ namespace TimebargainService.Service.TimebargainTradeService
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<TradeSumResultCollectionVO> results = TryQueryTradeSumInfo();
+                List<TradeSumResultCollectionVO> results;
+                try
+                {
+                    results = TryQueryTradeSumInfo();
+                }
+                catch (Exception queryExp)
+                {
+                    TimebargainMemoryData.GetInstance().TimebargainLogger.Error(queryExp.Message.ToString());
+                    results = new List<TradeSumResultCollectionVO>();
+                }
                 // As with the plain async query, the callback runs on a pool thread and may
                 // receive null.
                 stateVO.CallBack(results);
