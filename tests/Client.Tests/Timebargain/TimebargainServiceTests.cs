@@ -236,6 +236,14 @@ namespace Client.Tests.Timebargain
         }
 
         [Fact]
+        public void BatchOrdersPlacedWithoutTheUsersDataStillAnswer()
+        {
+            TimebargainMemoryData.GetInstance().HtUserDataInfo.Remove("1001");
+            List<OrderResponseVO> batch = new OrderPreService().OrderBySync(new List<OrderConditionVO> { Order("T001", 1), Order("T001", 2) });
+            Assert.Equal("2", (string)Held("Orders", "ON", batch[1].Result.OrderNO).Attribute("BAL"));
+        }
+
+        [Fact]
         public void NoReplyGivesNullOrAnEmptyList()
         {
             UseServer("http://127.0.0.1:1/");
