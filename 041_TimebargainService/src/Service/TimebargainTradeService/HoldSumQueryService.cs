@@ -21,6 +21,8 @@ namespace TimebargainService.Service.TimebargainTradeService
     /// </summary>
     public class HoldSumQueryService
     {
+        private static readonly object HoldSumSyncRoot = new object();
+
         #region 持仓汇总同步查询
 
         /// <summary>
@@ -188,7 +190,10 @@ namespace TimebargainService.Service.TimebargainTradeService
                 userData.HoldSumUpdateTime = holdSumQueryResponseVO.Result.UpdateTime;
 
                 //持仓汇总数据集合
-                resultHoldSumList = HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection);
+                lock (HoldSumSyncRoot)
+                {
+                    resultHoldSumList = HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection);
+                }
 
                 return resultHoldSumList;
             }
@@ -411,7 +416,10 @@ namespace TimebargainService.Service.TimebargainTradeService
 
             // The merge runs even when every attempt failed. A null list then returns the cached
             // holdings, so the callback usually receives cached data rather than null.
-            resultHoldSumList = HandleHoldSumInfo(userData, resultHoldSumList);
+            lock (HoldSumSyncRoot)
+            {
+                resultHoldSumList = HandleHoldSumInfo(userData, resultHoldSumList);
+            }
 
             return resultHoldSumList;
         }
