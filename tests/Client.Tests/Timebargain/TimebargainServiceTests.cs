@@ -232,7 +232,7 @@ namespace Client.Tests.Timebargain
             TimebargainMemoryData.GetInstance().HtUserDataInfo.Remove("1001");
             Assert.Null(new OrderQueryService().QueryOrderSync());
             Assert.Null(new TradeDetailQueryService().QueryTradeSync(new TradeDetailQueryConditionVO()));
-            Assert.Null(new OrderService().OrderBySync(Order("T001", 1)));
+            Assert.NotNull(new OrderService().OrderBySync(Order("T001", 1)).Result);
         }
 
         [Fact]

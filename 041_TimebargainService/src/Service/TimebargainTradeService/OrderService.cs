@@ -186,12 +186,12 @@ namespace TimebargainService.Service.TimebargainTradeService
                 repOrderVO.WithdrawTime = String.Empty;
                 repOrderInfoList.Add(repOrderVO);
                 UserDataVO userData = TimebargainMemoryData.GetInstance().GetUserDataInfo();
-                // Even though the server accepted the order, a missing user data store makes this
-                // return null, so the caller sees the order as failed.
+                // If there is no user data, the cache is not updated, but the server accepted
+                // the order, so the response is still returned.
                 if (userData == null)
                 {
                     TimebargainMemoryData.GetInstance().TimebargainLogger.Error("委托查询出错，内存中没有用户数据");
-                    return null;
+                    return orderResVO;
                 }
                 //委托信息
                 HandleOrderInfo(userData, repOrderInfoList);
