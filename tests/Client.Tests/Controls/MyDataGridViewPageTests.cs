@@ -10,7 +10,7 @@ namespace Client.Tests.Controls
     {
         /// <summary>
         /// Shows a pager with 95 records at 40 a page (3 pages), hooks NextPage_Clicks the way
-        /// 004 OutBillQuery does (step forward, step back past PageCount) and clicks "next" five times.
+        /// BillView's OutBillQuery does (step forward, step back past PageCount) and clicks "next" five times.
         /// </summary>
         [Fact]
         public void NextPage_RaisesItsEventAndStopsAtTheLastPage()

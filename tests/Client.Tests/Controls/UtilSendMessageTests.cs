@@ -12,8 +12,8 @@ namespace Client.Tests.Controls
     public class UtilSendMessageTests
     {
         /// <summary>
-        /// A window that handles one of the modules' messages in DefWndProc, as 020 IssueTrade and
-        /// 027 MainForm do, keeping the last one.
+        /// A window that handles one of the modules' messages in DefWndProc, as IssueTradeView's IssueTrade and
+        /// QuoteTradeView's MainForm do, keeping the last one.
         /// </summary>
         internal class ReceiverForm : Form
         {

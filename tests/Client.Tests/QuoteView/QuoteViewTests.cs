@@ -18,7 +18,7 @@ using static Client.Tests.FormTestHelpers;
 namespace Client.Tests.QuoteView
 {
     /// <summary>
-    /// The Quote trade window (027 MainForm through the 026 plug-in) against the stand-in's Quote.xml:
+    /// The Quote trade window (QuoteTradeView's MainForm through QuoteTradePlugin) against the stand-in's Quote.xml:
     /// user 1001 holds 10 of AU (holding 3001), has limit order 5001, trade 4001 and delivery application 6001.
     /// Each test drives the window's own handlers; modal dialogs are driven by a timer while they are open.
     /// </summary>
