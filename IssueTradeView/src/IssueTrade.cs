@@ -179,11 +179,11 @@ namespace IssueTradeView
                 // creating another.
                 this.tabMain = new IssueTradeView.IssueTradeControl.TabMain(this);
                 this.tabMain.Dock = DockStyle.Fill;
-                IssueTradeView.IssueTradeControl.DataQueryAbstract commodityDetail = new IssueTradeView.IssueTradeControl.HoldSum(this);
-                commodityDetail.Dock = DockStyle.Fill;
+                IssueTradeView.IssueTradeControl.DataQueryAbstract holdSum = new IssueTradeView.IssueTradeControl.HoldSum(this);
+                holdSum.Dock = DockStyle.Fill;
                 // HoldSum is registered here rather than from Config.queryNodes, so the key exists
                 // even when the config list omits it.
-                this.dataOrderQueryWindows.Add("HoldSum", commodityDetail);
+                this.dataOrderQueryWindows.Add("HoldSum", holdSum);
                 this.pnlDataQuery.Controls.Add(this.tabMain);    
            }
            catch (Exception ex)

@@ -588,10 +588,10 @@ namespace IssueTradeView.IssueTradeControl
 
         protected override void SetNum(object num)
         {
-            SendOrPostCallback method1 = new SendOrPostCallback(this.SetNumCallback);
+            SendOrPostCallback callback = new SendOrPostCallback(this.SetNumCallback);
             // Send is synchronous, so the worker waits until SetNumCallback has run on the UI
             // thread. The callback writes to lbMaxNum, so it must not run on the worker thread.
-            this.issueTrade.synchronizationContest.Send(method1, num);
+            this.issueTrade.synchronizationContest.Send(callback, num);
         }
 
         private void SetNumCallback(Object o)
