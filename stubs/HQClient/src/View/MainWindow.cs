@@ -1,5 +1,6 @@
 // Stand-in: the quote-chart client (HQClient) is a whole separate program that is not in this repo.
-// The HQ plug-ins (005, 011, 013, 016, 022, 023, 035, 040) only construct this window and show it,
+// The HQ plug-ins (DirectsellHQPlugin, ReactHQPlugin, QuoteHQPlugin, ISSUEHQPlugin, PopQuoteHQPlugin,
+// PopReactHQPlugin, SaleHQPlugin, TimebargainHQPlugin) only construct this window and show it,
 // so it is a plain Form titled by the quote module's name that shows which server it was pointed at.
 using System.Drawing;
 using System.Windows.Forms;
