@@ -346,7 +346,7 @@ namespace QuoteTradeView
         {
             // The double cast through object is needed because the handle's declared return type
             // is not this dictionary type. The cast throws if the runtime type differs.
-            Dictionary<string, CommodityCollectionVO> commodityCollectionDic = (Dictionary<string, CommodityCollectionVO>)(object)CommodityCollectionHandle.GetCommodityCollection();
+            Dictionary<string, CommodityCollectionVO> commodityCollectionDic = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
 
             // With no commodities nothing is initialised. The combo boxes stay empty and none of
             // them gets a selected index.
@@ -359,7 +359,7 @@ namespace QuoteTradeView
             // the remaining steps are the same for both.
             if (identity == EIdentity.Client)
             {
-                Dictionary<string, CommDataCollectionVO> commDataCollectionDic = (Dictionary<string, CommDataCollectionVO>)(object)CommDataCollectionHandle.GetCommDataCollection();
+                Dictionary<string, CommDataCollectionVO> commDataCollectionDic = (Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                 if (commodityCollectionDic != null && commDataCollectionDic != null)
                 {
                     List<CommDataCollectionVO> commDataCollectionList = new List<CommDataCollectionVO>();
@@ -400,7 +400,7 @@ namespace QuoteTradeView
             }
             else if (identity == EIdentity.Member)
             {
-                Dictionary<string, CommDataMemberCollectionVO> commDataMemberCollectionDic = (Dictionary<string, CommDataMemberCollectionVO>)(object)MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                Dictionary<string, CommDataMemberCollectionVO> commDataMemberCollectionDic = (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                 if (commodityCollectionDic != null && commDataMemberCollectionDic != null)
                 {
                     List<CommDataMemberCollectionVO> commDataCollectionList = new List<CommDataMemberCollectionVO>();
@@ -694,7 +694,7 @@ namespace QuoteTradeView
         private void InitCommodityInfoCbo()
         {
             this.cboCommodityNameF8.Items.Clear();
-            Dictionary<string, CommodityCollectionVO> commodityCollectionDic = (Dictionary<string, CommodityCollectionVO>)(object)CommodityCollectionHandle.GetCommodityCollection();
+            Dictionary<string, CommodityCollectionVO> commodityCollectionDic = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
 
             if (commodityCollectionDic == null || commodityCollectionDic.Count == 0)
                 return;

@@ -348,7 +348,7 @@ namespace QuoteTradeView
                     {
                         // The commodity lookup is fetched again for every row and every column
                         // that needs it. A missing commodity shows "--" instead of failing.
-                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> commodityCollection = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)(object)CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> commodityCollection = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                         if (commodityCollection != null && commodityCollection.ContainsKey(currDeliveryApply.CommodityID))
                         {
                             currRow["CommodityName"] = commodityCollection[currDeliveryApply.CommodityID].CommodityName;
@@ -444,7 +444,7 @@ namespace QuoteTradeView
                     }
                     if (dt.Columns.Contains("DeliveryQty"))
                     {
-                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> commodityCollection = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)(object)CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO> commodityCollection = (Dictionary<string, QuoteResultCollectionVO.CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                         if (commodityCollection != null && commodityCollection.ContainsKey(currDeliveryApply.CommodityID))
                         {
                             currRow["DeliveryQty"] = commodityCollection[currDeliveryApply.CommodityID].Unit * currDeliveryApply.DeliveryQty;

@@ -110,10 +110,10 @@ namespace QuoteTradeView
 
                 foreach (KeyValuePair<string, ColItemInfoVO> pair in dictHoldDetailColumnInfoF5)
                 {
-                    ColItemInfoVO dataDisplayVo = (ColItemInfoVO)dictHoldDetailColumnInfoF5[pair.Key];
+                    ColItemInfoVO dataDisplayVo = dictHoldDetailColumnInfoF5[pair.Key];
                     // DisplayType 2 columns never get a menu entry. A DisplayType 0 column starts
                     // checked, meaning shown.
-                    if ((int)dataDisplayVo.DisplayType == 2)
+                    if (dataDisplayVo.DisplayType == 2)
                     {
                         continue;
                     }
@@ -122,7 +122,7 @@ namespace QuoteTradeView
                     // sender.
                     ToolStripMenuItem holdDetailShowItem = new ToolStripMenuItem(data, null, null, pair.Key);
                     holdDetailshowItems.DropDownItems.Add(holdDetailShowItem);
-                    if ((int)dataDisplayVo.DisplayType == 0)
+                    if (dataDisplayVo.DisplayType == 0)
                     {
                         holdDetailShowItem.Checked = true;
                     }

@@ -97,16 +97,16 @@ namespace QuoteTradeView
             labCommodityF3.Text = ReaderResourceObject.GetResourceString("Commodity");//商品
             labOrderTypeF3.Text = ReaderResourceObject.GetResourceString("CommissionType");//委托类型
             labOrderStateF3.Text = ReaderResourceObject.GetResourceString("CommissionState");//委托状态
-            ((Control)btnQueryF3).Text = ReaderResourceObject.GetResourceString("btnQuery");//查询
-            ((Control)btnResetF3).Text = ReaderResourceObject.GetResourceString("Reset");//重置
+            btnQueryF3.Text = ReaderResourceObject.GetResourceString("btnQuery");//查询
+            btnResetF3.Text = ReaderResourceObject.GetResourceString("Reset");//重置
             labBuySellF3.Text = ReaderResourceObject.GetResourceString("BuySellText");//买卖
             labOpenCloseF3.Text = ReaderResourceObject.GetResourceString("OpenClose");//开平
 
             labCommodityF4.Text = ReaderResourceObject.GetResourceString("Commodity");//商品
             labOpenCloseF4.Text = ReaderResourceObject.GetResourceString("OpenClose");//开平
             labBuySellF4.Text = ReaderResourceObject.GetResourceString("BuySellText");//买卖
-            ((Control)btnQueryF4).Text = ReaderResourceObject.GetResourceString("btnQuery");//查询
-            ((Control)btnResetF4).Text = ReaderResourceObject.GetResourceString("Reset");//重置
+            btnQueryF4.Text = ReaderResourceObject.GetResourceString("btnQuery");//查询
+            btnResetF4.Text = ReaderResourceObject.GetResourceString("Reset");//重置
 
 
             labCommodityF8.Text = ReaderResourceObject.GetResourceString("SelectCommodity");//选择商品

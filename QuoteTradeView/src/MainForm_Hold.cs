@@ -55,7 +55,7 @@ namespace QuoteTradeView
 
 
                 //整理数据
-                Dictionary<string, CommodityCollectionVO> curCommodityDic = (Dictionary<string, CommodityCollectionVO>)(object)CommodityCollectionHandle.GetCommodityCollection();
+                Dictionary<string, CommodityCollectionVO> curCommodityDic = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                 // When there is no commodity collection, an empty table with its columns is
                 // returned, not null.
                 if (curCommodityDic == null)
@@ -650,7 +650,7 @@ namespace QuoteTradeView
                             if (identity == EIdentity.Client)
                             {
 
-                                Dictionary<string, CommDataCollectionVO> commdataDic = (Dictionary<string, CommDataCollectionVO>)(object)CommDataCollectionHandle.GetCommDataCollection();
+                                Dictionary<string, CommDataCollectionVO> commdataDic = (Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                                 // A buy position would be closed at the current sell price, and a
                                 // sell position at the buy price. Clients and members read prices
                                 // from different collections.
@@ -675,7 +675,7 @@ namespace QuoteTradeView
                             else if (identity == EIdentity.Member)
                             {
                                 Dictionary<string, CommDataMemberCollectionVO> commdataDic =
-                                (Dictionary<string, CommDataMemberCollectionVO>)(object)MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                                (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                                 if (buySell == ((int)EBuySell.Buy).ToString("d"))
                                 {
                                     if (commdataDic != null && commdataDic.ContainsKey(commodityID))
@@ -757,7 +757,7 @@ namespace QuoteTradeView
                     //品种名称
                     if (dtHoldOrder.Columns.Contains("CommodityName"))
                     {
-                        Dictionary<string, CommodityCollectionVO> curCommodityDic = (Dictionary<string, CommodityCollectionVO>)(object)CommodityCollectionHandle.GetCommodityCollection();
+                        Dictionary<string, CommodityCollectionVO> curCommodityDic = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
                         if (curCommodityDic != null && curCommodityDic.ContainsKey(holdInfoVO.CommodityID))
                         {
                             dataRow["CommodityName"] = curCommodityDic[holdInfoVO.CommodityID].CommodityName;
@@ -825,7 +825,7 @@ namespace QuoteTradeView
                             if (identity == EIdentity.Client)
                             {
                                 //计算参考平仓价
-                                Dictionary<string, CommDataCollectionVO> commdataDic = (Dictionary<string, CommDataCollectionVO>)(object)CommDataCollectionHandle.GetCommDataCollection();
+                                Dictionary<string, CommDataCollectionVO> commdataDic = (Dictionary<string, CommDataCollectionVO>)CommDataCollectionHandle.GetCommDataCollection();
                                 if (commdataDic != null && commdataDic.ContainsKey(holdInfoVO.CommodityID))
                                 {
                                     if (holdInfoVO.BuySell == (int)EBuySell.Buy)
@@ -849,7 +849,7 @@ namespace QuoteTradeView
                             {
 
                                 //计算参考要平仓价(MM)
-                                Dictionary<string, CommDataMemberCollectionVO> commdataDic = (Dictionary<string, CommDataMemberCollectionVO>)(object)MemberCommDataColletionHandle.GetCommDataMemberCollection();
+                                Dictionary<string, CommDataMemberCollectionVO> commdataDic = (Dictionary<string, CommDataMemberCollectionVO>)MemberCommDataColletionHandle.GetCommDataMemberCollection();
                                 if (commdataDic != null && commdataDic.ContainsKey(holdInfoVO.CommodityID))
                                 {
                                     if (holdInfoVO.BuySell == (int)EBuySell.Buy)
