@@ -405,13 +405,13 @@ namespace QuoteTradeView
 
                     // DisplayType 2 columns never appear in the show/hide submenu. DisplayType 0
                     // starts checked, and any other value starts unchecked.
-                    if (colItemInfoVO.DisplayType == 2)//过滤掉“无法操作”的列项目
+                    if (colItemInfoVO.DisplayType == (int)EColumnDisplayType.NotDisplay)//过滤掉“无法操作”的列项目
                         continue;
                     // The menu item's Name is set to the column key. The show/hide handler gets
                     // the column key from the clicked menu item.
                     ToolStripMenuItem stripMenuItem = new ToolStripMenuItem(ReaderResourceObject.GetResourceString(pair.Key), null, null, pair.Key);
                     itmShowItmes.DropDownItems.Add(stripMenuItem);
-                    if (colItemInfoVO.DisplayType == 0)//显示的则选中菜单
+                    if (colItemInfoVO.DisplayType == (int)EColumnDisplayType.DefaultDisplay)//显示的则选中菜单
                     {
                         stripMenuItem.Checked = true;
                     }

@@ -188,7 +188,7 @@ namespace QuoteTradeView
                 foreach (KeyValuePair<string, ColItemInfoVO> knowled in this.dictDeliveryApplyColumnInfoF9)
                 {
                     ColItemInfoVO currInfo = dictDeliveryApplyColumnInfoF9[knowled.Key];
-                    if (currInfo.DisplayType == 2)
+                    if (currInfo.DisplayType == (int)EColumnDisplayType.NotDisplay)
                     {
                         continue;
                     }
@@ -197,7 +197,7 @@ namespace QuoteTradeView
                     // as sender, so it can tell which column to toggle.
                     System.Windows.Forms.ToolStripMenuItem colMenu = new System.Windows.Forms.ToolStripMenuItem(displayColText, null, null, knowled.Key);
                     myShowItems.DropDownItems.Add(colMenu);
-                    if (currInfo.DisplayType == 0)
+                    if (currInfo.DisplayType == (int)EColumnDisplayType.DefaultDisplay)
                     {
                         colMenu.Checked = true;
                     }
@@ -784,14 +784,14 @@ namespace QuoteTradeView
                 foreach (KeyValuePair<string, ColItemInfoVO> knowled in this.dictHoldDetailColumnInfoF2)
                 {
                     ColItemInfoVO currInfo = dictHoldDetailColumnInfoF2[knowled.Key];
-                    if (currInfo.DisplayType == 2)
+                    if (currInfo.DisplayType == (int)EColumnDisplayType.NotDisplay)
                     {
                         continue;
                     }
                     string displayColText = ReaderResourceObject.GetResourceString(knowled.Key);
                     System.Windows.Forms.ToolStripMenuItem colMenu = new System.Windows.Forms.ToolStripMenuItem(displayColText, null, null, knowled.Key);
                     myShowItems.DropDownItems.Add(colMenu);
-                    if (currInfo.DisplayType == 0)
+                    if (currInfo.DisplayType == (int)EColumnDisplayType.DefaultDisplay)
                     {
                         colMenu.Checked = true;
                     }

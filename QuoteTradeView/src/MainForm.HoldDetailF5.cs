@@ -113,7 +113,7 @@ namespace QuoteTradeView
                     ColItemInfoVO dataDisplayVo = dictHoldDetailColumnInfoF5[pair.Key];
                     // DisplayType 2 columns never get a menu entry. A DisplayType 0 column starts
                     // checked, meaning shown.
-                    if (dataDisplayVo.DisplayType == 2)
+                    if (dataDisplayVo.DisplayType == (int)EColumnDisplayType.NotDisplay)
                     {
                         continue;
                     }
@@ -122,7 +122,7 @@ namespace QuoteTradeView
                     // sender.
                     ToolStripMenuItem holdDetailShowItem = new ToolStripMenuItem(data, null, null, pair.Key);
                     holdDetailshowItems.DropDownItems.Add(holdDetailShowItem);
-                    if (dataDisplayVo.DisplayType == 0)
+                    if (dataDisplayVo.DisplayType == (int)EColumnDisplayType.DefaultDisplay)
                     {
                         holdDetailShowItem.Checked = true;
                     }

@@ -52,14 +52,14 @@ namespace QuoteTradeView
                 foreach (KeyValuePair<string, ColItemInfoVO> info in dictOrderColumnInfoF2)
                 {
                     ColItemInfoVO colInfo = dictOrderColumnInfoF2[info.Key];
-                    if (colInfo.DisplayType == 2)//快捷菜单里面排除掉列不显示的选项
+                    if (colInfo.DisplayType == (int)EColumnDisplayType.NotDisplay)//快捷菜单里面排除掉列不显示的选项
                     {
                         continue;
                     }
                     string text = ReaderResourceObject.GetResourceString(string.Format(info.Key.ToString()));
                     ToolStripMenuItem tsmiColItem = new ToolStripMenuItem(text, null, null, info.Key);
                     tsmiItems.DropDownItems.Add(tsmiColItem);
-                    if (colInfo.DisplayType == 0)
+                    if (colInfo.DisplayType == (int)EColumnDisplayType.DefaultDisplay)
                         tsmiColItem.Checked = true;
                     else
                         tsmiColItem.Checked = false;

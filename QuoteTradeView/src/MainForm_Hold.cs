@@ -221,7 +221,7 @@ namespace QuoteTradeView
 
                     // DisplayType 2 marks columns that are never offered in the show/hide menu.
                     // DisplayType 0 columns start checked, and all others start unchecked.
-                    if (itemInfo.DisplayType == 2)
+                    if (itemInfo.DisplayType == (int)EColumnDisplayType.NotDisplay)
                     {
                         continue;
                     }
@@ -231,7 +231,7 @@ namespace QuoteTradeView
                     ToolStripMenuItem itemTsmi = new ToolStripMenuItem(ReaderResourceObject.GetResourceString(kvp.Key), null, null, kvp.Key);
                     showTsmi.DropDownItems.Add(itemTsmi);
 
-                    if (itemInfo.DisplayType == 0)
+                    if (itemInfo.DisplayType == (int)EColumnDisplayType.DefaultDisplay)
                     {
                         itemTsmi.Checked = true;
                     }
