@@ -130,8 +130,8 @@ namespace BankService.Service
             }
             // Besides the logged-in user, bank-side user data must already be loaded in memory, or
             // the query fails before anything is sent.
-            BankService.VO.UserDataVO SysService = BankMemoryData.GetInstance().GetUserDataInfo();
-            if (SysService == null)
+            BankService.VO.UserDataVO userDataVO = BankMemoryData.GetInstance().GetUserDataInfo();
+            if (userDataVO == null)
             {
                 throw new Exception("查询出入金记录出错，没有在内存中找到用户数据");
             }
