@@ -48,7 +48,7 @@ namespace ReportPlugin
             {
                 // Set on every call, before the form check, so the shared report service always
                 // uses the host's current HTTP connection, even when an existing form is returned.
-                ReportService.ReportMemoryData.GetInstance().ReportCommunicate = (ICommunicate)this.HttpCommunicate;
+                ReportService.ReportMemoryData.GetInstance().ReportCommunicate = this.HttpCommunicate;
 
                 // The report form is built only on the first call; later calls return that same
                 // instance whatever isLogoned is.

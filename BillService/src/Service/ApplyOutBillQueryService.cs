@@ -72,7 +72,7 @@ namespace BillService.Service
         private List<ApplyOutBillCollectionVO> QueryApplyOutBillInfo(
             BillService.VO.ApplyOutBillCoditionVO applyOutBillCoditionVO)
         {
-            UserInfoVO userInfoVO = (UserInfoVO)CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfoVO = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfoVO == null)
             {
                 throw new Exception("查询出库申请出错，用户信息为空");

@@ -98,7 +98,7 @@ namespace BillService.Service
         private ConfirmDispatchFeeResponseVO ConfirmDispatchFee(BillService.VO.ConfirmDispatchFeeConditionVO confirmDispatchFeeConditionVO)
         {
             // A confirmation needs the session user, and throws when no one is logged in.
-            UserInfoVO userInfoVO = (UserInfoVO)CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfoVO = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfoVO == null)
             {
                 throw new Exception("确定配送费出错，用户信息为空");

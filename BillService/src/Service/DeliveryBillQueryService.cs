@@ -98,7 +98,7 @@ namespace BillService.Service
         private List<DeliveryBillCollectionVO> QueryDeliveryBillInfo(
             BillService.VO.DeliveryBillConditionVO  deliveryBillConditionVO)
         {
-            UserInfoVO userInfoVO = (UserInfoVO)CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfoVO = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfoVO == null)
             {
                 throw new Exception("查询交收仓单出错，用户信息为空");

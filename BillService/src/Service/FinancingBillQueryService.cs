@@ -100,7 +100,7 @@ namespace BillService.Service
             BillService.VO.FinancingBillConditionVO financingBillConditionVO)
         {
             // Throws without a logged-in user; the public callers log it and return an empty list.
-            UserInfoVO userInfoVO = (UserInfoVO)CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfoVO = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfoVO == null)
             {
                 throw new Exception("查询融资仓单出错，用户信息为空");

@@ -70,7 +70,7 @@ namespace BillService.Service
 
         private LogoutOutBillResponseVO LogoutOutBill(BillService.VO.LogoutOutBillConditionVO logoutOutBillConditionVO)
         {
-            UserInfoVO userInfoVO = (UserInfoVO)CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfoVO = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfoVO == null)
             {
                 throw new Exception("撤销出库申请出错，用户信息为空");

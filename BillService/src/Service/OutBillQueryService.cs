@@ -101,7 +101,7 @@ namespace BillService.Service
         {
             // The query needs the logged-in user; without one it throws, and both callers log the
             // exception and give back no rows.
-            UserInfoVO userInfoVO = (UserInfoVO)CommonMemoryData.GetInstance().GetCurUserInfo();
+            UserInfoVO userInfoVO = CommonMemoryData.GetInstance().GetCurUserInfo();
             if (userInfoVO == null)
             {
                 throw new Exception("查询已出库仓单出错，用户信息为空");

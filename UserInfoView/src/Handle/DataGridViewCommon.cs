@@ -459,7 +459,7 @@ namespace UserInfoView.Handle
                 string keyValues;
                 for (int i = 0; i < strKeys.Length; i++)
                 {
-                    tempName = strKeys[i] as string;
+                    tempName = strKeys[i];
                     item = dictColItemData[tempName];
                     // The same six-field layout that GetDataGridViewColumnInfo parses; the field
                     // order must stay in step with it.
