@@ -288,14 +288,14 @@ namespace BillView.MyControl
                     ColItemInfoVO child = dictOutBillApplyColumnInfo[keyValue.Key];
                     // Columns with DisplayType 2 get no menu item, so the user cannot toggle them.
                     // DisplayType 0 starts checked, and any other value starts unchecked.
-                    if (child.DisplayType != 2)
+                    if (child.DisplayType != DisplayType.ForceInvisible)
                     {
                         string text = ReaderResourceObject.GetResourceString(keyValue.Key);
                         // The item's Name is the column key. The click handler receives the item
                         // as sender.
                         ToolStripMenuItem item = new ToolStripMenuItem(text, null, null,keyValue.Key);
                         toolStripParent.DropDownItems.Add(item);
-                        if (child.DisplayType == 0)
+                        if (child.DisplayType == DisplayType.Visible)
                         {
                             item.Checked = true;
                         }

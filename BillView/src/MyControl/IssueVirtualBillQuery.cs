@@ -261,7 +261,7 @@ namespace BillView.MyControl
                     ColItemInfoVO columnInfo = dictOutBillApplyColumnInfo[item.Key];
                     // Columns with DisplayType 2 get no menu entry, so the user cannot toggle
                     // them. DisplayType 0 shows as checked and any other value as unchecked.
-                    if (columnInfo.DisplayType == 2)
+                    if (columnInfo.DisplayType == DisplayType.ForceInvisible)
                     {
                         continue;
                     }
@@ -270,7 +270,7 @@ namespace BillView.MyControl
                     // tell which column to toggle.
                     ToolStripMenuItem toolStripMenuItemItem = new ToolStripMenuItem(headerName, null, null, item.Key);
                     toolStripMenuItemShowItems.DropDownItems.Add(toolStripMenuItemItem);
-                    if (columnInfo.DisplayType == 0)
+                    if (columnInfo.DisplayType == DisplayType.Visible)
                     {
                         toolStripMenuItemItem.Checked = true;
                     }

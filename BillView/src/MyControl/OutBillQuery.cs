@@ -66,7 +66,7 @@ namespace BillView.MyControl
         {
             // This replaces the designer's 10. It is sent as PagNum, so it is also the page size
             // requested from the server.
-            this.dgvOutBillApply.NumPerPage = 40;
+            this.dgvOutBillApply.NumPerPage = Constant.PAGENUM;
             SetControlText();
             SetColor();
             SetFont();
@@ -636,10 +636,10 @@ namespace BillView.MyControl
                         // The State code picks the operation image: 0 gives Operation9, 1 gives
                         // Operation7, and anything else gives Operation10. Each row loads a new
                         // Bitmap from the skin folder, so a missing file fails the whole DataSet.
-                        if (applyOutBillInfo.State == 0)
+                        if (applyOutBillInfo.State == (Int16)EnumOutBillStatus.NotPassCheck)
                         {
                             dr["Operation"] = FormStyleConfig.ResizeImage(new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/Operation9.png"));
-                        }else if(applyOutBillInfo.State == 1)
+                        }else if(applyOutBillInfo.State == (Int16)EnumOutBillStatus.IsPassCheck)
                         {
                             dr["Operation"] = FormStyleConfig.ResizeImage(new Bitmap(CommonMemoryData.GetInstance().SkinColorURL + "Image/Operation7.png"));
                         }
