@@ -386,8 +386,8 @@ namespace ReactService.Service
             }
 
             //读取当前目录下该用户的成交缓存文件，删除与当前缓存文件名不符的文件
-            string[] inum = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory() + @"\", "*" + CommonMemoryData.GetInstance().CurUserID + "_trade.buf", System.IO.SearchOption.TopDirectoryOnly);
-            foreach (string str in inum)
+            string[] tradeBufferFiles = System.IO.Directory.GetFiles(System.IO.Directory.GetCurrentDirectory() + @"\", "*" + CommonMemoryData.GetInstance().CurUserID + "_trade.buf", System.IO.SearchOption.TopDirectoryOnly);
+            foreach (string str in tradeBufferFiles)
             {
                 //文件名不符的文件直接删除
                 FileInfo file = new FileInfo(str);
