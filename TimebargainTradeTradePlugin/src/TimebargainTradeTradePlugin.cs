@@ -43,7 +43,7 @@ namespace TimebargainTradeTradePlugin
           // Created only once; later calls reuse this same window instance.
           TimebargainTradeView.TimebargainTrade myForm = new TimebargainTradeView.TimebargainTrade();
 
-          base.MyLogonedForm = myForm as Form;
+          base.MyLogonedForm = myForm;
         }
         return base.MyLogonedForm;
 

@@ -119,7 +119,7 @@ namespace TimebargainService.Service.TimebargainDeliveryService
             deliveryCommDataQueryRequestVO.CommodityID = commodityDataReqVO.CommodityID;
             deliveryCommDataQueryRequestVO.SessionID = userInfo.UserLogoedInfo.SessionID;
             DeliveryCommDataQueryResponseVO deliveryCommDataQueryResponseVO = (DeliveryCommDataQueryResponseVO)TimebargainMemoryData.GetInstance()
-                .TimebargainCommunicates["TimebargainDelivery"].GetRepsonseVOByRequestVO((CommunicateInterface.Zenvovel.VO.XmlVO.RequestVO)deliveryCommDataQueryRequestVO);
+                .TimebargainCommunicates["TimebargainDelivery"].GetRepsonseVOByRequestVO(deliveryCommDataQueryRequestVO);
             List<DeliveryCommDataResultCollectionVO> traderCommDataResultCollectionVO = new List<DeliveryCommDataResultCollectionVO>();
             // As in the order query, Result is not null-checked before RetCode is read.
             if (null == deliveryCommDataQueryResponseVO || null == deliveryCommDataQueryResponseVO.ResultList)

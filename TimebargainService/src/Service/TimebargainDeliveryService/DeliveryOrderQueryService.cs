@@ -98,7 +98,7 @@ namespace TimebargainService.Service.TimebargainDeliveryService
             // methods catch and log it.
             deliveryOrderQueryRequestVO.SessionID = userInfo.UserLogoedInfo.SessionID;
             DeliveryOrderQueryResponseVO deliveryOrderQueryResponseVO = (DeliveryOrderQueryResponseVO)TimebargainMemoryData.GetInstance()
-                .TimebargainCommunicates["TimebargainDelivery"].GetRepsonseVOByRequestVO((CommunicateInterface.Zenvovel.VO.XmlVO.RequestVO)deliveryOrderQueryRequestVO);
+                .TimebargainCommunicates["TimebargainDelivery"].GetRepsonseVOByRequestVO(deliveryOrderQueryRequestVO);
             List<DeliveryOrderQueryResultCollectionVO> deliveryOrderQueryResultCollectionVOs = new List<DeliveryOrderQueryResultCollectionVO>();
             // Only ResultList is null-checked here; Result is read next without a check, so a
             // reply without Result throws NullReferenceException.

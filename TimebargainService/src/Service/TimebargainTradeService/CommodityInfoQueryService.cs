@@ -123,7 +123,7 @@ namespace TimebargainService.Service.TimebargainTradeService
             commodityInfoReqeustVO.CommodityID = commodityInfoReqVO.CommodityID;
             commodityInfoReqeustVO.SessionID = userVO.UserLogoedInfo.SessionID;
 
-            CommodityQueryResponseVO commodityInfoRes = (CommodityQueryResponseVO)TimebargainMemoryData.GetInstance().TimebargainCommunicates["TimebargainTrader"].GetRepsonseVOByRequestVO((RequestVO)commodityInfoReqeustVO);
+            CommodityQueryResponseVO commodityInfoRes = (CommodityQueryResponseVO)TimebargainMemoryData.GetInstance().TimebargainCommunicates["TimebargainTrader"].GetRepsonseVOByRequestVO(commodityInfoReqeustVO);
 
             List<CommodityResultCollectionVO> list = new List<CommodityResultCollectionVO>();
             // A null response or result list returns an empty list rather than null.

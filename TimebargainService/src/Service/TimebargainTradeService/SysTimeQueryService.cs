@@ -121,7 +121,7 @@ namespace TimebargainService.Service.TimebargainTradeService
             // The cast assumes the "TimebargainTrader" channel returns a SysTimeQueryResponseVO
             // for this request type; a different type throws InvalidCastException.
             SysTimeQueryResponseVO sysTimeQueryResponeVO = (SysTimeQueryResponseVO)TimebargainMemoryData.GetInstance()
-                .TimebargainCommunicates["TimebargainTrader"].GetRepsonseVOByRequestVO((CommunicateInterface.Zenvovel.VO.XmlVO.RequestVO)sysTimeQueryRequestVO);
+                .TimebargainCommunicates["TimebargainTrader"].GetRepsonseVOByRequestVO(sysTimeQueryRequestVO);
             if (null == sysTimeQueryResponeVO || null == sysTimeQueryResponeVO.Result)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error("系统时间查询出错，返回包为空");

@@ -71,7 +71,7 @@ namespace TimebargainService.Service.TimebargainTradeService
             systemStatusQueryRequestVO.UserID = userInfo.UserID;
             systemStatusQueryRequestVO.SessionID = userInfo.UserLogoedInfo.SessionID;
             SystemStatusQueryResponseVO systemStatusQueryResponseVO = (SystemStatusQueryResponseVO)TimebargainMemoryData.GetInstance()
-                .TimebargainCommunicates["TimebargainTrader"].GetRepsonseVOByRequestVO((CommunicateInterface.Zenvovel.VO.XmlVO.RequestVO)systemStatusQueryRequestVO);
+                .TimebargainCommunicates["TimebargainTrader"].GetRepsonseVOByRequestVO(systemStatusQueryRequestVO);
             if (null == systemStatusQueryResponseVO)
             {
                 TimebargainMemoryData.GetInstance().TimebargainLogger.Error("查询系统状态失败,返回包为空");
