@@ -176,17 +176,17 @@ namespace SaleService.Service
         /// <param name="repOrderInfoList"></param>
         private List<OrderResultCollectionVO> HandleOrderInfo(UserDataVO userData, List<OrderResultCollectionVO> repOrderInfoList)
         {
-            List<OrderResultCollectionVO> tem = new List<OrderResultCollectionVO>();
+            List<OrderResultCollectionVO> orderList = new List<OrderResultCollectionVO>();
             // Creates an empty OrderData list on first use so the cast below has something to
             // read.
             if (!userData.HtDataInfo.ContainsKey(EUserDataName.OrderData.ToString()))
             {
                 userData.HtDataInfo.Add(EUserDataName.OrderData.ToString(), new List<OrderResultCollectionVO>());
             }
-            // If the stored value is not a List<OrderResultCollectionVO>, tem becomes null and the
+            // If the stored value is not a List<OrderResultCollectionVO>, orderList becomes null and the
             // Count check throws.
-            tem = userData.HtDataInfo[EUserDataName.OrderData.ToString()] as List<OrderResultCollectionVO>;
-            if (tem.Count > 0)
+            orderList = userData.HtDataInfo[EUserDataName.OrderData.ToString()] as List<OrderResultCollectionVO>;
+            if (orderList.Count > 0)
             {
                 // This is a linear scan per entry. With 3 stored orders and 1 new one, at most 3
                 // comparisons are made before the new entry is appended.
@@ -194,18 +194,18 @@ namespace SaleService.Service
                 {
                     OrderResultCollectionVO itemOrder = repOrderInfoList[0];
                     bool isModify = false;
-                    for (int i = 0; i < tem.Count; i++)
+                    for (int i = 0; i < orderList.Count; i++)
                     {
-                        if (itemOrder.OrderNo == tem[i].OrderNo)
+                        if (itemOrder.OrderNo == orderList[i].OrderNo)
                         {
-                            tem[i] = itemOrder;
+                            orderList[i] = itemOrder;
                             isModify = true;
                             break;
                         }
                     }
                     if (!isModify)
                     {
-                        tem.Add(itemOrder);
+                        orderList.Add(itemOrder);
                     }
                     repOrderInfoList.RemoveAt(0);
                 }
@@ -214,16 +214,16 @@ namespace SaleService.Service
             {
                 // When the stored list is empty, the incoming list object itself is stored in
                 // place of it, so the caller's list becomes the in-memory one.
-                tem = repOrderInfoList;
+                orderList = repOrderInfoList;
             }
             else
             {
                 return null;
             }
-            // This write is needed in the branch above, where tem has been replaced by a new list
+            // This write is needed in the branch above, where orderList has been replaced by a new list
             // object.
-            userData.HtDataInfo[EUserDataName.OrderData.ToString()] = tem;
-            return tem;
+            userData.HtDataInfo[EUserDataName.OrderData.ToString()] = orderList;
+            return orderList;
         }
         #endregion
     }
