@@ -66,16 +66,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                AccountInfoQueryResponseVO resVO;
-                try
-                {
-                    resVO = AccountInfoQuery();
-                }
-                catch (Exception queryExc)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
-                    resVO = new AccountInfoQueryResponseVO();
-                }
+                AccountInfoQueryResponseVO resVO = AccountInfoQueryBySync();
                 // If the query throws, the failure is logged and the callback gets an empty response.
                 waitCallState.CallBack(resVO);
             }

@@ -68,16 +68,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                BelongerQueryResponseVO response;
-                try
-                {
-                    response = BelongerQuery();
-                }
-                catch (System.Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    response = new BelongerQueryResponseVO();
-                }
+                BelongerQueryResponseVO response = BelongerQueryBySync();
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)

@@ -86,16 +86,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
 
-                CardTypeQueryResponseVO cardTypeQueryRspVO;
-                try
-                {
-                    cardTypeQueryRspVO = CardTypeQuery();
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    cardTypeQueryRspVO = new CardTypeQueryResponseVO();
-                }
+                CardTypeQueryResponseVO cardTypeQueryRspVO = CardTypeQueryBySync();
 
                 // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallStateVO.CallBack(cardTypeQueryRspVO);

@@ -87,16 +87,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ChangeFundPasswordConditionVO changeFundPasswordConditionVO = (ChangeFundPasswordConditionVO)waitCallStateVO.RequestCondition;
-                ChangeFundPasswordResponseVO changeFundPasswordResVO;
-                try
-                {
-                    changeFundPasswordResVO = this.ChangeFundPassword(changeFundPasswordConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    changeFundPasswordResVO = new ChangeFundPasswordResponseVO();
-                }
+                ChangeFundPasswordResponseVO changeFundPasswordResVO = ChangeFundPasswordBySync(changeFundPasswordConditionVO);
                 // The callback runs on the pool thread. An exception it throws is caught and
                 // logged below and is not passed back.
                 waitCallStateVO.CallBack(changeFundPasswordResVO);

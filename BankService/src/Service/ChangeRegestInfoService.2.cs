@@ -82,16 +82,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 ChangeRegestInfoConditionVO changeRegestInfoConditionVO = (ChangeRegestInfoConditionVO)waitCallStateVO.RequestCondition;
-                ChangeRegestInfoResponseVO changeRegestInfoResVO;
-                try
-                {
-                    changeRegestInfoResVO = this.ChangeRegestInfo(changeRegestInfoConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    changeRegestInfoResVO = new ChangeRegestInfoResponseVO();
-                }
+                ChangeRegestInfoResponseVO changeRegestInfoResVO = ChangeRegestInfoBySync(changeRegestInfoConditionVO);
                 // If the callback throws, the exception is caught and logged like a request
                 // failure.
                 waitCallStateVO.CallBack(changeRegestInfoResVO);

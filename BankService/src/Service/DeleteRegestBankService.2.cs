@@ -81,16 +81,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 DeleteRegestBankConditionVO deleteRegestBankConditionVO = (DeleteRegestBankConditionVO)waitCallState.RequestCondition;
-                DeleteRegestBankResponseVO response;
-                try
-                {
-                    response = DeleteRegestBank(deleteRegestBankConditionVO);
-                }
-                catch (System.Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    response = new DeleteRegestBankResponseVO();
-                }
+                DeleteRegestBankResponseVO response = DeleteRegestBankBySync(deleteRegestBankConditionVO);
                 // The callback receives null when the server returns no packet of the expected
                 // type.
                 waitCallState.CallBack(response);

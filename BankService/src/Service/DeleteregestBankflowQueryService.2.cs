@@ -108,16 +108,7 @@ namespace BankService.Service
                     // way.
                     DeleteregestBankflowQueryConditionVO deleteregestBankflowQueryConditionVO = (DeleteregestBankflowQueryConditionVO)callStateVO.RequestCondition;
 
-                    BankProtocol.Zenvovel.VO.BankResponseVO.DeleteregestBankflowQueryResponseVO DeleteregestBankflowQueryResponseVO;
-                    try
-                    {
-                        DeleteregestBankflowQueryResponseVO = DeleteregestBankflowQuery(deleteregestBankflowQueryConditionVO);
-                    }
-                    catch (Exception queryEx)
-                    {
-                        BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                        DeleteregestBankflowQueryResponseVO = new BankProtocol.Zenvovel.VO.BankResponseVO.DeleteregestBankflowQueryResponseVO();
-                    }
+                    BankProtocol.Zenvovel.VO.BankResponseVO.DeleteregestBankflowQueryResponseVO DeleteregestBankflowQueryResponseVO = DeleteregestBankflowQueryBySync(deleteregestBankflowQueryConditionVO);
 
                     // The callback may receive null if the server sent nothing; if the query
                     // throws, it receives an empty response.

@@ -71,16 +71,7 @@ namespace BankService.Service
         {
             WaitCallStateVO waitCallState = o as WaitCallStateVO;
             FundsflowQueryConditionVO condition = (FundsflowQueryConditionVO)waitCallState.RequestCondition;
-            FundsflowQueryResponseVO response;
-            try
-            {
-                response = QuoteFundsflowQuery(condition);
-            }
-            catch (System.Exception ex)
-            {
-                BankMemoryData.GetInstance().BankLogger.Error(ex.Message.ToString());
-                response = new FundsflowQueryResponseVO();
-            }
+            FundsflowQueryResponseVO response = QuoteFundsflowQuerySycn(condition);
             waitCallState.CallBack(response);
         }
 

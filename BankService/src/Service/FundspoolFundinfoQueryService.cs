@@ -80,16 +80,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 FundspoolFundinfoQueryConditionVO fundspoolFundinfoQueryConditionVO = (FundspoolFundinfoQueryConditionVO)waitCallStateVO.RequestCondition;
-                FundspoolFundinfoQueryResponseVO fundspoolFundinfoQueryResVO;
-                try
-                {
-                    fundspoolFundinfoQueryResVO = this.FundspoolFundinfoQuery(fundspoolFundinfoQueryConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    fundspoolFundinfoQueryResVO = new FundspoolFundinfoQueryResponseVO();
-                }
+                FundspoolFundinfoQueryResponseVO fundspoolFundinfoQueryResVO = FundspoolFundinfoQueryBySync(fundspoolFundinfoQueryConditionVO);
                 // The callback runs on the pool thread, and any exception it throws is logged
                 // below.
                 waitCallStateVO.CallBack(fundspoolFundinfoQueryResVO);

@@ -84,16 +84,7 @@ namespace BankService.Service
                 {
                     WaitCallStateVO callStateVO = (WaitCallStateVO)o;
 
-                    BankProtocol.Zenvovel.VO.BankResponseVO.FundspoolInfoQueryResponseVO fundspoolInfoQueryResponseVO;
-                    try
-                    {
-                        fundspoolInfoQueryResponseVO = FundspoolInfoQuery();
-                    }
-                    catch (Exception queryEx)
-                    {
-                        BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                        fundspoolInfoQueryResponseVO = new BankProtocol.Zenvovel.VO.BankResponseVO.FundspoolInfoQueryResponseVO();
-                    }
+                    BankProtocol.Zenvovel.VO.BankResponseVO.FundspoolInfoQueryResponseVO fundspoolInfoQueryResponseVO = FundspoolInfoQueryBySync();
 
                     // The callback gets null when the server sent no response, so callbacks must
                     // check for null.

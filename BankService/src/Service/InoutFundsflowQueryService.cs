@@ -94,16 +94,7 @@ namespace BankService.Service
                 // InoutFundsflowQueryConditionVO.
                 InoutFundsflowQueryConditionVO inoutFundsflowQueryConditionVO = (InoutFundsflowQueryConditionVO)waitCallStateVO.RequestCondition;
 
-                InoutFundsflowQueryResponseVO fundsRecordsQRspVO;
-                try
-                {
-                    fundsRecordsQRspVO = QueryFundsRecords(inoutFundsflowQueryConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    fundsRecordsQRspVO = new InoutFundsflowQueryResponseVO();
-                }
+                InoutFundsflowQueryResponseVO fundsRecordsQRspVO = QueryFundsRecordsBySync(inoutFundsflowQueryConditionVO);
 
                 waitCallStateVO.CallBack(fundsRecordsQRspVO);
             }

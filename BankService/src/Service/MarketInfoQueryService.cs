@@ -79,16 +79,7 @@ namespace BankService.Service
                 // logged and no callback follows.
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
 
-                MarketInfoQueryResponseVO marketinfoQrspVO;
-                try
-                {
-                    marketinfoQrspVO = MarketInfoQuery();
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    marketinfoQrspVO = new MarketInfoQueryResponseVO();
-                }
+                MarketInfoQueryResponseVO marketinfoQrspVO = MarketInfoQueryBySync();
 
                 waitCallStateVO.CallBack(marketinfoQrspVO);
             }

@@ -81,16 +81,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 OutFundsConditionVO outFundsConditionVO = (OutFundsConditionVO)waitCallState.RequestCondition;
-                OutFundsResponseVO resVO;
-                try
-                {
-                    resVO = OutFunds(outFundsConditionVO);
-                }
-                catch (Exception queryExc)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
-                    resVO = new OutFundsResponseVO();
-                }
+                OutFundsResponseVO resVO = OutFundsBySync(outFundsConditionVO);
                 // The callback runs on the pool thread; if OutFunds throws it gets an empty response.
                 waitCallState.CallBack(resVO);
             }

@@ -95,16 +95,7 @@ namespace BankService.Service
                 // is logged and the callback is skipped.
                 RegestBankConditionVO regestBankConditionVO = (RegestBankConditionVO)waitCallStateVO.RequestCondition;
 
-                RegestBankResponseVO bankfundsQrspVO;
-                try
-                {
-                    bankfundsQrspVO = RegestBank(regestBankConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    bankfundsQrspVO = new RegestBankResponseVO();
-                }
+                RegestBankResponseVO bankfundsQrspVO = RegestBankBySync(regestBankConditionVO);
 
                 // The callback may receive null for an empty reply, and an empty response if
                 // RegestBank throws.

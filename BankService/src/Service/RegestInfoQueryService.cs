@@ -72,16 +72,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                RegestInfoQueryResponseVO response;
-                try
-                {
-                    response = QueryRegestRecords();
-                }
-                catch (System.Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    response = new RegestInfoQueryResponseVO();
-                }
+                RegestInfoQueryResponseVO response = QueryRegestRecordsBySync();
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)

@@ -73,16 +73,7 @@ namespace BankService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 SetPrimaryBankConditionVO setPrimaryBankReqVO = (SetPrimaryBankConditionVO)waitCallState.RequestCondition;
-                SetPrimaryBankResponseVO resVO;
-                try
-                {
-                    resVO = SetPrimaryBank(setPrimaryBankReqVO);
-                }
-                catch (Exception queryExc)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
-                    resVO = new SetPrimaryBankResponseVO();
-                }
+                SetPrimaryBankResponseVO resVO = SetPrimaryBankBySync(setPrimaryBankReqVO);
                 // The callback runs on the pool thread; if the query throws it gets an empty response.
                 waitCallState.CallBack(resVO);
             }

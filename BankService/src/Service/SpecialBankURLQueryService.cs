@@ -70,16 +70,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                SpecialBankURLQueryResponseVO specialBankURLQueryResVO;
-                try
-                {
-                    specialBankURLQueryResVO = this.SpecialBankURLQuery();
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    specialBankURLQueryResVO = new SpecialBankURLQueryResponseVO();
-                }
+                SpecialBankURLQueryResponseVO specialBankURLQueryResVO = SpecialBankURLQueryBySync();
                 // The callback runs on the pool thread. If it throws, the exception is logged
                 // below.
                 waitCallStateVO.CallBack(specialBankURLQueryResVO);

@@ -65,16 +65,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                SystimeQueryResponseVO resVO;
-                try
-                {
-                    resVO = SystimeQuery();
-                }
-                catch (Exception queryExc)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryExc.Message.ToString());
-                    resVO = new SystimeQueryResponseVO();
-                }
+                SystimeQueryResponseVO resVO = SystimeQueryBySync();
                 // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallState.CallBack(resVO);
             }

@@ -68,16 +68,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                TotalFundsQueryResponseVO specialBankURLQueryResVO;
-                try
-                {
-                    specialBankURLQueryResVO = this.TotalFundsQuery();
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    specialBankURLQueryResVO = new TotalFundsQueryResponseVO();
-                }
+                TotalFundsQueryResponseVO specialBankURLQueryResVO = TotalFundsQueryBySync();
                 // The callback gets the response, possibly null, on the worker thread.
                 waitCallStateVO.CallBack(specialBankURLQueryResVO);
             }

@@ -94,16 +94,7 @@ namespace BankService.Service
                 // TransferFundsflowQueryConditionVO.
                 TransferFundsflowQueryConditionVO transferFundsflowQueryConditionVO = (TransferFundsflowQueryConditionVO)waitCallStateVO.RequestCondition;
 
-                TransferFundsflowQueryResponseVO bankfundsQrspVO;
-                try
-                {
-                    bankfundsQrspVO = TransferFundsflowQuery(transferFundsflowQueryConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    bankfundsQrspVO = new TransferFundsflowQueryResponseVO();
-                }
+                TransferFundsflowQueryResponseVO bankfundsQrspVO = TransferFundsflowQueryBySync(transferFundsflowQueryConditionVO);
 
                 // If the query throws, the error is logged and the callback gets an empty response.
                 waitCallStateVO.CallBack(bankfundsQrspVO);

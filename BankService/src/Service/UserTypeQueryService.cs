@@ -67,16 +67,7 @@ namespace BankService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                UserTypeQueryResponseVO response;
-                try
-                {
-                    response = QueryUserType();
-                }
-                catch (System.Exception queryEx)
-                {
-                    BankMemoryData.GetInstance().BankLogger.Error(queryEx.Message.ToString());
-                    response = new UserTypeQueryResponseVO();
-                }
+                UserTypeQueryResponseVO response = QueryUserTypeBySync();
                 waitCallState.CallBack(response);
             }
             catch (System.Exception ex)

@@ -80,16 +80,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO state = ((WaitCallStateVO)o);
-                List<OrderInfoCollectionVO> retOrderInfoList;
-                try
-                {
-                    retOrderInfoList = QueryAllOrderInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    retOrderInfoList = new List<OrderInfoCollectionVO>();
-                }
+                List<OrderInfoCollectionVO> retOrderInfoList = QueryAllOrderSync();
 
                 // The callback runs on the pool thread, so any UI work inside it must be
                 // marshalled back to the form's thread.

@@ -78,16 +78,7 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 CustomerOrderQueryConditionVO customerOrderQueryConditionVO = (CustomerOrderQueryConditionVO)waitCallStateVO.RequestCondition;
-                List<CustomerOrderCollectionVO> customerOrderRespVOList;
-                try
-                {
-                    customerOrderRespVOList = QueryCustomerOrderInfo(customerOrderQueryConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    customerOrderRespVOList = new List<CustomerOrderCollectionVO>();
-                }
+                List<CustomerOrderCollectionVO> customerOrderRespVOList = QueryCustomerOrderBySync(customerOrderQueryConditionVO);
                 // A null list skips the cache update but is still passed to the callback.
                 if (customerOrderRespVOList != null)
                 {

@@ -67,16 +67,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                List<DeliveryApplyCollectionVO> deliveryApplyRespVOList;
-                try
-                {
-                    deliveryApplyRespVOList = QueryDeliveryApplyInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    deliveryApplyRespVOList = new List<DeliveryApplyCollectionVO>();
-                }
+                List<DeliveryApplyCollectionVO> deliveryApplyRespVOList = QueryDeliveryApplyBySync();
                 // The callback runs on the thread pool thread and gets an empty list on a null
                 // response or an error code.
                 waitCallStateVO.CallBack(deliveryApplyRespVOList);

@@ -81,16 +81,7 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
                 DeliveryApplyConditionVO deliveryApplyConditionVO = (DeliveryApplyConditionVO)waitCallStateVO.RequestCondition;
-                DeliveryApplyResponseVO deliveryApplyRespVO;
-                try
-                {
-                    deliveryApplyRespVO = DeliveryApply(deliveryApplyConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    deliveryApplyRespVO = new DeliveryApplyResponseVO();
-                }
+                DeliveryApplyResponseVO deliveryApplyRespVO = DeliveryApplyBySync(deliveryApplyConditionVO);
                 // The response passed to the callback can be null when the server returned
                 // nothing.
                 waitCallStateVO.CallBack(deliveryApplyRespVO);

@@ -98,16 +98,7 @@ namespace QuoteService.Service
 
                 // The cast assumes the condition was stored by QueryDeliveryBillByAsync.
                 DeliveryBillQueryConditionVO deliveryBillQueryConditionVO   = (DeliveryBillQueryConditionVO)DeliveryBillState.RequestCondition;
-                List<DeliveryBillCollectionVO> deliveryBillQueryResultVO;
-                try
-                {
-                    deliveryBillQueryResultVO = QueryDeliveryBillInfo(deliveryBillQueryConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    deliveryBillQueryResultVO = new List<DeliveryBillCollectionVO>();
-                }
+                List<DeliveryBillCollectionVO> deliveryBillQueryResultVO = QueryDeliveryBillBySync(deliveryBillQueryConditionVO);
 
                 // 调用业务处理类回调函数
                 DeliveryBillState.CallBack(deliveryBillQueryResultVO);

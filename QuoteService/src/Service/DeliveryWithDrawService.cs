@@ -85,16 +85,7 @@ namespace QuoteService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 DeliveryWithDrawConditionVO deliveryWithDrawCondition = (DeliveryWithDrawConditionVO)waitCallState.RequestCondition;
 
-                DeliveryWithDrawResponseVO deliveryWithDrawResVO;
-                try
-                {
-                    deliveryWithDrawResVO = DeliveryWithDraw(deliveryWithDrawCondition);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    deliveryWithDrawResVO = new DeliveryWithDrawResponseVO();
-                }
+                DeliveryWithDrawResponseVO deliveryWithDrawResVO = DeliveryWithDrawBySync(deliveryWithDrawCondition);
                 // The callback receives the response, which may be null or carry a negative
                 // RetCode. If the request throws, it receives an empty response.
                 waitCallState.CallBack.Invoke(deliveryWithDrawResVO);

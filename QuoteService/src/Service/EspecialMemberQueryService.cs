@@ -85,16 +85,7 @@ namespace QuoteService.Service
                 // The cast assumes RequestCondition holds the condition object set by
                 // QueryEspecialMemberByAsync.
                 EspecialMemberQueryConditionVO especialMemberQueryConditionVO = (EspecialMemberQueryConditionVO)waitCallStateVO.RequestCondition;
-                List<EspecialMemberCollectionVO> especialMemberRespVOList;
-                try
-                {
-                    especialMemberRespVOList = QueryEspecialMemberInfo(especialMemberQueryConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    especialMemberRespVOList = new List<EspecialMemberCollectionVO>();
-                }
+                List<EspecialMemberCollectionVO> especialMemberRespVOList = QueryEspecialMemberBySync(especialMemberQueryConditionVO);
                 // The callback receives an empty list on a null response or a negative return
                 // code, not null.
                 waitCallStateVO.CallBack(especialMemberRespVOList);

@@ -69,16 +69,7 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // QueryFirmFundsInfo returns null only if the server's list itself is null.
-                List<FirmFundsCollectionVO> firmFundsInfos;
-                try
-                {
-                    firmFundsInfos = QueryFirmFundsInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    firmFundsInfos = new List<FirmFundsCollectionVO>();
-                }
+                List<FirmFundsCollectionVO> firmFundsInfos = QueryFirmFundsInfoBySync();
 
                 if (firmFundsInfos != null)
                 {

@@ -66,16 +66,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO state = ((WaitCallStateVO)o);
-                List<FirmHoldSumCollectionVO> retFirmHoldSumTable;
-                try
-                {
-                    retFirmHoldSumTable = QueryFirmHoldSumInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    retFirmHoldSumTable = new List<FirmHoldSumCollectionVO>();
-                }
+                List<FirmHoldSumCollectionVO> retFirmHoldSumTable = QueryFirmHoldSumBySync();
                 if (retFirmHoldSumTable != null)
                 {
                     // A later total with the same CommodityID replaces the earlier one.

@@ -69,16 +69,7 @@ namespace QuoteService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 // QueryFirmInfo never returns null, so the null check below always passes and the
                 // result is always cached.
-                FirmInfoQueryResultVO firmInfoResultVO;
-                try
-                {
-                    firmInfoResultVO = QueryFirmInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    firmInfoResultVO = new FirmInfoQueryResultVO();
-                }
+                FirmInfoQueryResultVO firmInfoResultVO = QueryFirmInfoBySync();
 
                 if (firmInfoResultVO != null)
                 {

@@ -69,16 +69,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<HoldDetailCollectionVO> rspHoldDetailData;
-                try
-                {
-                    rspHoldDetailData = this.QueryHoldDetailInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    rspHoldDetailData = new List<HoldDetailCollectionVO>();
-                }
+                List<HoldDetailCollectionVO> rspHoldDetailData = QueryHoldDetailBySync();
 
                 // The callback runs on the pool thread, not the caller's thread; an exception it
                 // throws is caught and logged below instead of reaching the caller.

@@ -70,16 +70,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
-                List<HoldInfoCollectionVO> repHoldInfoList;
-                try
-                {
-                    repHoldInfoList = QueryHoldInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    repHoldInfoList = new List<HoldInfoCollectionVO>();
-                }
+                List<HoldInfoCollectionVO> repHoldInfoList = QueryHoldBySync();
                 // The callback receives the cached position list, not only what this response
                 // carried; if the query throws, it receives an empty list.
                 waitCallState.CallBack.Invoke(repHoldInfoList);

@@ -93,16 +93,7 @@ namespace QuoteService.Service
                 WaitCallStateVO OrderSState                 = (WaitCallStateVO)o;
 
                 OrderSConditionVO orderSConditionVO         = (OrderSConditionVO)OrderSState.RequestCondition;
-                OrderSResponseVO orderSResponseVO;
-                try
-                {
-                    orderSResponseVO = OrderS(orderSConditionVO);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    orderSResponseVO = new OrderSResponseVO();
-                }
+                OrderSResponseVO orderSResponseVO = OrderSBySync(orderSConditionVO);
 
                 // 调用回调函数
                 OrderSState.CallBack(orderSResponseVO);

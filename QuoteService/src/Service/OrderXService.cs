@@ -71,16 +71,7 @@ namespace QuoteService.Service
             {
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 OrderXConditionVO orderXReqVO = (OrderXConditionVO)waitCallState.RequestCondition;
-                OrderXResponseVO repVO;
-                try
-                {
-                    repVO = OrderX(orderXReqVO);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    repVO = new OrderXResponseVO();
-                }
+                OrderXResponseVO repVO = OrderXBySync(orderXReqVO);
 
                 // Receives null for a missing reply and an empty response after an exception.
                 waitCallState.CallBack.Invoke(repVO);

@@ -82,16 +82,7 @@ namespace QuoteService.Service
                 WaitCallStateVO waitCallState = (WaitCallStateVO)o;
                 PaymentConditionVO paymentCondition = (PaymentConditionVO)waitCallState.RequestCondition;
 
-                PaymentResponseVO paymentResVO;
-                try
-                {
-                    paymentResVO = Payment(paymentCondition);
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    paymentResVO = new PaymentResponseVO();
-                }
+                PaymentResponseVO paymentResVO = PaymentBySync(paymentCondition);
                 // If Payment throws, the callback receives an empty response.
                 waitCallState.CallBack.Invoke(paymentResVO);
             }

@@ -72,16 +72,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO waitCallStateVO = (WaitCallStateVO)o;
-                SysTimeQueryResponseVO sysTimeRespVO;
-                try
-                {
-                    sysTimeRespVO = QuerySysTimeInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    sysTimeRespVO = new SysTimeQueryResponseVO();
-                }
+                SysTimeQueryResponseVO sysTimeRespVO = QuerySysTimeBySync();
                 // The callback runs on the thread pool thread, not the caller's thread; any
                 // exception it throws is caught and logged below.
                 waitCallStateVO.CallBack(sysTimeRespVO);

@@ -69,16 +69,7 @@ namespace QuoteService.Service
             try
             {
                 WaitCallStateVO stateVO = (WaitCallStateVO)o;
-                List<TradeInfoCollectionVO> rspTradeInfoData;
-                try
-                {
-                    rspTradeInfoData = this.QueryTradeInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    QuoteService.QuoteMemoryData.GetInstance().QuoteLogger.Error(queryEx.Message.ToString());
-                    rspTradeInfoData = new List<TradeInfoCollectionVO>();
-                }
+                List<TradeInfoCollectionVO> rspTradeInfoData = QueryTradeSync();
 
                 stateVO.CallBack(rspTradeInfoData);
             }

@@ -70,16 +70,7 @@ namespace ReactService.Service
             try
             {
                 WaitCallStateVO callState = (WaitCallStateVO)o;
-                List<DeliveryApplyCollectionVO> deliveryList;
-                try
-                {
-                    deliveryList = QueryDeliveryApplyInfo();
-                }
-                catch (Exception queryEx)
-                {
-                    ReactMemoryData.GetInstance().ReactLogger.Error(queryEx.Message.ToString());
-                    deliveryList = new List<DeliveryApplyCollectionVO>();
-                }
+                List<DeliveryApplyCollectionVO> deliveryList = QueryDeliveryApplyBySync();
                 // If the query throws, the error is logged and the callback receives an empty list,
                 // as the synchronous query returns.
                 callState.CallBack(deliveryList);
