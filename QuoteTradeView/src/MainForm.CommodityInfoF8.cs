@@ -344,8 +344,7 @@ namespace QuoteTradeView
         /// </summary>
         private void InitCombox(object o)
         {
-            // The double cast through object is needed because the handle's declared return type
-            // is not this dictionary type. The cast throws if the runtime type differs.
+            // The handle returns object, so the cast throws if the runtime type differs.
             Dictionary<string, CommodityCollectionVO> commodityCollectionDic = (Dictionary<string, CommodityCollectionVO>)CommodityCollectionHandle.GetCommodityCollection();
 
             // With no commodities nothing is initialised. The combo boxes stay empty and none of

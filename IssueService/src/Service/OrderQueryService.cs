@@ -348,7 +348,7 @@ namespace IssueService.Service
                 {
                     // The first entry is the saved update time, which restores the incremental
                     // query point.
-                    var updateTime = SimpleCrypt.DecryptionStr(r.ReadString());
+                    string updateTime = SimpleCrypt.DecryptionStr(r.ReadString());
 
                     while (fs.Position < fs.Length)
                     {

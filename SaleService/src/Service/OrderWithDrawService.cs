@@ -91,7 +91,6 @@ namespace SaleService.Service
                 SaleMemoryData.GetInstance().SaleLogger.Error(e.Message.ToString());
                 if (!callbackInvoked && waitCallStateVO != null && waitCallStateVO.CallBack != null)
                 {
-                    callbackInvoked = true;
                     try
                     {
                         waitCallStateVO.CallBack(null);
