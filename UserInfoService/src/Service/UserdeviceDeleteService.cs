@@ -20,14 +20,14 @@ namespace UserInfoService.Service
         {
             try
             {
-                // A failed request and a server error code both come back as a response object, so
-                // callers must check Result.RetCode.
+                // A server error code comes back as a response object, so callers must check
+                // Result.RetCode; a failed request gives null.
                 return UserdeviceDelete(userdeviceDeleteRequestVO);
             }
             catch (Exception e)
             {
                 UserInfoMemoryData.GetInstance().UserInfoLogger.Error(e.Message.ToString());
-                return new UserdeviceDeleteResponseVO();
+                return null;
             }
         }
         /// <summary>

@@ -185,6 +185,13 @@ namespace Client.Tests.UserInfo
             Assert.Equal(2, fixture.Server.Records("UserInfo", "Devices").Count);
         }
 
+        [Fact]
+        public void DeviceDeleteWithNoUserLoggedOnGivesNull()
+        {
+            CommonMemoryData.GetInstance().CurUserID = null;
+            Assert.Null(new UserdeviceDeleteService().UserdeviceDeleteBySync(new UserdeviceDeleteRequestVO { DeviceID = "00:1A:2B:3C:4D:5F" }));
+        }
+
 
         /// <summary>The address list as the user info window's button opens it, once the window has loaded.</summary>
         private PickupSelectAddress OpenAddresses()
