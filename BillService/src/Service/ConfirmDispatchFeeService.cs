@@ -30,9 +30,8 @@ namespace BillService.Service
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                // An exception gives back an empty response object, so a failure can only be
-                // spotted through its Result fields.
-                return new ConfirmDispatchFeeResponseVO();
+                // An exception gives null, as a missing reply does.
+                return null;
             }
         }
 

@@ -5,10 +5,13 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using BillService;
+using BillService.Service;
+using BillService.VO;
 using BillView;
 using BillView.DialogForm;
 using Client.Tests.Controls;
 using SaleService;
+using SYSCommon;
 using Xunit;
 using static Client.Tests.FormTestHelpers;
 using MyMessageBox = OwnDrawControl.Zenvovel.Control.MyMessageBox.MyMessageBox;
@@ -102,6 +105,13 @@ namespace Client.Tests.Bill
                 Pump(() => Held("OutBillApply", "OBI", "3002").Attribute("ST").Value == "2");
                 Pump(() => grid.Rows[Row(grid, "OutBillID", "3002")].Cells["State"].Value.ToString() == "已确认配送费用");
             });
+        }
+
+        [Fact]
+        public void ConfirmingTheDispatchFeeWithNoUserLoggedOnGivesNull()
+        {
+            CommonMemoryData.GetInstance().CurUserID = null;
+            Assert.Null(new ConfirmDispatchFeeService().ConfirmDispatchFeeBySync(new ConfirmDispatchFeeConditionVO { OutBillID = 3002 }));
         }
 
         [Fact]
