@@ -7,6 +7,7 @@ using DirectsellProtocol.Zenvovel.VO.DirectsellRequestVO.DirectsellTradeRequestV
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellDeliveryResponseVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResponseVO.DirectsellTradeResponseVO;
 using DirectsellProtocol.Zenvovel.VO.DirectsellResultCollectionVO.DirectsellTradeResultCollectionVO;
+using DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellDeliveryResultVO;
 using DirectsellService;
 using DirectsellService.Service.DirectsellDeliveryService;
 using DirectsellService.Service.DirectsellTradeService;
@@ -76,6 +77,14 @@ namespace Client.Tests.Directsell
             Assert.Equal("6001", Assert.Single(new DeliverySettleapplyQueryService().QuerySettleapplyBySync()).ApplyID);
             Assert.Equal("1002", Assert.Single(new DeliverySettlematchQueryService().QuerySettlematchBySync()).Seller);
             Assert.Equal(5, new DeliveryStatusQueryService().QueryDeliveryStatusBySync().SystemStatus);
+        }
+
+        [Fact]
+        public void DeliveryHoldTotalsAboveTheShortRangeComeBackAsReported()
+        {
+            DeliveryHoldQueryResultVO hold = new DeliveryHoldQueryService().DeliveryHoldQueryBySync(new DeliveryHoldQueryConditionVO { commodityID = "D002" }).Result;
+            Assert.Equal(40000, hold.HoldBuy);
+            Assert.Equal(35000, hold.HoldSell);
         }
 
         [Fact]

@@ -25,19 +25,18 @@ namespace DirectsellProtocol.Zenvovel.VO.DirectsellResultVO.DirectsellDeliveryRe
         /// <summary>
         /// 买总持仓量
         /// </summary>
-        public short HoldBuy
+        public long HoldBuy
         {
-            // Parses the raw text on every read, so repeated reads repeat the conversion. The
-            // result is limited to the short range.
-            get { return ConvertType.StrToShort(HOLD_B); }
+            // Parses the raw text on every read, so repeated reads repeat the conversion.
+            get { return ConvertType.StrToLong(HOLD_B); }
         }
         /// <summary>
         /// 卖总持仓量
         /// </summary>
-        public short HoldSell
+        public long HoldSell
         {
             // Same conversion as HoldBuy, applied to the sell total.
-            get { return ConvertType.StrToShort(HOLD_S); }
+            get { return ConvertType.StrToLong(HOLD_S); }
         }
         #endregion
 
