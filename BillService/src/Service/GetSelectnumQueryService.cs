@@ -42,7 +42,7 @@ namespace BillService.Service
             {
               
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                return new GetSelectnumQueryResultVO();
+                return null;
             }           
         }
 

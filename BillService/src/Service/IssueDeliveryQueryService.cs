@@ -38,7 +38,7 @@ namespace BillService.Service
             {
               
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                return new SaleDeliveryQueryResponseVO();
+                return null;
             }           
         }
         /// <summary>

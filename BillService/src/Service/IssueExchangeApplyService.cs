@@ -34,7 +34,7 @@ namespace BillService.Service
             {
               
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                return new SaleExchangeManageResponseVO();
+                return null;
             }           
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace BillService.Service
             {
               
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                return new PresaleQueryResponseVO();
+                return null;
             }           
         }
         /// <summary>

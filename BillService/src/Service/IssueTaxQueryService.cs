@@ -22,17 +22,15 @@ namespace BillService.Service
             }
             try
             {
-                // A null response from QueryInfo is passed straight back to the caller; only a
-                // thrown exception turns into an empty response object.
+                // A null response from QueryInfo is passed straight back to the caller, as a thrown
+                // exception is.
                 SaleTaxQueryResponseVO vo = this.QueryInfo(request);
                 return vo;
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                // On any exception the caller gets a fresh, empty response rather than null, so it
-                // cannot tell a failed call from an empty answer by null alone.
-                return new SaleTaxQueryResponseVO();
+                return null;
             }
         }
         //设置异步的方式查询税务信息

@@ -22,16 +22,15 @@ namespace BillService.Service
             }
             try
             {
-                // A null response from QueryInfo comes back to the caller as null, not as an empty
-                // object.
+                // A null response from QueryInfo comes back to the caller as null, as an exception
+                // does.
                 SaleVirtualBillQueryResponseVO vo = this.QueryInfo(request);
                 return vo;
             }
             catch (Exception e)
             {
                 BillMemoryData.GetInstance().BillLogger.Error(e.Message.ToString());
-                // An exception yields an empty response object, not null.
-                return new SaleVirtualBillQueryResponseVO();
+                return null;
             }
         }
         //设置异步的方式查询虚拟仓单
