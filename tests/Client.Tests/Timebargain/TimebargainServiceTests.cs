@@ -95,6 +95,20 @@ namespace Client.Tests.Timebargain
         }
 
         [Fact]
+        public void HoldListsHandedOutStayAsTheyWereWhenALaterQueryMerges()
+        {
+            List<HoldSumResultCollectionVO> sums = new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO());
+            List<HoldDetailResultCollectionVO> details = new HoldDetailQueryService().QueryHoldDetailBySync(new HoldDetailQueryConditionVO());
+            fixture.Hold("Timebargain", "HoldSums", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("COI", "T002"), new XAttribute("BS", "2"), new XAttribute("HQ", "3")) });
+            fixture.Hold("Timebargain", "HoldDetails", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("HN", "4002"), new XAttribute("COI", "T002"), new XAttribute("BS", "2"), new XAttribute("HQ", "3")) });
+
+            Assert.Equal(2, new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO()).Count);
+            Assert.Equal(2, new HoldDetailQueryService().QueryHoldDetailBySync(new HoldDetailQueryConditionVO()).Count);
+            Assert.Equal("T001", Assert.Single(sums).CommodityID);
+            Assert.Equal(4001, Assert.Single(details).HoldNo);
+        }
+
+        [Fact]
         public void OrderIsAddedAndKeptAndWithdrawalMarksIt()
         {
             OrderResponseVO order = new OrderService().OrderBySync(Order("T002", 3));

@@ -192,7 +192,7 @@ namespace TimebargainService.Service.TimebargainTradeService
                 //持仓汇总数据集合
                 lock (HoldSumSyncRoot)
                 {
-                    resultHoldSumList = HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection);
+                    resultHoldSumList = new List<HoldSumResultCollectionVO>(HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection));
                 }
 
                 return resultHoldSumList;
@@ -414,11 +414,11 @@ namespace TimebargainService.Service.TimebargainTradeService
                 }
             }
 
-            // The merge runs even when every attempt failed. A null list then returns the cached
-            // holdings, so the callback usually receives cached data rather than null.
+            // The merge runs even when every attempt failed. A null list then returns a copy of the
+            // cached holdings, so the callback usually receives cached data rather than null.
             lock (HoldSumSyncRoot)
             {
-                resultHoldSumList = HandleHoldSumInfo(userData, resultHoldSumList);
+                resultHoldSumList = new List<HoldSumResultCollectionVO>(HandleHoldSumInfo(userData, resultHoldSumList));
             }
 
             return resultHoldSumList;
