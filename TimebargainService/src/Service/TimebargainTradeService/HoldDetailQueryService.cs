@@ -147,7 +147,7 @@ namespace TimebargainService.Service.TimebargainTradeService
                 userData.HoldDetailUpdateTime = repHoldDetail.Result.UpdateTime;
                 lock (HoldDetailSyncRoot)
                 {
-                    repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetail.ResultList.ResultCollection);
+                    repHoldDetailList = new List<TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainTradeResultCollectionVO.HoldDetailResultCollectionVO>(this.HandleHoldDetailInfo(userData, repHoldDetail.ResultList.ResultCollection));
                 }
 
                 return repHoldDetailList;
@@ -359,7 +359,7 @@ namespace TimebargainService.Service.TimebargainTradeService
             // once user data exists.
             lock (HoldDetailSyncRoot)
             {
-                repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetailList);
+                repHoldDetailList = new List<TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainTradeResultCollectionVO.HoldDetailResultCollectionVO>(this.HandleHoldDetailInfo(userData, repHoldDetailList));
             }
 
             return repHoldDetailList;
