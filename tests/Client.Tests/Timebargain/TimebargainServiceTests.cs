@@ -99,13 +99,30 @@ namespace Client.Tests.Timebargain
         {
             List<HoldSumResultCollectionVO> sums = new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO());
             List<HoldDetailResultCollectionVO> details = new HoldDetailQueryService().QueryHoldDetailBySync(new HoldDetailQueryConditionVO());
-            fixture.Hold("Timebargain", "HoldSums", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("COI", "T002"), new XAttribute("BS", "2"), new XAttribute("HQ", "3")) });
-            fixture.Hold("Timebargain", "HoldDetails", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("HN", "4002"), new XAttribute("COI", "T002"), new XAttribute("BS", "2"), new XAttribute("HQ", "3")) });
+            HoldT002();
 
             Assert.Equal(2, new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO()).Count);
             Assert.Equal(2, new HoldDetailQueryService().QueryHoldDetailBySync(new HoldDetailQueryConditionVO()).Count);
             Assert.Equal("T001", Assert.Single(sums).CommodityID);
             Assert.Equal(4001, Assert.Single(details).HoldNo);
+        }
+
+        [Fact]
+        public void HoldQueriesForOneCommodityGiveItsHoldingsAndLeaveTheUpdateTime()
+        {
+            HoldT002();
+            Assert.Equal(4001, Assert.Single(new HoldDetailQueryService().QueryHoldDetailBySync(new HoldDetailQueryConditionVO { CommodityID = "T001" })).HoldNo);
+            Assert.Equal(4002, Assert.Single(new HoldDetailQueryService().QueryHoldDetailBySync(new HoldDetailQueryConditionVO { CommodityID = "T002" })).HoldNo);
+            Assert.Equal("-1", userData.HoldDetailUpdateTime);
+            Assert.Equal(10, Assert.Single(new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO { CommodityID = "T001" })).HoldQty);
+            Assert.Equal(3, Assert.Single(new HoldSumQueryService().QueryHoldDetailBySync(new HoldSumQueryConditionVO { CommodityID = "T002" })).HoldQty);
+            Assert.Equal("-1", userData.HoldSumUpdateTime);
+        }
+
+        private void HoldT002()
+        {
+            fixture.Hold("Timebargain", "HoldSums", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("COI", "T002"), new XAttribute("BS", "2"), new XAttribute("HQ", "3")) });
+            fixture.Hold("Timebargain", "HoldDetails", new[] { new XElement("R", new XAttribute("U", "1001"), new XAttribute("HN", "4002"), new XAttribute("COI", "T002"), new XAttribute("BS", "2"), new XAttribute("HQ", "3")) });
         }
 
         [Fact]

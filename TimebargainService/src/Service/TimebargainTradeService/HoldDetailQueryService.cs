@@ -143,11 +143,15 @@ namespace TimebargainService.Service.TimebargainTradeService
             else
             {
                 // The timestamp advances only on success, so a failed call leaves the next request
-                // asking for the same range again.
-                userData.HoldDetailUpdateTime = repHoldDetail.Result.UpdateTime;
+                // asking for the same range again. A query for one commodity leaves it too, as the
+                // other commodities' changes up to then were not fetched.
+                if (string.IsNullOrEmpty(holdDetailQueryConditionVO.CommodityID))
+                {
+                    userData.HoldDetailUpdateTime = repHoldDetail.Result.UpdateTime;
+                }
                 lock (HoldDetailSyncRoot)
                 {
-                    repHoldDetailList = new List<TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainTradeResultCollectionVO.HoldDetailResultCollectionVO>(this.HandleHoldDetailInfo(userData, repHoldDetail.ResultList.ResultCollection));
+                    repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetail.ResultList.ResultCollection).FindAll(h => string.IsNullOrEmpty(holdDetailQueryConditionVO.CommodityID) || h.CommodityID == holdDetailQueryConditionVO.CommodityID);
                 }
 
                 return repHoldDetailList;
@@ -347,19 +351,23 @@ namespace TimebargainService.Service.TimebargainTradeService
                 }
                 else
                 {
-                    // The timestamp advances only when positions actually arrive.
-                    userData.HoldDetailUpdateTime = repHoldDetail.Result.UpdateTime;
+                    // The timestamp advances only when positions actually arrive, and not on a
+                    // query for one commodity.
+                    if (string.IsNullOrEmpty(holdDetailQueryConditionVO.CommodityID))
+                    {
+                        userData.HoldDetailUpdateTime = repHoldDetail.Result.UpdateTime;
+                    }
                     repHoldDetailList = repHoldDetail.ResultList.ResultCollection;
                     break;
                 }
             }
 
             // Runs even after a failure or when polling runs out; with a null list,
-            // HandleHoldDetailInfo returns the cached positions, so this path never yields null
-            // once user data exists.
+            // HandleHoldDetailInfo returns the cached positions, of which those of the queried
+            // commodity are handed out, so this path never yields null once user data exists.
             lock (HoldDetailSyncRoot)
             {
-                repHoldDetailList = new List<TimebargainProtocol.Zenvovel.VO.TimebargainResultCollectionVO.TimebargainTradeResultCollectionVO.HoldDetailResultCollectionVO>(this.HandleHoldDetailInfo(userData, repHoldDetailList));
+                repHoldDetailList = this.HandleHoldDetailInfo(userData, repHoldDetailList).FindAll(h => string.IsNullOrEmpty(holdDetailQueryConditionVO.CommodityID) || h.CommodityID == holdDetailQueryConditionVO.CommodityID);
             }
 
             return repHoldDetailList;
