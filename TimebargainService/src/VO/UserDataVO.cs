@@ -77,7 +77,7 @@ namespace TimebargainService.VO
 
         /// <summary>
         /// This is sent as the holding summary UpdateTime and replaced by the server's value after
-        /// each successful response.
+        /// each successful response to a query for all commodities.
         /// </summary>
         private string holdSumUpdateTime = "-1";
         /// <summary>

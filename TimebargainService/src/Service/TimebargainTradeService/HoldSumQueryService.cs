@@ -186,13 +186,17 @@ namespace TimebargainService.Service.TimebargainTradeService
                 && holdSumQueryResponseVO.ResultList.ResultCollection != null)
             {
                 // The update time is stored before merging, so the next query asks only for newer
-                // changes.
-                userData.HoldSumUpdateTime = holdSumQueryResponseVO.Result.UpdateTime;
+                // changes. A query for one commodity leaves it, as the other commodities' changes
+                // up to then were not fetched.
+                if (string.IsNullOrEmpty(holdQueryConditionVO.CommodityID))
+                {
+                    userData.HoldSumUpdateTime = holdSumQueryResponseVO.Result.UpdateTime;
+                }
 
                 //持仓汇总数据集合
                 lock (HoldSumSyncRoot)
                 {
-                    resultHoldSumList = new List<HoldSumResultCollectionVO>(HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection));
+                    resultHoldSumList = HandleHoldSumInfo(userData, holdSumQueryResponseVO.ResultList.ResultCollection).FindAll(h => string.IsNullOrEmpty(holdQueryConditionVO.CommodityID) || h.CommodityID == holdQueryConditionVO.CommodityID);
                 }
 
                 return resultHoldSumList;
@@ -406,7 +410,10 @@ namespace TimebargainService.Service.TimebargainTradeService
                 }
                 else
                 {
-                    userData.HoldSumUpdateTime = holdSumQueryResponseVO.Result.UpdateTime;
+                    if (string.IsNullOrEmpty(holdQueryConditionVO.CommodityID))
+                    {
+                        userData.HoldSumUpdateTime = holdSumQueryResponseVO.Result.UpdateTime;
+                    }
 
                     resultHoldSumList = holdSumQueryResponseVO.ResultList.ResultCollection;
 
@@ -415,10 +422,11 @@ namespace TimebargainService.Service.TimebargainTradeService
             }
 
             // The merge runs even when every attempt failed. A null list then returns a copy of the
-            // cached holdings, so the callback usually receives cached data rather than null.
+            // cached holdings (of the queried commodity, when one is named), so the callback
+            // usually receives cached data rather than null.
             lock (HoldSumSyncRoot)
             {
-                resultHoldSumList = new List<HoldSumResultCollectionVO>(HandleHoldSumInfo(userData, resultHoldSumList));
+                resultHoldSumList = HandleHoldSumInfo(userData, resultHoldSumList).FindAll(h => string.IsNullOrEmpty(holdQueryConditionVO.CommodityID) || h.CommodityID == holdQueryConditionVO.CommodityID);
             }
 
             return resultHoldSumList;
