@@ -42,9 +42,7 @@ namespace QuoteProtocol.Zenvovel.VO.QuoteResponseVO
 
         protected override void SetProtocolName()
         {
-            // The protocol name comes from EProtocolName.firmfunds_info, not from a member named
-            // after this class.
-            this.protocolName = EProtocolName.firmfunds_info.ToString();
+            this.protocolName = EProtocolName.firmhold_sum.ToString();
         }
 
         public override string ToString()

@@ -57,6 +57,16 @@ namespace Client.Tests.Quote
         }
 
         [Fact]
+        public void FirmHoldSumReplyIsNamedAfterItsOwnProtocol()
+        {
+            // The dump of the reply names the protocol it answers, not the funds query's.
+            var user = SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo();
+            var request = new QuoteProtocol.Zenvovel.VO.QuoteRequestVO.FirmHoldSumQueryRequestVO { UserID = user.UserID, SessionID = user.UserLogoedInfo.SessionID };
+            var reply = (QuoteProtocol.Zenvovel.VO.QuoteResponseVO.FirmHoldSumQueryResponseVO)QuoteMemoryData.GetInstance().QuoteCommunicate.GetRepsonseVOByRequestVO(request);
+            Assert.StartsWith("##########firmhold_sum##########", reply.ToString());
+        }
+
+        [Fact]
         public void SystemStatusAndBinarySystemTime()
         {
             Assert.Equal(5, new SysStatusQueryService().QuerySysStatusBySync().SysStatus);
