@@ -34,9 +34,9 @@ namespace IssueService.Service
             catch (Exception ex)
             {
                 IssueMemoryData.GetInstance().IssueLogger.Error(ex.Message.ToString());
-                // On any failure the sync call returns an empty response object instead of null,
-                // so callers must check its Result rather than test for null.
-                return new ConditionOrderResponseVO();
+                // With no user or no reply the sync call returns null; a refused order comes back
+                // as the server's reply with its negative RetCode.
+                return null;
             }
         }
         /// <summary>
@@ -87,7 +87,7 @@ namespace IssueService.Service
                 WaitCallStateVO failedState = o as WaitCallStateVO;
                 if (!ordered && failedState != null && failedState.CallBack != null)
                 {
-                    failedState.CallBack(new ConditionOrderResponseVO());
+                    failedState.CallBack(null);
                 }
             }
         }
@@ -134,12 +134,12 @@ namespace IssueService.Service
             {
                 throw new Exception("条件下单出错：返回包为空");
             }
-            // A negative RetCode is stored for display and then rethrown with the code, which the
-            // sync wrapper turns into an empty response.
+            // A negative RetCode is stored for display and logged, and the reply is returned with
+            // it.
             if (repConditionOrderVO.Result.RetCode < 0)
             {
                 IssueMemoryData.GetInstance().SetRetMessage("IssueTrader", repConditionOrderVO.Result);
-                throw new Exception(String.Format("条件下单错误：{0}({1})", repConditionOrderVO.Result.RetMessage, repConditionOrderVO.Result.RetCode));
+                IssueMemoryData.GetInstance().IssueLogger.Error(String.Format("条件下单错误：{0}({1})", repConditionOrderVO.Result.RetMessage, repConditionOrderVO.Result.RetCode));
             }
             return repConditionOrderVO;
         }

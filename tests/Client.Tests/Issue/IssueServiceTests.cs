@@ -57,6 +57,16 @@ namespace Client.Tests.Issue
         }
 
         [Fact]
+        public void RefusedConditionOrderGivesTheServersReply()
+        {
+            // The stand-in takes no conditional orders and refuses one with -4; the caller gets that
+            // reply with its code and the local text for it.
+            IssueProtocol.Zenvovel.VO.IssueResponseVO.IssueTradeResponseVO.ConditionOrderResponseVO reply = new ConditionOrderService().ConditionOrderBySync(new ConditionOrderConditionVO { ConCommodityID = "I001", OrderConmmodityID = "I001", ConditionPrice = 50, OrderPrice = 50, OrderQuantity = 5 });
+            Assert.Equal(-4, reply.Result.RetCode);
+            Assert.Equal(SYSCommon.Library.SysErrorCode.GetErrorMessageByErrorCode("-4"), reply.Result.RetMessage);
+        }
+
+        [Fact]
         public void OrderCacheFileIsReadBackInANewSession()
         {
             string cache = string.Format("{0}/IssueModule/Config/{1}_{2}_{3}", System.Environment.CurrentDirectory, IssueMemoryData.GetInstance().TradeDay, "1001", "orderBuffer.buf");
