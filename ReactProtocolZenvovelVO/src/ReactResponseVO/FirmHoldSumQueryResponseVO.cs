@@ -28,13 +28,9 @@ namespace ReactProtocol.Zenvovel.VO.ReactResponseVO
             get { return this.RESULTLIST; }
         }
         
-        /// <summary>
-        /// The protocol name here is firmfunds_info, not a name taken from this class's own name.
-        /// The server pairs each reply with its request by this name.
-        /// </summary>
         protected override void SetProtocolName()
         {
-            this.protocolName = EProtocolName.firmfunds_info.ToString();
+            this.protocolName = EProtocolName.firmhold_sum.ToString();
         }
 
         public override String ToString()

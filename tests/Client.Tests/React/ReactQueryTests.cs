@@ -67,6 +67,16 @@ namespace Client.Tests.React
         }
 
         [Fact]
+        public void FirmHoldSumReplyIsNamedAfterItsOwnProtocol()
+        {
+            // The dump of the reply names the protocol it answers, not the funds query's.
+            var user = SYSCommon.CommonMemoryData.GetInstance().GetCurUserInfo();
+            var request = new ReactProtocol.Zenvovel.VO.ReactRequestVO.FirmHoldSumQueryRequestVO { UserID = user.UserID, SessionID = user.UserLogoedInfo.SessionID };
+            var reply = (ReactProtocol.Zenvovel.VO.ReactResponseVO.FirmHoldSumQueryResponseVO)ReactMemoryData.GetInstance().ReactCommunicate.GetRepsonseVOByRequestVO(request);
+            Assert.StartsWith("##########firmhold_sum##########", reply.ToString());
+        }
+
+        [Fact]
         public void SystemStatusAndBinarySystemTime()
         {
             Assert.Equal(5, new SysStatusQueryService().QuerySysStatusBySync().SysStatus);
