@@ -16,11 +16,12 @@ namespace ReactService.Service
 {
     /// <summary>
     /// Position query service. It mirrors the order service but has no file cache. Positions are
-    /// keyed by CommodityID plus BuySell, and each query returns the shared list stored under the
+    /// keyed by CommodityID plus BuySell, and each query returns a copy of the list stored under the
     /// HoldData key.
     /// </summary>
     public class HoldQueryService
     {
+        private static readonly object holdListLock = new object();
 
         #region 当日持仓数据浏览
 
@@ -138,8 +139,8 @@ namespace ReactService.Service
                 retValue = HandleHoldInfo(userData, rep.ResultList.HoldingInfoList);
             }
 
-            // The stored list is always returned, so after a failed reply the caller still sees
-            // the positions already held.
+            // The stored positions are always returned, so after a failed reply the caller still
+            // sees the positions already held.
             retValue = GetHoldInfo(userData);
 
             return retValue;
@@ -259,6 +260,8 @@ namespace ReactService.Service
         /// </summary>
         private List<HoldInfoCollectionVO> HandleHoldInfo(UserDataVO userData, List<HoldInfoCollectionVO> repHoldInfoList)
         {
+            lock (holdListLock)
+            {
             List<HoldInfoCollectionVO> retValue = new List<HoldInfoCollectionVO>();
 
             if (userData.HtDataInfo.ContainsKey(EUserDataName.HoldData.ToString()))
@@ -302,15 +305,19 @@ namespace ReactService.Service
             }
 
             return retValue;
+            }
         }
 
         private List<HoldInfoCollectionVO> GetHoldInfo(UserDataVO userData)
         {
             List<HoldInfoCollectionVO> retValue = new List<HoldInfoCollectionVO>();
 
+            lock (holdListLock)
+            {
             if (userData.HtDataInfo.ContainsKey(EUserDataName.HoldData.ToString()))
             {
-                retValue = (List<HoldInfoCollectionVO>)userData.HtDataInfo[EUserDataName.HoldData.ToString()];
+                retValue = new List<HoldInfoCollectionVO>((List<HoldInfoCollectionVO>)userData.HtDataInfo[EUserDataName.HoldData.ToString()]);
+            }
             }
 
             return retValue;

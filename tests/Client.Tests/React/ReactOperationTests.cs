@@ -40,6 +40,16 @@ namespace Client.Tests.React
         }
 
         [Fact]
+        public void HoldsHandedOutStayAsTheyWereWhenALaterQueryMerges()
+        {
+            var before = new HoldQueryService().QueryHoldBySync();
+            OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 380.7, OrderQuantity = 4, OrderType = 1 };
+            Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
+            Assert.Equal(14, Assert.Single(new HoldQueryService().QueryHoldBySync()).Quantity);
+            Assert.Equal(10, Assert.Single(before).Quantity);
+        }
+
+        [Fact]
         public void MarketCloseReducesTheHoldingButNotBelowZero()
         {
             OrderSConditionVO close = new OrderSConditionVO { CommodityID = "AU", BuySell = 2, OrderPrice = 380.5, OrderQuantity = 4, OrderType = 2, HoldingID = 3001 };
