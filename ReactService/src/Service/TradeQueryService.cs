@@ -19,6 +19,8 @@ namespace ReactService.Service
     /// </summary>
     public class TradeQueryService
     {
+        private static readonly object tradeListLock = new object();
+
         #region 成交查询同步调用
         /// <summary>
         /// 成交查询同步调用
@@ -280,11 +282,14 @@ namespace ReactService.Service
         {
             List<TradeInfoCollectionVO> tradeInfoList = new List<TradeInfoCollectionVO>();
 
+            lock (tradeListLock)
+            {
             if (userData.HtDataInfo.ContainsKey(ReactService.Enum.EUserDataName.TradeData.ToString()))
             {
-                // Returns the same list object that is stored in user data, not a copy, so callers
-                // share it with later merges.
-                tradeInfoList = (List<TradeInfoCollectionVO>)userData.HtDataInfo[ReactService.Enum.EUserDataName.TradeData.ToString()];
+                // Returns a copy of the list stored in user data, so later merges do not change
+                // what callers hold.
+                tradeInfoList = new List<TradeInfoCollectionVO>((List<TradeInfoCollectionVO>)userData.HtDataInfo[ReactService.Enum.EUserDataName.TradeData.ToString()]);
+            }
             }
 
             return tradeInfoList;
@@ -295,6 +300,8 @@ namespace ReactService.Service
         /// </summary>
         private List<TradeInfoCollectionVO> HandleTradeInfo(ReactService.VO.UserDataVO userData, List<TradeInfoCollectionVO> repTradeInfoList)
         {
+            lock (tradeListLock)
+            {
             // The stored list is newest first: index 0 holds the highest TradeNO, because each
             // batch is inserted at the front.
             List<TradeInfoCollectionVO> tradeInfoList = new List<TradeInfoCollectionVO>();
@@ -349,6 +356,7 @@ namespace ReactService.Service
             }
 
             return tradeInfoList;
+            }
         }
         #endregion
 

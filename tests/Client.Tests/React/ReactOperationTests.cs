@@ -50,6 +50,16 @@ namespace Client.Tests.React
         }
 
         [Fact]
+        public void TradesHandedOutStayAsTheyWereWhenALaterQueryMerges()
+        {
+            var before = new TradeQueryService().QueryTradeSync();
+            OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 380.7, OrderQuantity = 4, OrderType = 1 };
+            Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
+            Assert.Equal(2, new TradeQueryService().QueryTradeSync().Count);
+            Assert.Equal(4001, Assert.Single(before).TradeNO);
+        }
+
+        [Fact]
         public void MarketCloseReducesTheHoldingButNotBelowZero()
         {
             OrderSConditionVO close = new OrderSConditionVO { CommodityID = "AU", BuySell = 2, OrderPrice = 380.5, OrderQuantity = 4, OrderType = 2, HoldingID = 3001 };
