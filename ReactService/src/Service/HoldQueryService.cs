@@ -231,7 +231,7 @@ namespace ReactService.Service
                     break;                   
                 }
 
-                if(rep.ResultList.HoldingInfoList.Count==0)
+                if(rep.ResultList.HoldingInfoList == null || rep.ResultList.HoldingInfoList.Count==0)
                 {
                     i+=1;
 
@@ -274,13 +274,12 @@ namespace ReactService.Service
                 retValue = (List<HoldInfoCollectionVO>)userData.HtDataInfo[EUserDataName.HoldData.ToString()];
             }
 
-            // A null reply is only tolerated while the stored list is empty. With stored entries,
-            // the next condition reads repHoldInfoList.Count.
+            // A null reply leaves the stored list as it is.
             if (retValue.Count == 0 && repHoldInfoList != null)
             {
                 retValue.AddRange(repHoldInfoList);
             }
-            else if (retValue.Count > 0 && repHoldInfoList.Count>0)
+            else if (retValue.Count > 0 && repHoldInfoList != null && repHoldInfoList.Count>0)
             {
                 for (int i = 0; i < repHoldInfoList.Count; i++)
                 {
