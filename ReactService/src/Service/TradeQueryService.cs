@@ -257,7 +257,7 @@ namespace ReactService.Service
                     break;
                 }
                 //返回包处理
-                if (tradeQueryRespVO.ResultList.TradeInfoList.Count == 0)
+                if (tradeQueryRespVO.ResultList.TradeInfoList == null || tradeQueryRespVO.ResultList.TradeInfoList.Count == 0)
                 {
                     System.Threading.Thread.Sleep(1000);
                     continue;
