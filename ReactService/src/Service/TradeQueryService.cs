@@ -351,8 +351,12 @@ namespace ReactService.Service
             //将最大成交ID保存到用户数据中
             if (tradeInfoList != null && tradeInfoList.Count > 0)
             {
-                // LastTradeID is taken from index 0, which is the first item of the latest batch.
-                userData.LastTradeID = tradeInfoList[0].TradeNO;
+                // The next query resumes after the highest trade number held, whatever order a
+                // batch came in.
+                foreach (TradeInfoCollectionVO tradeInfo in tradeInfoList)
+                {
+                    userData.LastTradeID = Math.Max(userData.LastTradeID, tradeInfo.TradeNO);
+                }
             }
 
             return tradeInfoList;

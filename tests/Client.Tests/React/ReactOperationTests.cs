@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using ReactService.Service;
@@ -57,6 +59,34 @@ namespace Client.Tests.React
             Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
             Assert.Equal(2, new TradeQueryService().QueryTradeSync().Count);
             Assert.Equal(4001, Assert.Single(before).TradeNO);
+        }
+
+        [Fact]
+        public void ALogOnWithFiveHundredTradesCachedAsksOnlyForNewerOnes()
+        {
+            string config = Path.Combine(Environment.CurrentDirectory, "ReactModule", "Config");
+            OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 380.7, OrderQuantity = 1, OrderType = 1 };
+            try
+            {
+                for (int i = 0; i < 499; i++)
+                {
+                    Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
+                }
+                Assert.Equal(500, new TradeQueryService().QueryTradeSync().Count);
+                Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
+                Assert.Equal(501, new TradeQueryService().QueryTradeSync().Count);
+
+                ReactQueryTests.OpenWindow();
+                Assert.Equal(501, new TradeQueryService().QueryTradeSync().Count);
+                Assert.Equal(501, new TradeQueryService().QueryTradeSync().Count);
+            }
+            finally
+            {
+                foreach (string buffer in Directory.GetFiles(config, "*_trade.buf"))
+                {
+                    File.Delete(buffer);
+                }
+            }
         }
 
         [Fact]
