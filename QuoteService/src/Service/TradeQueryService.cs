@@ -273,8 +273,7 @@ namespace QuoteService.Service
         {
             lock (tradeListLock)
             {
-            // The cached list is kept newest-first: new trades are inserted at index 0, and
-            // LastTradeID is read from element 0.
+            // The cached list is kept newest-first: new trades are inserted at index 0.
             List<TradeInfoCollectionVO> tradeInfoList = new List<TradeInfoCollectionVO>();
             if (userData.HtDataInfo.ContainsKey(QuoteService.Enum.EUserDataName.TradeData.ToString()))
             {
@@ -319,8 +318,13 @@ namespace QuoteService.Service
 
             if (tradeInfoList != null && tradeInfoList.Count > 0)
             {
-                // The newest trade number becomes the resume point for the next request.
-                userData.LastTradeID = tradeInfoList[0].TradeNO;
+                // The highest trade number held becomes the resume point for the next request;
+                // after a logon that read the cache file back, element 0 is the head of the
+                // file's first block, not the newest trade.
+                foreach (TradeInfoCollectionVO tradeInfo in tradeInfoList)
+                {
+                    userData.LastTradeID = Math.Max(userData.LastTradeID, tradeInfo.TradeNO);
+                }
             }
 
             return tradeInfoList;

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using QuoteService;
@@ -44,6 +46,35 @@ namespace Client.Tests.Quote
             Assert.Equal("AG", trade.CommodityID);
             Assert.Equal(new AllOrderQueryService().QueryAllOrderSync().Single(o => o.CommissionType == 1).OrderNO, trade.OrderNO);
             Assert.Equal(holds.Single(h => h.CommodityID == "AG").HoldNO, trade.HoldNO);
+        }
+
+        [Fact]
+        public void ALogOnWithFiveHundredTradesCachedAsksOnlyForNewerOnes()
+        {
+            string config = Path.Combine(Environment.CurrentDirectory, "QuoteModule", "Config");
+            OrderSConditionVO order = new OrderSConditionVO { CommodityID = "AU", BuySell = 1, OrderPrice = 380.7, OrderQuantity = 1, OrderType = 1 };
+            try
+            {
+                for (int i = 0; i < 499; i++)
+                {
+                    Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
+                }
+                Assert.Equal(500, new TradeQueryService().QueryTradeSync().Count);
+                Assert.Equal(0, new OrderSService().OrderSBySync(order).Result.RetCode);
+                Assert.Equal(501, new TradeQueryService().QueryTradeSync().Count);
+
+                // A later logon starts with new user data, which reads the cache file back.
+                QuoteMemoryData.GetInstance().HtUserDataInfo["1001"] = new UserDataVO();
+                Assert.Equal(501, new TradeQueryService().QueryTradeSync().Count);
+                Assert.Equal(501, new TradeQueryService().QueryTradeSync().Count);
+            }
+            finally
+            {
+                foreach (string buffer in Directory.GetFiles(config, "*_trade.buf"))
+                {
+                    File.Delete(buffer);
+                }
+            }
         }
 
         [Fact]
