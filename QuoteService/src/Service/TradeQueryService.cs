@@ -320,8 +320,9 @@ namespace QuoteService.Service
             {
                 // The highest trade number held becomes the resume point for the next request;
                 // after a logon that read the cache file back, element 0 is the head of the
-                // file's first block, not the newest trade.
-                foreach (TradeInfoCollectionVO tradeInfo in tradeInfoList)
+                // file's first block, not the newest trade. The trades held before this batch are
+                // already counted in it.
+                foreach (TradeInfoCollectionVO tradeInfo in repTradeInfoList)
                 {
                     userData.LastTradeID = Math.Max(userData.LastTradeID, tradeInfo.TradeNO);
                 }

@@ -302,8 +302,7 @@ namespace ReactService.Service
         {
             lock (tradeListLock)
             {
-            // The stored list is newest first: index 0 holds the highest TradeNO, because each
-            // batch is inserted at the front.
+            // Each batch is inserted at the front of the stored list.
             List<TradeInfoCollectionVO> tradeInfoList = new List<TradeInfoCollectionVO>();
             if (userData.HtDataInfo.ContainsKey(ReactService.Enum.EUserDataName.TradeData.ToString()))
             {
@@ -352,8 +351,8 @@ namespace ReactService.Service
             if (tradeInfoList != null && tradeInfoList.Count > 0)
             {
                 // The next query resumes after the highest trade number held, whatever order a
-                // batch came in.
-                foreach (TradeInfoCollectionVO tradeInfo in tradeInfoList)
+                // batch came in; the trades held before this batch are already counted in it.
+                foreach (TradeInfoCollectionVO tradeInfo in repTradeInfoList)
                 {
                     userData.LastTradeID = Math.Max(userData.LastTradeID, tradeInfo.TradeNO);
                 }
